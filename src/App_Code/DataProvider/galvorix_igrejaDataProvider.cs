@@ -1,0 +1,95 @@
+using COMPONENTS.Data;
+using System.Data.Common;
+using System.Collections.Generic;
+
+
+namespace PROJETO.DataProviders
+{
+	/// <summary>
+	/// Representa o DataProvider do objeto de dados galvorix_igreja.
+	/// </summary>
+	public class galvorix_igrejaDataProvider : GeneralDataProvider
+	{
+		/// <summary>
+		/// Recupera o campo atual.
+		/// </summary>		
+		public FieldBase this[string ColumnName]
+		{
+			get
+			{
+				return Item[ColumnName];
+			}
+		}
+
+		public override Dictionary<string, FieldBase> CreateItemFields()
+		{
+			return galvorix_igrejaItem.CreateItemFields(true);
+		}
+
+	 	
+		/// <summary>
+		/// Inicializa uma nova instância da classe galvorix_igrejaDataProvider.
+		/// </summary>
+		/// <param name="BasePage">Interface que requisita uma instância da classe.</param>
+		/// <param name="TableName">Nome da tabela onde estão os dados a serem carregados por esse DataProvider.</param>
+		/// <param name="DatabaseName">Nome da conexão ou do banco de dados onde estão os dados a serem carregados por esse DataProvider.</param>
+		/// <param name="IndexName">Índice que serão usados nas instruções SELECT do DataProvider.</param>
+		/// <param name="Name">Nome do DataProvider.</param>
+		public galvorix_igrejaDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) 
+		      : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
+		{
+			
+		}
+
+		/// <summary>
+		/// Cria os parâmetros de query do datasource(PRIVADO).
+		/// </summary>
+		public override void CreateUniqueParameter()
+		{
+			Parameters.Clear();
+
+			switch(IndexName)
+			{
+
+                    
+                    case "PK_igreja": CreateParameter("id");
+                             break;
+
+               
+			}
+		}
+
+		/// <summary>
+		/// Cria os parâmetros de query do datasource(PRIVADO).
+		/// </summary>
+		public override void CreateParameters()
+		{
+			Parameters.Clear();
+
+			switch (IndexName)
+			{
+				
+                    
+                    case "PK_igreja": CreateParameter("id");
+                             break;
+
+               
+			}
+
+            base.CreateParameters();
+		}
+
+
+		public override string ProviderFilterExpression()
+		{
+			return GetFilterExpression(galvorix_igrejaItem.CreateItemFields(false, GetUniqueKeyFields()));
+		}
+
+		public override string[] GetUniqueKeyFields()
+		{
+            return new string[] { 
+				"id"
+			};
+		}
+	}
+}

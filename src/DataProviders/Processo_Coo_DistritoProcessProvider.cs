@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Net.Mail;
+using System.Net.Http;
+using System.Collections.Generic;
+using Devart.Data.MySql;
+using System.Drawing.Imaging;
+using Telerik.Reporting.Services;
+using Telerik.Reporting.Services.WebApi;
+using COMPONENTS.Data;
+using COMPONENTS.Web.UI;
+using COMPONENTS.Web.UI.JavaScript;
+using COMPONENTS.Web.UI.Skins;
+using COMPONENTS.Web.UI.WebControls;
+using COMPONENTS.Web.UI.Login;
+using COMPONENTS.Utils;
+using Telerik.Web.UI;
+using Telerik.Web.UI.Calendar;
+using Telerik.Web.UI.GridExcelBuilder;
+using Telerik.Web.UI.Grid;
+using COMPONENTS.Web.UI.Chart;
+using System.Linq.Expressions;
+using System.Diagnostics.CodeAnalysis;
+using COMPONENTS.Data.Constraint;
+using Devart.Data.MySql;
+using Telerik.Reporting;
+using Telerik.Reporting.Cache;
+using AWSSDK_DotNet35;
+using Amazon.S3.Model;
+
+namespace PROJETO.DataProviders
+{
+public class Processo_Coo_DistritoProcessProvider : GeneralProvider
+{
+	
+	private COMPONENTS.Data.DataAccessObject _Daogalvorix;
+	public PrvAtualizarSupProcessProvider PrvAtualizarSupPreDefProvider;
+
+    public Processo_Coo_DistritoProcessProvider(IGeneralDataProvider Provider)
+	{
+		MainProvider = Provider;
+		PrvAtualizarSupPreDefProvider = new PrvAtualizarSupProcessProvider(MainProvider, "supervisao", "galvorix");
+	}
+	public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
+	{
+		
+		return null;
+	}
+	public COMPONENTS.Data.DataAccessObject Daogalvorix
+	{
+		get 
+		{ 
+			if (_Daogalvorix == null)
+				_Daogalvorix = Utility.GetDAO("galvorix");
+			return _Daogalvorix; 
+		} 
+		set 
+		{ 
+			_Daogalvorix = value;
+		} 
+	}
+	
+	public void ExecutePreDefinedProcess()
+	{
+		
+		bool vConnectionBd = false;
+		try
+		{ 
+			Dictionary<String, COMPONENTS.Data.DataAccessObject> vDaos = new Dictionary<String, COMPONENTS.Data.DataAccessObject>();
+			
+			Daogalvorix.OpenConnection();
+			Daogalvorix.BeginTrans();
+			vConnectionBd = true;
+			vDaos.Add("galvorix", Daogalvorix);
+			System.Web.HttpContext.Current.Session["AllDaos"] = vDaos;
+			
+			
+			PrvAtualizarSupPreDefProvider.ExecutePreDefinedProcess(null, AliasVariables, vDaos);
+			
+			Daogalvorix.CommitTrans();
+			System.Web.HttpContext.Current.Session.Remove("AllDaos");
+
+			
+		}
+		catch (Exception vEx)
+        {
+			System.Web.HttpContext.Current.Session.Remove("AllDaos");
+
+			if (vConnectionBd)
+			{
+				Daogalvorix.RollBack();
+			}
+			
+            throw vEx;
+        }
+	}
+    
+	public override void FillAuxiliarTables()
+	{
+		
+	}
+}
+
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.Web;
+using System.Web.SessionState;
+using COMPONENTS.Data;
+
+namespace PROJETO.DataProviders {
+public class belravel_VV_SEMANA_ATUALDataProvider : GeneralDataProvider {
+
+	public FieldBase this[string ColumnName] {
+		get {
+			return Item[ColumnName];
+		}
+	}
+
+
+
+	public override Dictionary<string, FieldBase> CreateItemFields() {
+		return belravel_VV_SEMANA_ATUALItem.CreateItemFields(true);
+	}
+
+
+
+
+	public belravel_VV_SEMANA_ATUALDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false) { }
+
+	
+
+
+	public override string ProviderFilterExpression() {
+		return GetFilterExpression(belravel_VV_SEMANA_ATUALItem.CreateItemFields(false, GetUniqueKeyFields()));
+	}
+	public override string[] GetUniqueKeyFields() {
+		return null;
+	}
+}
+}

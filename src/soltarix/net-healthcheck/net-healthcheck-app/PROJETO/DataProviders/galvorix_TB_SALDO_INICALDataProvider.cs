@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using COMPONENTS.Data;
+using System.Web.UI.WebControls;
+
+namespace PROJETO.DataProviders
+{
+  public class galvorix_TB_SALDO_INICALDataProvider : GeneralDataProvider
+  {
+        public FieldBase this[string ColumnName]
+    {
+      get
+      {
+        return base.Item[ColumnName];
+      }
+    }
+    public override Dictionary<string, FieldBase> CreateItemFields()
+    {
+      return galvorix_TB_SALDO_INICALItem.CreateItemFields(true);
+    }
+
+    public galvorix_TB_SALDO_INICALDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : 
+      base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
+    {
+    }
+    
+    public override void CreateUniqueParameter()
+    {
+      this.Parameters.Clear();
+      switch (this.IndexName)
+      {
+        case "PK_TB_SALDO_INICAL":
+          this.CreateParameter("ano");
+          this.CreateParameter("Mes");
+          break;
+
+      }
+    }
+    public override void CreateParameters()
+    {
+      this.Parameters.Clear();
+      switch (this.IndexName)
+      {
+
+        // Primary key - [EQUAL]
+        case "PK_TB_SALDO_INICAL": this.CreateParameter("ano"); this.CreateParameter("Mes"); break;
+                                        
+
+      }
+      base.CreateParameters();
+    }
+    public override string ProviderFilterExpression()
+    {
+      return GetFilterExpression(galvorix_TB_SALDO_INICALItem.CreateItemFields(false, GetUniqueKeyFields()));
+    }
+
+    public override string[] GetUniqueKeyFields()
+    {
+      return new string[] { "ano", "Mes" };
+    }
+
+
+  }
+
+}
