@@ -1,15 +1,10 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using DataAccess;
 using System.Data.SqlClient;
 #region "Other Namespaces"
 using COMPONENTS.Data;
-using COMPONENTS.Web.WebControls;
-using Windows = System.Windows;
 using PROJETO.DataPages;
-using DALC = PROJETO.DataAccessLayer;
-using Highlight = PROJETO.UserControls.Highlight;
 using System.Collections.ObjectModel;
 
 using System.Web;
@@ -17,7 +12,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Telerik.Reporting;
-using Telerik.Reporting.Processing;
 using Telerik.Web.UI;
 #endregion
 #region "Columns list declaration"
@@ -211,10 +205,10 @@ namespace PROJETO.DataProviders
         public override void FillAuxiliarTables()
         {
             MainProvider.SetParametersValues(AUX_TB_CATEGORIAProvider);
-            AUX_TB_CATEGORIAProvider.SelectItem(1, COMPONENTS.Data.FormPositioningEnum.First, true);
+            AUX_TB_CATEGORIAProvider.SelectItem(1, FormPositioningEnum.First, true);
             MainProvider.SetParametersValues(AUX_VV_MESABERTOProvider);
             AUX_VV_MESABERTOProvider.Dao = MainProvider.DataProvider.Dao;
-            AUX_VV_MESABERTOProvider.SelectItem(1, COMPONENTS.Data.FormPositioningEnum.First, false);
+            AUX_VV_MESABERTOProvider.SelectItem(1, FormPositioningEnum.First, false);
         }
         #endregion
         #region "Get MAX Process Launch "

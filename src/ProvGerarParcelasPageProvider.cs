@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using COMPONENTS.Utils;
 using Telerik.Web.UI;
 using System.Linq;
 using System.Security.Permissions;
@@ -35,22 +34,22 @@ namespace PROJETO.DataProviders {
 			AUX_TB_CATEGORIAProvider = new bradaTor_TB_CATEGORIADataProvider(MainProvider, "TB_CATEGORIA", "bradaTor", "PK_TB_CATEGORIA", "AUX_TB_CATEGORIA");
 			CBCentroCustoProvider = new galvorix_TB_CENTRO_CUSTODataProvider(MainProvider, "TB_CENTRO_CUSTO", "galvorix", "", "ProvGerarParcelas_CBCentroCustoProviderAlias");
 			CBCentroCustoProvider.PageProvider = this;
-			CBCentroCustoProvider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(this.GeneralDataProvider.GeneralCreatingParameters);
+			CBCentroCustoProvider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(GeneralDataProvider.GeneralCreatingParameters);
 			ComboBox2Provider = new bradaTor_TB_GRUPO_CATEGORIADataProvider(MainProvider, "TB_GRUPO_CATEGORIA", "bradaTor", "", "ProvGerarParcelas_ComboBox2ProviderAlias");
 			ComboBox2Provider.PageProvider = this;
-			ComboBox2Provider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(this.GeneralDataProvider.GeneralCreatingParameters);
+			ComboBox2Provider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(GeneralDataProvider.GeneralCreatingParameters);
 			CBCategoriaProvider = new bradaTor_TB_CATEGORIADataProvider(MainProvider, "TB_CATEGORIA", "bradaTor", "", "ProvGerarParcelas_CBCategoriaProviderAlias");
 			CBCategoriaProvider.PageProvider = this;
-			CBCategoriaProvider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(this.GeneralDataProvider.GeneralCreatingParameters);
+			CBCategoriaProvider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(GeneralDataProvider.GeneralCreatingParameters);
 			CBContaProvider = new galvorix_TB_CONTADataProvider(MainProvider, "TB_CONTA", "galvorix", "", "ProvGerarParcelas_CBContaProviderAlias");
 			CBContaProvider.PageProvider = this;
-			CBContaProvider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(this.GeneralDataProvider.GeneralCreatingParameters);
+			CBContaProvider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(GeneralDataProvider.GeneralCreatingParameters);
 			CBCorrentistaProvider = new galvorix_TB_CORRENTISTADataProvider(MainProvider, "TB_CORRENTISTA", "galvorix", "", "ProvGerarParcelas_CBCorrentistaProviderAlias");
 			CBCorrentistaProvider.PageProvider = this;
-			CBCorrentistaProvider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(this.GeneralDataProvider.GeneralCreatingParameters);
+			CBCorrentistaProvider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(GeneralDataProvider.GeneralCreatingParameters);
 			ComboBox1Provider = new galvorix_membrosDataProvider(MainProvider, "membros", "galvorix", "", "ProvGerarParcelas_ComboBox1ProviderAlias");
 			ComboBox1Provider.PageProvider = this;
-			ComboBox1Provider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(this.GeneralDataProvider.GeneralCreatingParameters);
+			ComboBox1Provider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(GeneralDataProvider.GeneralCreatingParameters);
 		}
 		public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider) {
 			if (object.ReferenceEquals(Provider, MainProvider.DataProvider)) {
@@ -434,7 +433,7 @@ namespace PROJETO.DataProviders {
 			return new string[] { "GC_ID" };
 		}
 	}
-	public class belravel_CONS_CATEGORIAItem : GeneralDataProviderItem {
+	public class galvorix_CONS_CATEGORIAItem : GeneralDataProviderItem {
 		private string DataBaseName { get; set; }
 		private DataAccessObject _Dao;
 		public DataAccessObject Dao {
@@ -443,13 +442,13 @@ namespace PROJETO.DataProviders {
 				return _Dao;
 			}
 		}
-		public belravel_CONS_CATEGORIAItem(string DataBaseName)
+		public galvorix_CONS_CATEGORIAItem(string DataBaseName)
 			: this(DataBaseName, true) {
 		}
-		public belravel_CONS_CATEGORIAItem(string DataBaseName, params string[] FieldNames)
+		public galvorix_CONS_CATEGORIAItem(string DataBaseName, params string[] FieldNames)
 			: this(DataBaseName, false, FieldNames) {
 		}
-		private belravel_CONS_CATEGORIAItem(string DataBaseName, bool AllFields, params string[] FieldNames) {
+		private galvorix_CONS_CATEGORIAItem(string DataBaseName, bool AllFields, params string[] FieldNames) {
 			this.DataBaseName = DataBaseName;
 			this.Fields = CreateItemFields(AllFields, FieldNames);
 		}
@@ -471,19 +470,19 @@ namespace PROJETO.DataProviders {
 		public override void Validate(GeneralDataProvider provider) {
 		}
 	}
-	public class belravel_CONS_CATEGORIADataProvider : GeneralDataProvider {
+	public class galvorix_CONS_CATEGORIADataProvider : GeneralDataProvider {
 		public new FieldBase this[string ColumnName] {
 			get {
 				return this.Item[ColumnName];
 			}
 		}
 		public override Dictionary<string, FieldBase> CreateItemFields() {
-			return belravel_CONS_CATEGORIAItem.CreateItemFields(true);
+			return galvorix_CONS_CATEGORIAItem.CreateItemFields(true);
 		}
-		public belravel_CONS_CATEGORIADataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false) {
+		public galvorix_CONS_CATEGORIADataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false) {
 		}
 		public override string ProviderFilterExpression() {
-			return GetFilterExpression(belravel_CONS_CATEGORIAItem.CreateItemFields(false, this.GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_CONS_CATEGORIAItem.CreateItemFields(false, this.GetUniqueKeyFields()));
 		}
 		public override string[] GetUniqueKeyFields() {
 			return null;

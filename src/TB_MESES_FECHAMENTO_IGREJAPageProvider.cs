@@ -1,6 +1,4 @@
 using COMPONENTS.Data;
-using COMPONENTS.Enumeracoes;
-using GAS;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,7 +7,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
-using Telerik.Web.UI.Calendar;
 
 namespace PROJETO.DataProviders
 {

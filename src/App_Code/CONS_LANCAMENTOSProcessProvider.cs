@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using COMPONENTS.Data;
 using System.Data;
-using COMPONENTS.Util;
-using GeneralPkg;
 
 namespace PROJETO.DataProviders
 {
@@ -70,7 +68,7 @@ namespace PROJETO.DataProviders
                             this.CreateEntriesItems(Entry, AllParentItems, AliasVariables, vgNparc);
                             if (Entry.EntryItems != null && Entry.EntryItems.Count > 0)
                             {
-                                this.DataProcessEntry.ExecuteInsertEntry(new List<EntryItem>(Entry.EntryItems), Entry.Provider.Dao);
+                                DataProcessEntry.ExecuteInsertEntry(new List<EntryItem>(Entry.EntryItems), Entry.Provider.Dao);
                             }
                         }
                         //Pega a chave do que acabou de inserir

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using COMPONENTS.Web.UI;
 using COMPONENTS.Data;
 
 namespace PROJETO.DataProviders

@@ -4,9 +4,6 @@ using System.Web;
 using System.Xml.XPath;
 using COMPONENTS.Data;
 using Telerik.Web.UI;
-using GAS.Tables.Data;
-using GAS.Tables;
-using GAS;
 
 namespace PROJETO.DataProviders
 {

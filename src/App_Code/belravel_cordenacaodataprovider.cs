@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using GAS.Extension;
-using GAS.Utility;
 using COMPONENTS.Data;
 using PROJETO;
 using PROJETO.DataPages;

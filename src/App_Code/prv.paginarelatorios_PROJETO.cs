@@ -27,7 +27,6 @@ using Newtonsoft.Json;
 
 using Newtonsoft.Json.Linq;
 
-using COMPONENTS.FormControl;
 
 using COMPONENTS.Data;
 

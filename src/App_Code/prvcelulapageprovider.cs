@@ -3,13 +3,9 @@ using System.Data;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using GAS.Extension;
-using GAS.Utility;
-using GAS.DataPage;
 using COMPONENTS.Data;
 using PROJETO;
 using PROJETO.DataPages;
-using PROJETO.DataPages.TabControl;
 using Telerik.Web.UI;
 using System.Collections.Generic;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.UI.WebControls;
 using COMPONENTS.Data;
-using COMPONENTS.BusinessObject;
 using System.Data;
 using System.Globalization;
 

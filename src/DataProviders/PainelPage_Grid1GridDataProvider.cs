@@ -5,17 +5,9 @@ using System.Security.Cryptography;
 using System.Web.Security;
 
 using Telerik.Web.UI;
-using Telerik.Reporting.Processing;
 using Telerik.Reporting.Services.WebApi;
 
-using PROJETO.Model;
 
-using COMPONENTS.Components;
-using COMPONENTS.Components.DataProvider.Forms.Report;
-using COMPONENTS.Components.Entry;
-using COMPONENTS.Components.Data;
-using COMPONENTS.Components.Session;
-using COMPONENTS.Data.Db;
 
 namespace PROJETO.DataProviders
 {

@@ -2,11 +2,6 @@ using System;
 using System.Web;
 using System.Web.Services;
 using COMPONENTS.Data;
-using COMPONENTS.BusinessObject;
-using COMPONENTS.Security;
-using COMPONENTS.Management;
-using COMPONENTS.Web.UI.SmartNavigation;
-using COMPONENTS.Resources;
 
 namespace PROJETO.DataProviders
 {

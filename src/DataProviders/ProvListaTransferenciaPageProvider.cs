@@ -4,11 +4,6 @@ using System.Web;
 using System.Web.Services;
 using System.Web.UI.WebControls;
 using COMPONENTS.Data;
-using COMPONENTS.BusinessObject;
-using COMPONENTS.Security;
-using COMPONENTS.Management;
-using COMPONENTS.Web.UI.SmartNavigation;
-using COMPONENTS.Resources;
 
 namespace PROJETO.DataProviders
 {

@@ -5,29 +5,15 @@ using System.Data;
 using System.Net.Mail;
 using System.Net.Http;
 using System.Collections.Generic;
-using Devart.Data.MySql;
 using System.Drawing.Imaging;
 using Telerik.Reporting.Services;
 using Telerik.Reporting.Services.WebApi;
 using COMPONENTS.Data;
-using COMPONENTS.Web.UI;
-using COMPONENTS.Web.UI.JavaScript;
-using COMPONENTS.Web.UI.Skins;
-using COMPONENTS.Web.UI.WebControls;
-using COMPONENTS.Web.UI.Login;
-using COMPONENTS.Utils;
 using Telerik.Web.UI;
-using Telerik.Web.UI.Calendar;
-using Telerik.Web.UI.GridExcelBuilder;
-using Telerik.Web.UI.Grid;
-using COMPONENTS.Web.UI.Chart;
 using System.Linq.Expressions;
 using System.Diagnostics.CodeAnalysis;
-using COMPONENTS.Data.Constraint;
-using Devart.Data.MySql;
 using Telerik.Reporting;
 using Telerik.Reporting.Cache;
-using AWSSDK_DotNet35;
 using Amazon.S3.Model;
 
 namespace PROJETO.DataProviders
@@ -94,7 +80,7 @@ this.AliasVariables = AliasVariables;
 					{
 						vDateFormat = DataProvider.SelectCommand.DateFormat;
 					}
-					((TableCommand)DataProvider.SelectCommand).AddParameter(vParameterStruct.Name, vParameterStruct.Parameter, vDateFormat, DataProvider.Dao.PoeColAspas(vParameterStruct.Name), COMPONENTS.Data.Condition.Equals, false);
+					((TableCommand)DataProvider.SelectCommand).AddParameter(vParameterStruct.Name, vParameterStruct.Parameter, vDateFormat, DataProvider.Dao.PoeColAspas(vParameterStruct.Name), COMPONENTS.Data.Condition.Equal, false);
 				}
 				
 				FillAuxiliarTables(AllParentItems);

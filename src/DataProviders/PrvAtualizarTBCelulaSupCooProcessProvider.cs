@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using gDataAccess;
 using Telerik.Web.UI;
 
 
@@ -73,7 +72,7 @@ namespace PROJETO.DataProviders
 						if (Parameter.Parameter is DateParameter)
 							Format = DataProvider.SelectCommand.DateFormat;
 							
-						DataProvider.SelectCommand.AddParameter(Parameter.Name, Parameter.Parameter, Format, DataProvider.Dao.PoeColAspas(Parameter.Name), Condition.Equals, false);
+						DataProvider.SelectCommand.AddParameter(Parameter.Name, Parameter.Parameter, Format, DataProvider.Dao.PoeColAspas(Parameter.Name), Condition.Equal, false);
 					}
 						
 					FillAuxiliarTables(AllParentItems); // Preenche Tabelas auxiliares

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using COMPONENTS.Data;
 using System.Web.Configuration;
 using Telerik.Web.UI;
-using DataProviderHelpers;
 using System.Data.Common;
 
 namespace PROJETO.DataProviders
@@ -126,7 +125,7 @@ namespace PROJETO.DataProviders
             Entries.Add("Lançamento", new Entry("Lançamento", AllParentItems["AUX_TB_LANCAMENTO"].Dao.PoeColAspas("TB_LANCAMENTO"),
                     Convert.ToInt32(Convert.ToInt32(AliasVariables["ParamQuantidade"])),
                     AllParentItems["AUX_TB_LANCAMENTO"].Item.CodLan,
-                    AllParentItems["AUX_TB_LANCAMENTO"], 1, TypeSistemaEnum.Welvilix, true));
+                    AllParentItems["AUX_TB_LANCAMENTO"], 1, 0, true));
             #region AddCreateEntry
             #endregion
         }

@@ -6,7 +6,6 @@ using COMPONENTS.Data;
 using COMPONENTS;
 
 using PROJETO;
-using PROJETO.UI;
 
 namespace PROJETO.DataProviders
 {

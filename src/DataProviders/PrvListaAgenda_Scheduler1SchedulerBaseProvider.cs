@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Web;
-using COMPONENTS.GeneralFunctions;
 using COMPONENTS.Data;
-using COMPONENTS.DataGridUI;
-using COMPONENTS.GenericControlUI;
 
 namespace PROJETO.DataProviders
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using COMPONENTS.Data;
-using gDataAccess;
 using System.Web;
 using System.Web.SessionState;
 using Telerik.Web.UI;

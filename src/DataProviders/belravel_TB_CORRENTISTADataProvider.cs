@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using gDataAccess;
 using System.Web;
 using System.Web.SessionState;
 using Telerik.Web.UI;
@@ -9,7 +8,7 @@ using System.Web.UI;
 namespace PROJETO.DataProviders
 {
 	/// <summary>Item of 'TB_CORRENTISTA' Table.</summary> 
-	public class belravel_TB_CORRENTISTAItem : GeneralDataProviderItem
+	public class galvorix_TB_CORRENTISTAItem : GeneralDataProviderItem
 	{
 		private string DataBaseName;
 		private DataAccessObject _Dao;
@@ -24,24 +23,24 @@ namespace PROJETO.DataProviders
 			}
 		}
 						
-		/// <summary>Create a new belravel_TB_CORRENTISTAItem item with all fields.</summary> 
-		public belravel_TB_CORRENTISTAItem(string DataBaseName) : this(DataBaseName, true)
+		/// <summary>Create a new galvorix_TB_CORRENTISTAItem item with all fields.</summary> 
+		public galvorix_TB_CORRENTISTAItem(string DataBaseName) : this(DataBaseName, true)
 		{
 		}
 		
-		/// <summary>Create a new belravel_TB_CORRENTISTAItem item with named fields.</summary> 
-		public belravel_TB_CORRENTISTAItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames)
+		/// <summary>Create a new galvorix_TB_CORRENTISTAItem item with named fields.</summary> 
+		public galvorix_TB_CORRENTISTAItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames)
 		{
 		}
 		
-		/// <summary>Create a new belravel_TB_CORRENTISTAItem item with all fields or just some fields.</summary> 
-		private belravel_TB_CORRENTISTAItem(string DataBaseName, bool AllFields, params string[] FieldNames)
+		/// <summary>Create a new galvorix_TB_CORRENTISTAItem item with all fields or just some fields.</summary> 
+		private galvorix_TB_CORRENTISTAItem(string DataBaseName, bool AllFields, params string[] FieldNames)
 		{
 			this.DataBaseName = DataBaseName;
 			Fields = CreateItemFields(AllFields, FieldNames);
 		}
 		
-		/// <summary>Create a new belravel_TB_CORRENTISTAItem item with all fields or just some fields.</summary> 
+		/// <summary>Create a new galvorix_TB_CORRENTISTAItem item with all fields or just some fields.</summary> 
 		public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
 		{
 			Dictionary<string, FieldBase> Fields = new Dictionary<string, FieldBase>();
@@ -83,7 +82,7 @@ namespace PROJETO.DataProviders
 	
 	#region DataProvider
 	/// <summary>DataProvider of 'TB_CORRENTISTA' table.</summary>
-	public class belravel_TB_CORRENTISTADataProvider : GeneralDataProvider
+	public class galvorix_TB_CORRENTISTADataProvider : GeneralDataProvider
 	{
 		/// <summary>Gets the Item of a Field. This field is accessed from the current Item.</summary>
 		public FieldBase this[string ColumnName]
@@ -97,11 +96,11 @@ namespace PROJETO.DataProviders
 		/// <summary>Creates the DataProvider item fields according to Table fields.</summary>
 		public override Dictionary<string, FieldBase> CreateItemFields()
 		{
-			return belravel_TB_CORRENTISTAItem.CreateItemFields(true);
+			return galvorix_TB_CORRENTISTAItem.CreateItemFields(true);
 		}
 	
 		/// <summary>Initialise the DataProvider.</summary>
-		public belravel_TB_CORRENTISTADataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : 
+		public galvorix_TB_CORRENTISTADataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : 
 				base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
 		{
 		}
@@ -134,7 +133,7 @@ namespace PROJETO.DataProviders
 		/// <summary>Create where to be used in Provider Queries.</summary>
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(belravel_TB_CORRENTISTAItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_TB_CORRENTISTAItem.CreateItemFields(false, GetUniqueKeyFields()));
 		}
 		
 		/// <summary>Get Table key fieldnames.</summary>

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using COMPONENTS.Data;
 using COMPONENTS;
 using PROJETO;
-using PROJETO.UI;
 
 using Telerik.Web.UI;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using COMPONENTS.Data;
 using COMPONENTS;
 using PROJETO;
-using PROJETO.UI;
 
 namespace PROJETO.DataProviders
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using gDataAccess;
 using System.Web;
 using System.Web.SessionState;
 using Telerik.Web.UI;

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using COMPONENTS.Components;
-using COMPONENTS.Data.Db;
-using COMPONENTS.Components.Session;
 
 namespace PROJETO.DataProviders
 {

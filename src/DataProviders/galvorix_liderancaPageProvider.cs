@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using COMPONENTS.Data;
 using System.Web.Configuration;
 using Telerik.Web.UI;
-using DataProviderHelpers;
 using System.Data.Common;
 
 namespace PROJETO.DataProviders

@@ -18,7 +18,7 @@ namespace PROJETO.DataProviders
             PrvAtualizarSaldoAnoPreDefProvider = new PrvAtualizarSaldoAnoProcessProvider(this.MainProvider, "VV_ACUMULADO_MES_TOTAL", "galvorix");
         }
         
-        public override COMPONENTS.Data.GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
+        public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
         {
             return null;
         }

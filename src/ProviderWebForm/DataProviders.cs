@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using System.Collections.Generic;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
 using System.Data;
 using System.Data.Common;
 using Telerik.Web.UI;

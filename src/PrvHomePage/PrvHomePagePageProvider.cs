@@ -4,16 +4,7 @@ using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using GAS.Common;
-using GAS.SessionData;
-using COMPONENTS.Common;
 using COMPONENTS.Data;
-using COMPONENTS.SessionData;
-using COMPONENTS.Logging;
-using COMPONENTS.Util;
-using COMPONENTS.Util.Html;
-using GAS.Calendar;
-using GAS.Util;
 
 namespace PROJETO
 {
@@ -914,7 +905,7 @@ namespace PROJETO
                             DateFormat = DataProvider.SelectCommand.DateFormat;
                         }
 
-                        DataProvider.SelectCommand.AddParameter(parameter.Name, parameter.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(parameter.Name), Condition.Equals, false);
+                        DataProvider.SelectCommand.AddParameter(parameter.Name, parameter.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(parameter.Name), Condition.Equal, false);
                     }
 
 

@@ -10,12 +10,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using GAS;
-using GAS.Grids;
 using PROJETO;
-using PROJETO.DataAccess;
-using PROJETO.DataModel;
-using COMPONENTS.Data.Statements;
 using Telerik.Web.UI;
 
 namespace PROJETO.DataProviders

@@ -5,10 +5,8 @@ using COMPONENTS.Data;
 using System.Globalization;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using Telerik.Web.UI.Upload;
 using System.Web.UI;
 using System.Xml.Serialization;
-using GOSM;
 using System.Web;
 using Newtonsoft.Json.Linq;
 using System.Linq;
@@ -205,7 +203,7 @@ namespace PROJETO.DataProviders
 			Entries = new Dictionary<string, Entry>();
 			Entries.Clear();
 
-			if (EntryCommand == EntryCommand.None || EntryCommand == EntryCommand.Update)
+			if (EntryCommand == EntryCommand.Insert || EntryCommand == EntryCommand.Update)
 			{
 			}
 			else if (EntryCommand == EntryCommand.Delete)
@@ -542,7 +540,7 @@ AUX_membrosProvider.SelectItem(1, FormPositioningEnum.First, true);
 			Entries = new Dictionary<string, Entry>();
 			Entries.Clear();
 
-			if (EntryCommand == EntryCommand.None || EntryCommand == EntryCommand.Update)
+			if (EntryCommand == EntryCommand.Insert || EntryCommand == EntryCommand.Update)
 			{
 
 			}

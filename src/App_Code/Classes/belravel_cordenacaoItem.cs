@@ -47,21 +47,21 @@ public class belravel_cordenacaoItem : GeneralDataProviderItem
     {
         Dictionary<String, FieldBase> vet = new Dictionary<string, FieldBase>();
         
-        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, new string[] { "Coordenacao" })) 
+        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "Coordenacao")) 
             vet.Add("Coordenacao",new IntegerField("Coordenacao", "", null, true)); 
-        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, new string[] { "Coordenacao_Nome" })) 
+        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "Coordenacao_Nome")) 
             vet.Add("Coordenacao_Nome",new TextField("Coordenacao_Nome", "", null, true)); 
-        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, new string[] { "Distrito" })) 
+        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "Distrito")) 
             vet.Add("Distrito",new IntegerField("Distrito", "", null, true)); 
-        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, new string[] { "CriadoEm" })) 
+        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "CriadoEm")) 
             vet.Add("CriadoEm",new DateField("CriadoEm", "", null, true)); 
-        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, new string[] { "CriadoPor" })) 
+        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "CriadoPor")) 
             vet.Add("CriadoPor",new TextField("CriadoPor", "", null, true)); 
-        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, new string[] { "AtualizadoEm" })) 
+        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "AtualizadoEm")) 
             vet.Add("AtualizadoEm",new DateField("AtualizadoEm", "", null, true)); 
-        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, new string[] { "AtualizadoPor" })) 
+        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "AtualizadoPor")) 
             vet.Add("AtualizadoPor",new TextField("AtualizadoPor", "", null, true)); 
-        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, new string[] { "Status" })) 
+        if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "Status")) 
             vet.Add("Status",new BooleanField("Status", "", null, true));
             
         if (!AllFields)

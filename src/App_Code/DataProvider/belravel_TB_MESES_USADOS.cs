@@ -6,9 +6,9 @@ using System.Collections.Generic;
 namespace PROJETO.DataProviders
 {
 	/// <summary>
-	/// Representa um item do DataProvider belravel_TB_MESES_USADOSDataProvider.
+	/// Representa um item do DataProvider galvorix_TB_MESES_USADOSDataProvider.
 	/// </summary> 
-	public class belravel_TB_MESES_USADOSItem : GeneralDataProviderItem
+	public class galvorix_TB_MESES_USADOSItem : GeneralDataProviderItem
 	{
 	    private string DataBaseName;
 	    private DataAccessObject _Dao;
@@ -25,31 +25,31 @@ namespace PROJETO.DataProviders
 
 
 		/// <summary>
-		/// Inicializa uma nova instância da classe belravel_TB_MESES_USADOSDataProvider.belravel_TB_MESES_USADOSItem.
+		/// Inicializa uma nova instância da classe galvorix_TB_MESES_USADOSDataProvider.galvorix_TB_MESES_USADOSItem.
 		/// </summary> 
-		public belravel_TB_MESES_USADOSItem(string DataBaseName) : this(DataBaseName, true)
+		public galvorix_TB_MESES_USADOSItem(string DataBaseName) : this(DataBaseName, true)
 		{
 		}
 
 
 		/// <summary>
-		/// Inicializa uma nova instância da classe belravel_TB_MESES_USADOSItem.
+		/// Inicializa uma nova instância da classe galvorix_TB_MESES_USADOSItem.
 		/// </summary>
 		/// <param name="DataBaseName">Nome da conexão ou do banco de dados onde estão estruturados os dados a serem carregados por esse item do (DataProvider).</param>
 		/// <param name="FieldNames">Lista de campos que serão usados pelo DataProvider necessários para preencher o objeto,também injetados na própria instância.</param>
-		public belravel_TB_MESES_USADOSItem(string DataBaseName, params string[] FieldNames) :
+		public galvorix_TB_MESES_USADOSItem(string DataBaseName, params string[] FieldNames) :
             this(DataBaseName, false, FieldNames)
 		{
 		}
 
 
 		/// <summary>
-		/// Inicializa uma nova instância da classe belravel_TB_MESES_USADOSItem.
+		/// Inicializa uma nova instância da classe galvorix_TB_MESES_USADOSItem.
 		/// </summary>
 		/// <param name="DataBaseName">Nome da conexão ou do banco de dados onde estão estruturados os dados a serem carregados por esse item do (DataProvider).</param>
 		/// <param name="AllFields">Indica se serão todos os campos da tabela</param>
 		/// <param name="FieldNames">Campos que serão inicializados.Usado principalmente pelo primary key do item</param>
-		private belravel_TB_MESES_USADOSItem(string DataBaseName, bool AllFields, params string[] FieldNames)
+		private galvorix_TB_MESES_USADOSItem(string DataBaseName, bool AllFields, params string[] FieldNames)
         {
             this.DataBaseName = DataBaseName;
 			Fields = CreateItemFields(AllFields, FieldNames);

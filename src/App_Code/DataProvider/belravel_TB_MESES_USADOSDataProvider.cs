@@ -8,7 +8,7 @@ namespace PROJETO.DataProviders
 	/// <summary>
 	/// Representa o DataProvider do objeto de dados belravel_TB_MESES_USADOS.
 	/// </summary>
-	public class belravel_TB_MESES_USADOSDataProvider : GeneralDataProvider
+	public class galvorix_TB_MESES_USADOSDataProvider : GeneralDataProvider
 	{
 		/// <summary>
 		/// Recupera o campo atual.
@@ -23,19 +23,19 @@ namespace PROJETO.DataProviders
 
 		public override Dictionary<string, FieldBase> CreateItemFields()
 		{
-			return belravel_TB_MESES_USADOSItem.CreateItemFields(true);
+			return galvorix_TB_MESES_USADOSItem.CreateItemFields(true);
 		}
 
 	 	
 		/// <summary>
-		/// Inicializa uma nova instância da classe belravel_TB_MESES_USADOSDataProvider.
+		/// Inicializa uma nova instância da classe galvorix_TB_MESES_USADOSDataProvider.
 		/// </summary>
 		/// <param name="BasePage">Interface que requisita uma instância da classe.</param>
 		/// <param name="TableName">Nome da tabela onde estão os dados a serem carregados por esse DataProvider.</param>
 		/// <param name="DatabaseName">Nome da conexão ou do banco de dados onde estão os dados a serem carregados por esse DataProvider.</param>
 		/// <param name="IndexName">Índice que serão usados nas instruções SELECT do DataProvider.</param>
 		/// <param name="Name">Nome do DataProvider.</param>
-		public belravel_TB_MESES_USADOSDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) 
+		public galvorix_TB_MESES_USADOSDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) 
 		      : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
 		{
 			
@@ -82,7 +82,7 @@ namespace PROJETO.DataProviders
 
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(belravel_TB_MESES_USADOSItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_TB_MESES_USADOSItem.CreateItemFields(false, GetUniqueKeyFields()));
 		}
 
 		public override string[] GetUniqueKeyFields()

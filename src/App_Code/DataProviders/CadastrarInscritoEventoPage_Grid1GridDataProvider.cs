@@ -7,8 +7,6 @@ namespace PROJETO.DataProviders
 	using Telerik.Web.UI;
 	using Telerik.Reporting;
 	using COMPONENTS.Data;
-	using DataMill;
-	using EntityLib;
 
 	/// <summary>
 	/// Summary description for PrvCadastrarInscritoEventoPageProvider_CadastrarInscritoEventoPage_Grid1GridDataProvider.
@@ -373,7 +371,7 @@ namespace PROJETO.DataProviders
 			object Idr_Datasource = "";
 			object Idr_DatasourceL = "";
 
-			this.Process = new Dictionary<string, DataProcessEntry.Process>();
+			this.Process = new Dictionary<string, Process>();
 			this.Process.Clear();
 
 						// Define fields aliases.
@@ -398,7 +396,7 @@ namespace PROJETO.DataProviders
 			object Idr_Datasource = "";
 			object Idr_DatasourceL = "";
 			
-			this.ReverseProcess = new Dictionary<string, DataProcessEntry.Process>();
+			this.ReverseProcess = new Dictionary<string, Process>();
 			this.ReverseProcess.Clear();
 			Dictionary<string, bool> ReverseProcessAdded = new Dictionary<string, bool>();
 			

@@ -11,10 +11,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
 using System.Globalization;
 using COMPONENTS.Data;
-using GAS;
-using GAS.ComboBoxControl;
-using GAS.ListControl;
-using GAS.TableField;
 using Telerik.Web.UI;
 
 
@@ -472,12 +468,12 @@ namespace PROJETO.DataProviders
 
            if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
            {
-               return  GAS.Utility.FillComboBoxItems(ComboBox, 15, ComboBoxDataItem.FindAll(c => c.Text.ToLower().Contains(TextFilter.ToLower())));
+               return  Utility.FillComboBoxItems(ComboBox, 15, ComboBoxDataItem.FindAll(c => c.Text.ToLower().Contains(TextFilter.ToLower())));
              
            }
            else
            {
-               return GAS.Utility.FillComboBoxItems(ComboBox, 15, ComboBoxDataItem);
+               return Utility.FillComboBoxItems(ComboBox, 15, ComboBoxDataItem);
            }
 
            

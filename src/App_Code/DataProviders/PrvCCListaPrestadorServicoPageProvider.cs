@@ -6,10 +6,7 @@ namespace PROJETO.DataProviders
     using System.Data;
 
     using COMPONENTS.Data;
-    using COMPONENTS.Util;
     using System.Globalization;
-    using AgileFrameWork.Utility;
-    using AgileFrameWork;
 
     public class PrvCCListaPrestadorServicoPageProvider : GeneralProvider
     {

@@ -6,15 +6,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using PROJETO.Controls;
 
 using COMPONENTS;
-using COMPONENTS.Util;
 using COMPONENTS.Data;
-using COMPONENTS.Data.SQL;
-using COMPONENTS.Web.UI;
-using COMPONENTS.Web.Util;
-using COMPONENTS.Security;
 
 namespace PROJETO.DataProviders
 {

@@ -6,8 +6,6 @@ namespace PROJETO.DataProviders
 	using Telerik.Web.UI;
 	using Telerik.Reporting;
 	using COMPONENTS.Data;
-	using DataMill;
-	using EntityLib;
 
 	/// <summary>
 	/// Summary description for PrvListaLiderancaPageProvider.
@@ -128,7 +126,7 @@ namespace PROJETO.DataProviders
 			object Idr_Datasource = "";
 			object Idr_DatasourceL = "";
 
-			this.Process = new Dictionary<string, DataProcessEntry.Process>();
+			this.Process = new Dictionary<string, Process>();
 			this.Process.Clear();
 
 			
@@ -148,7 +146,7 @@ namespace PROJETO.DataProviders
 			object Idr_Datasource = "";
 			object Idr_DatasourceL = "";
 
-			this.ReverseProcess = new Dictionary<string, DataProcessEntry.Process>();
+			this.ReverseProcess = new Dictionary<string, Process>();
 			this.ReverseProcess.Clear();
 			Dictionary<string, bool> ReverseProcessAdded = new Dictionary<string, bool>();
 			

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using PROJETO.DataProviders;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Firebird;
-using COMPONENTS.Data.OleDb;
-using COMPONENTS.Data.SqlClient;
-using COMPONENTS.Data.Odbc;
 using System.Resources;
 using System.Net.Mail;
-using Telerik.Reporting.Processing;
-using GDataAccess;
 
 
 namespace PROJETO.DataProviders

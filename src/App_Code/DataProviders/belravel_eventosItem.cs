@@ -5,7 +5,7 @@ namespace PROJETO.DataProviders
 	/// <summary>
 	/// Classe que representa uma linha da tabela [dbo.eventos]
 	/// </summary>
-	public class belravel_eventosItem : GeneralDataProviderItem
+	public class galvorix_eventosItem : GeneralDataProviderItem
 	{
 		private string DataBaseName;
 		
@@ -19,14 +19,14 @@ namespace PROJETO.DataProviders
 				return this._Dao;
 			}
 		}
-		public belravel_eventosItem(string DataBaseName) : this(DataBaseName, true, new string[] {})
+		public galvorix_eventosItem(string DataBaseName) : this(DataBaseName, true, new string[] {})
 		{
 		}
-		public belravel_eventosItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames)
+		public galvorix_eventosItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames)
 		{
 		}
 
-		private belravel_eventosItem(string DataBaseName, bool AllFields, params string[] FieldNames)
+		private galvorix_eventosItem(string DataBaseName, bool AllFields, params string[] FieldNames)
 		{
 			this.DataBaseName = DataBaseName;
 			this.Fields = CreateItemFields(AllFields, FieldNames);
@@ -75,7 +75,7 @@ namespace PROJETO.DataProviders
 	/// <summary>
 	/// Classe que representa a tabela [dbo.eventos]
 	/// </summary>
-	public class belravel_eventosDataProvider : GeneralDataProvider
+	public class galvorix_eventosDataProvider : GeneralDataProvider
 	{
 		/// <summary>
 		/// Indexador de acesso as colunas da tabela [eventos]
@@ -96,9 +96,9 @@ namespace PROJETO.DataProviders
 		/// <returns>Coleção de campos indexados pelo nome do campo </returns>
 		public override System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> CreateItemFields()
 		{
-			return belravel_eventosItem.CreateItemFields(true, new string[] {});
+			return galvorix_eventosItem.CreateItemFields(true, new string[] {});
 		}
-		public belravel_eventosDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
+		public galvorix_eventosDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
 		{ }
 
 		public override void CreateUniqueParameter()
@@ -136,7 +136,7 @@ namespace PROJETO.DataProviders
 		/// <returns>string com a chamada para a função </returns>
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(belravel_eventosItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_eventosItem.CreateItemFields(false, GetUniqueKeyFields()));
 		}
 		public override string[] GetUniqueKeyFields()
 		{

@@ -3,13 +3,10 @@ using System.Web;
 
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
-using COMPONENTS.Data.SQL;
-using COMPONENTS.Data.Filters;
 
 namespace PROJETO.DataProviders
 {
-    public class belravel_turmaItem : COMPONENTS.Data.GeneralDataProviderItem
+    public class galvorix_turmaItem : GeneralDataProviderItem
     {
         string DataBaseName;
 
@@ -24,18 +21,18 @@ namespace PROJETO.DataProviders
             }
         }
 
-        public belravel_turmaItem(string DataBaseName)
+        public galvorix_turmaItem(string DataBaseName)
             : this(DataBaseName, true)
         {
         }
 
-        public belravel_turmaItem(string DataBaseName, params string[] FieldNames)
+        public galvorix_turmaItem(string DataBaseName, params string[] FieldNames)
             : this(DataBaseName, false, FieldNames)
         {
         }
 
 
-        private belravel_turmaItem(string DataBaseName, bool AllFields, params string[] FieldNames)
+        private galvorix_turmaItem(string DataBaseName, bool AllFields, params string[] FieldNames)
         {
             this.DataBaseName = DataBaseName;
             this.Fields = CreateItemFields(AllFields, FieldNames);
@@ -91,7 +88,7 @@ namespace PROJETO.DataProviders
         {
         }
     }
-    public class belravel_turmaDataProvider : COMPONENTS.Data.GeneralDataProvider
+    public class galvorix_turmaDataProvider : GeneralDataProvider
     {
         public new COMPONENTS.Data.FieldBase this[string ColumnName]
         {
@@ -103,10 +100,10 @@ namespace PROJETO.DataProviders
 
         public override Dictionary<string, FieldBase> CreateItemFields()
         {
-            return belravel_turmaItem.CreateItemFields(true);
+            return galvorix_turmaItem.CreateItemFields(true);
         }
 
-        public belravel_turmaDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
+        public galvorix_turmaDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
             : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
         {
         }
@@ -138,7 +135,7 @@ namespace PROJETO.DataProviders
         }
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(belravel_turmaItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_turmaItem.CreateItemFields(false, GetUniqueKeyFields()));
         }
         public override string[] GetUniqueKeyFields()
         {

@@ -3,13 +3,10 @@ using System.Web;
 
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
-using COMPONENTS.Data.SQL;
-using COMPONENTS.Data.Filters;
 
 namespace PROJETO.DataProviders
 {
-    public class galvorix_VV_ACUMULADO_MES_TOTALItem : COMPONENTS.Data.GeneralDataProviderItem
+    public class galvorix_VV_ACUMULADO_MES_TOTALItem : GeneralDataProviderItem
     {
         string DataBaseName;
 
@@ -70,7 +67,7 @@ namespace PROJETO.DataProviders
         {
         }
     }
-    public class galvorix_VV_ACUMULADO_MES_TOTALDataProvider : COMPONENTS.Data.GeneralDataProvider
+    public class galvorix_VV_ACUMULADO_MES_TOTALDataProvider : GeneralDataProvider
     {
         public new COMPONENTS.Data.FieldBase this[string ColumnName]
         {

@@ -1,6 +1,6 @@
 namespace PROJETO.DataProviders
 {
-    public class galvorix_VV_SOMALANCAMENTOCENTROCUSTODataProvider : COMPONENTS.Data.GeneralDataProvider
+    public class galvorix_VV_SOMALANCAMENTOCENTROCUSTODataProvider : GeneralDataProvider
     {
         public COMPONENTS.Data.FieldBase this[string ColumnName]
         {
@@ -15,7 +15,7 @@ namespace PROJETO.DataProviders
         #endregion
 
         #region Constructor
-        public galvorix_VV_SOMALANCAMENTOCENTROCUSTODataProvider(COMPONENTS.Data.IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
+        public galvorix_VV_SOMALANCAMENTOCENTROCUSTODataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
             : 
             base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
         {

@@ -3,7 +3,7 @@ namespace PROJETO.DataProviders {
     
     // In this class use the FieldNames String constructor to add only needed fields
     // try to use less fields as possible in the database queries
-    public class galvorix_VV_SOMALANCAMENTOCENTROCUSTOItem : COMPONENTS.Data.GeneralDataProviderItem
+    public class galvorix_VV_SOMALANCAMENTOCENTROCUSTOItem : GeneralDataProviderItem
     {
         #region DataAccessObject
         private string DataBaseName;
@@ -68,7 +68,7 @@ namespace PROJETO.DataProviders {
         #endregion
 
         #region Validate
-        public override void Validate(COMPONENTS.Data.GeneralDataProvider provider)
+        public override void Validate(GeneralDataProvider provider)
         {
         }
         #endregion

@@ -1,6 +1,6 @@
 namespace PROJETO.DataProviders
 {
-    public class galvorix_cordenacaoDataProvider : COMPONENTS.Data.GeneralDataProvider
+    public class galvorix_cordenacaoDataProvider : GeneralDataProvider
     {
         public COMPONENTS.Data.FieldBase this[string ColumnName]
         {
@@ -15,7 +15,7 @@ namespace PROJETO.DataProviders
         #endregion
 
         #region Constructor
-        public galvorix_cordenacaoDataProvider(COMPONENTS.Data.IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
+        public galvorix_cordenacaoDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
             : 
             base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
         {

@@ -3,13 +3,10 @@ using System.Web;
 
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
-using COMPONENTS.Data.SQL;
-using COMPONENTS.Data.Filters;
 
 namespace PROJETO.DataProviders
 {
-    public class galvorix_inscritosEventosGeralItem : COMPONENTS.Data.GeneralDataProviderItem
+    public class galvorix_inscritosEventosGeralItem : GeneralDataProviderItem
     {
         string DataBaseName;
 
@@ -97,7 +94,7 @@ namespace PROJETO.DataProviders
         {
         }
     }
-    public class galvorix_inscritosEventosGeralDataProvider : COMPONENTS.Data.GeneralDataProvider
+    public class galvorix_inscritosEventosGeralDataProvider : GeneralDataProvider
     {
         public new COMPONENTS.Data.FieldBase this[string ColumnName]
         {

@@ -59,7 +59,7 @@ namespace PROJETO.DataProviders
                         {
                             dateFormat = DataProvider.SelectCommand.DateFormat;
                         }
-                        ((TableCommand)DataProvider.SelectCommand).AddParameter(struct2.Name, struct2.Parameter, dateFormat, DataProvider.Dao.PoeColAspas(struct2.Name), Condition.Equals, false);
+                        ((TableCommand)DataProvider.SelectCommand).AddParameter(struct2.Name, struct2.Parameter, dateFormat, DataProvider.Dao.PoeColAspas(struct2.Name), Condition.Equal, false);
                     }
                     this.FillAuxiliarTables(allParentItems);
                     this.CreateProcess(allParentItems, AliasVariables);

@@ -5,10 +5,6 @@ namespace PROJETO.DataProviders {
     using System.Web.Security;
     using System.Web.UI;
     using COMPONENTS.Data;
-    using COMPONENTS.UI;
-    using COMPONENTS.Security.Cryptography;
-    using COMPONENTS.CSV;
-    using COMPONENTS.RequestResponse;
 
     #region Class: galvorix_TB_TRANSFERENCIAItem
 

@@ -8,8 +8,6 @@ namespace PROJETO.DataProviders {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using COMPONENTS.Data;
-    using COMPONENTS.UI;
-    using COMPONENTS.Net;
 
     #region PrvTelaMembroCelulaPageProvider
 

@@ -4,14 +4,11 @@ namespace PROJETO.DataProviders {
     using System.Web;
     using System.Web.SessionState;
     using System.Web.UI;
-    using System.Web.UI.Data;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     using COMPONENTS;
     using COMPONENTS.Data;
-    using COMPONENTS.UI;
-	using COMPONENTS.CSV;
     #region Processo_Abrir_Mes_VigenteProcessProvider
 
     public class Processo_Abrir_Mes_VigenteProcessProvider : GeneralProvider {

@@ -5,9 +5,7 @@ namespace PROJETO.DataProviders {
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using COMPONENTS.Data;
-    using COMPONENTS.Security;
     using Telerik.Web.UI;
-    using COMPONENTS.Format;
     using Newtonsoft.Json;
     
     

@@ -4,9 +4,7 @@ namespace PROJETO.DataProviders {
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using COMPONENTS.Data;
-    using COMPONENTS.Security;
     using Telerik.Web.UI;
-    using COMPONENTS.Format;
     using Newtonsoft.Json;
     
     

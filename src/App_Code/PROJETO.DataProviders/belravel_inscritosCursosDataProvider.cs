@@ -4,13 +4,11 @@ namespace PROJETO.DataProviders {
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using COMPONENTS.Data;
-    using COMPONENTS.Security;
     using Telerik.Web.UI;
-    using COMPONENTS.Format;
     using Newtonsoft.Json;
     
     
-    public class belravel_inscritosCursosDataProvider : GeneralDataProvider {
+    public class galvorix_inscritosCursosDataProvider : GeneralDataProvider {
         
         public FieldBase this[string ColumnName] {
             get {
@@ -19,10 +17,10 @@ namespace PROJETO.DataProviders {
         }
         
         public override Dictionary<string, FieldBase> CreateItemFields() {
-            return belravel_inscritosCursosItem.CreateItemFields(true);
+            return galvorix_inscritosCursosItem.CreateItemFields(true);
         }
         
-        public belravel_inscritosCursosDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : 
+        public galvorix_inscritosCursosDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : 
                 base(BasePage, TableName, DataBaseName, IndexName, Name, "", false) {
         }
         
@@ -59,7 +57,7 @@ namespace PROJETO.DataProviders {
         }
         
         public override string ProviderFilterExpression() {
-            return GetFilterExpression(belravel_inscritosCursosItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_inscritosCursosItem.CreateItemFields(false, GetUniqueKeyFields()));
         }
         
         public override string[] GetUniqueKeyFields() {

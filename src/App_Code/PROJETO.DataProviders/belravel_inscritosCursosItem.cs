@@ -4,7 +4,7 @@ namespace PROJETO.DataProviders {
     using System;
     
     
-    public class belravel_inscritosCursosItem : GeneralDataProviderItem {
+    public class galvorix_inscritosCursosItem : GeneralDataProviderItem {
         
         private String DataBaseName;
         
@@ -19,15 +19,15 @@ namespace PROJETO.DataProviders {
             }
         }
 
-        public belravel_inscritosCursosItem(string DataBaseName) : 
+        public galvorix_inscritosCursosItem(string DataBaseName) : 
                 this(DataBaseName, true) {
         }
         
-        public belravel_inscritosCursosItem(string DataBaseName, params string[] FieldNames) : 
+        public galvorix_inscritosCursosItem(string DataBaseName, params string[] FieldNames) : 
                 this(DataBaseName, false, FieldNames) {
         }
         
-        private belravel_inscritosCursosItem(string DataBaseName, bool AllFields, params string[] FieldNames) {
+        private galvorix_inscritosCursosItem(string DataBaseName, bool AllFields, params string[] FieldNames) {
             this.DataBaseName = DataBaseName;
             this.Fields = CreateItemFields(AllFields, FieldNames);
         }

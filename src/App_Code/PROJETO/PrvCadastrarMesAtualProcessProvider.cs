@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using ASB.Comum.Funcoes;
 
 namespace PROJETO.DataProviders
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using ASB.Comum.Funcoes;
 
 namespace PROJETO.DataProviders
 {

@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using ASB.Comum.Funcoes;
 
 namespace PROJETO.DataProviders
 {
-    public class belravel_TB_CONTADataProvider : GeneralDataProvider
+    public class galvorix_TB_CONTADataProvider : GeneralDataProvider
     {
         public override Dictionary<string, FieldBase> CreateItemFields()
         {
-            return belravel_TB_CONTAItem.CreateItemFields(true);
+            return galvorix_TB_CONTAItem.CreateItemFields(true);
         }
 
         public FieldBase this[string ColumnName]
@@ -20,7 +19,7 @@ namespace PROJETO.DataProviders
             }
         }
 
-        public belravel_TB_CONTADataProvider(IGeneralDataProvider BasePage, String TableName, String DataBaseName, string IndexName, string Name)
+        public galvorix_TB_CONTADataProvider(IGeneralDataProvider BasePage, String TableName, String DataBaseName, string IndexName, string Name)
             : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
         {
         }
@@ -55,7 +54,7 @@ namespace PROJETO.DataProviders
 
         public override String ProviderFilterExpression()
         {
-            return GetFilterExpression(belravel_TB_CONTAItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_TB_CONTAItem.CreateItemFields(false, GetUniqueKeyFields()));
         }
 
         // Get the unique columns, i.e. the PK fields

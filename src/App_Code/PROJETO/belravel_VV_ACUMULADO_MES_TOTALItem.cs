@@ -1,4 +1,3 @@
-using ASB.Comum.Funcoes;
 using System.Collections.Generic;
 using COMPONENTS.Data;
 using System.Web;

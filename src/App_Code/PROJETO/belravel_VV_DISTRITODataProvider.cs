@@ -4,11 +4,11 @@ using COMPONENTS.Data;
 
 namespace PROJETO.DataProviders
 {
-    public class belravel_VV_DISTRITODataProvider : GeneralDataProvider
+    public class galvorix_VV_DISTRITODataProvider : GeneralDataProvider
     {
         public override Dictionary<string, FieldBase> CreateItemFields()
         {
-            return belravel_VV_DISTRITOItem.CreateItemFields(true);
+            return galvorix_VV_DISTRITOItem.CreateItemFields(true);
         }
 
         public FieldBase this[string ColumnName]
@@ -19,14 +19,14 @@ namespace PROJETO.DataProviders
             }
         }
 
-        public belravel_VV_DISTRITODataProvider(IGeneralDataProvider BasePage, String TableName, String DataBaseName, string IndexName, string Name)
+        public galvorix_VV_DISTRITODataProvider(IGeneralDataProvider BasePage, String TableName, String DataBaseName, string IndexName, string Name)
             : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
         {
         }
 
         public override String ProviderFilterExpression()
         {
-            return GetFilterExpression(belravel_VV_DISTRITOItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_VV_DISTRITOItem.CreateItemFields(false, GetUniqueKeyFields()));
         }
 
         // Get the unique columns, i.e. the PK fields

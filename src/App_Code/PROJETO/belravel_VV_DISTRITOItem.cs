@@ -1,11 +1,10 @@
-using ASB.Comum.Funcoes;
 using System.Collections.Generic;
 using COMPONENTS.Data;
 using System.Web;
 
 namespace PROJETO.DataProviders
 {
-    public class belravel_VV_DISTRITOItem : GeneralDataProviderItem
+    public class galvorix_VV_DISTRITOItem : GeneralDataProviderItem
     {
         private string DataBaseName;
         private DataAccessObject _Dao;
@@ -20,11 +19,11 @@ namespace PROJETO.DataProviders
         }
         #region "Constructors"
 
-        public belravel_VV_DISTRITOItem(string DataBaseName) : this(DataBaseName, true) { }
+        public galvorix_VV_DISTRITOItem(string DataBaseName) : this(DataBaseName, true) { }
 
-        public belravel_VV_DISTRITOItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames) { }
+        public galvorix_VV_DISTRITOItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames) { }
 
-        private belravel_VV_DISTRITOItem(string DataBaseName, bool AllFields, params string[] FieldNames)
+        private galvorix_VV_DISTRITOItem(string DataBaseName, bool AllFields, params string[] FieldNames)
         {
             this.DataBaseName = DataBaseName;
 

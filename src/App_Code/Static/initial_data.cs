@@ -53,7 +53,7 @@ namespace PROJETO.DataProviders
 						if(ParameterStruct.Parameter is DateParameter) {
 							DateFormat = ((COMPONENTS.Data.TableCommand)DataProvider.SelectCommand).DateFormat;
 						}
-						((COMPONENTS.Data.TableCommand)DataProvider.SelectCommand).AddParameter(ParameterStruct.Name, ParameterStruct.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ParameterStruct.Name), Condition.Equals, false);
+						((COMPONENTS.Data.TableCommand)DataProvider.SelectCommand).AddParameter(ParameterStruct.Name, ParameterStruct.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ParameterStruct.Name), Condition.Equal, false);
 					}
 					FillAuxiliarTables(AllParentItems);
 					DataProvider.DeleteItem(Item, true);
@@ -115,7 +115,7 @@ public class PrvAtualizar_Tab_MembroProcessProvider:GeneralProvider {
 					if(ParameterStruct.Parameter is DateParameter) {
 							DateFormat = ((COMPONENTS.Data.TableCommand)DataProvider.SelectCommand).DateFormat;
 					}
-					((COMPONENTS.Data.TableCommand)DataProvider.SelectCommand).AddParameter(ParameterStruct.Name, ParameterStruct.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ParameterStruct.Name), Condition.Equals, false);
+					((COMPONENTS.Data.TableCommand)DataProvider.SelectCommand).AddParameter(ParameterStruct.Name, ParameterStruct.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ParameterStruct.Name), Condition.Equal, false);
 				}
 				FillAuxiliarTables(AllParentItems);
 				CreateProcess(AllParentItems, AliasVariables);

@@ -3,7 +3,6 @@ using System.Data;
 using System.Globalization;
 using PROJETO.DataProviders;
 using System.Collections.Generic;
-using PROJETO.Classes;
 
 
 namespace PROJETO.DataProviders

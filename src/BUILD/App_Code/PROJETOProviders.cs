@@ -1,5 +1,4 @@
 using COMPONENTS.Data;
-using COMPONENTS.Globalization;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI;

@@ -3,7 +3,6 @@ namespace PROJETO.DataProviders {
     using System.Collections.Generic;
     using COMPONENTS;
     using COMPONENTS.Data;
-    using COMPONENTS.ECF;
     /// <summary>
     /// Generic provider class for search results.  It should be created for each new search results page that will be created.
     /// </summary>
@@ -27,7 +26,7 @@ namespace PROJETO.DataProviders {
             return null;		}
 		public COMPONENTS.Data.DataAccessObject Daogalvorix {
 			get {
-				if (_Daogalvorix == null) _Daogalvorix = PROJETO.DataProviders.Utility.GetDAO("galvorix");
+				if (_Daogalvorix == null) _Daogalvorix = Utility.GetDAO("galvorix");
 				return _Daogalvorix;
 			}
 			set {
@@ -43,7 +42,7 @@ namespace PROJETO.DataProviders {
 				bTransactionStarted = true;
 				Daos.Add("galvorix", Daogalvorix);
 				System.Web.HttpContext.Current.Session["AllDaos"] = Daos;
-				PrvExcluirRelFechLocalPreDefProvider.ExecutePreDefinedProcess((PROJETO.DataProviders.ProviderPage)null, AliasVariables, Daos);
+				PrvExcluirRelFechLocalPreDefProvider.ExecutePreDefinedProcess((Dictionary<String, GeneralDataProvider>)null, AliasVariables, Daos);
 				Daogalvorix.CommitTrans();
 				System.Web.HttpContext.Current.Session.Remove("AllDaos");
 		    }

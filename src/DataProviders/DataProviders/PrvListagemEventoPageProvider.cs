@@ -87,7 +87,7 @@ namespace PROJETO.DataProviders {
         /// </summary>
         public void ExecuteSingleProcess(string ProcessName) {
             CreateProcess(ProcessName, false);
-            List<COMPONENTS.ECF.Process> ProcessesToExecute = new List<COMPONENTS.ECF.Process>(Process.Values);
+            List<Process> ProcessesToExecute = new List<Process>(Process.Values);
             if (ProcessesToExecute.Count > 0) DataProcessEntry.ExecuteProcess(ProcessesToExecute, MainProvider.DataProvider.Dao);
         }
         /// <summary>
@@ -100,27 +100,27 @@ namespace PROJETO.DataProviders {
         /// Create all processes execute by search results edit grid.
         /// </summary>
         public void CreateProcess(String ProcessName, Boolean AllProcess, int Pos) {
-            Process = new Dictionary<string, COMPONENTS.ECF.Process>();
+            Process = new Dictionary<string, Process>();
             Process.Clear();
         }
         /// <summary>
         /// Create reverse processes that selected in the search results edit grid.
         /// </summary>
         public override void CreateReverseProcess(Int32 Pos, String SituationProcess) {
-            ReverseProcess = new Dictionary<string, COMPONENTS.ECF.Process>();
+            ReverseProcess = new Dictionary<string, Process>();
             ReverseProcess.Clear();
         }
         /// <summary>
         /// Create ECF for search results.
         /// </summary>
         public override void CreateEntries(PROJETO.DataProviders.EntryCommand EntryCommand) {
-            Entries = new Dictionary<string, COMPONENTS.ECF.Entry>();
+            Entries = new Dictionary<string, Entry>();
             Entries.Clear();
         }
         /// <summary>
         /// Create entry items detail for search results ECF generation.
         /// </summary>
-        public override void CreateEntriesItems(COMPONENTS.ECF.Entry Entry, int vgNparc) {
+        public override void CreateEntriesItems(Entry Entry, int vgNparc) {
             Entry.EntryItems.Clear();
         }
         /// <summary>
@@ -345,7 +345,7 @@ namespace PROJETO.DataProviders {
         /// Creates edit grid procecesses.
         /// </summary>
         public void CreateProcess(String ProcessName, Boolean AllProcess, int Pos) {
-            Process = new Dictionary<string, COMPONENTS.ECF.Process>();
+            Process = new Dictionary<string, Process>();
             Process.Clear();
             InitializeAlias(MainProvider.DataProvider.Item);
         }
@@ -359,20 +359,20 @@ namespace PROJETO.DataProviders {
         /// Creates edit grid revrse processes.
         /// </summary>
         public void CreateReverseProcess(string ProcessName, bool AllProcess, int Pos, string SituationProcess) {
-            ReverseProcess = new Dictionary<string, COMPONENTS.ECF.Process>();
+            ReverseProcess = new Dictionary<string, Process>();
             ReverseProcess.Clear();
         }
         /// <summary>
         /// Creates edit grid ECFs.
         /// </summary>
         public override void CreateEntries(PROJETO.DataProviders.EntryCommand EntryCommand) {
-            Entries = new Dictionary<string, COMPONENTS.ECF.Entry>();
+            Entries = new Dictionary<string, Entry>();
             Entries.Clear();
         }
         /// <summary>
         /// Creates edit grid ECF items.
         /// </summary>
-        public override void CreateEntriesItems(COMPONENTS.ECF.Entry Entry, int vgNparc) {
+        public override void CreateEntriesItems(Entry Entry, int vgNparc) {
             Entry.EntryItems.Clear();
         }
     }

@@ -220,7 +220,7 @@ if (Provider == ComboBox1Provider)
 		string Comando = ""; 
 		object YYYYMM = ""; 
 		object CC_ID = ""; 
-		Process = new System.Collections.Generic.Dictionary<string, Processes.Process>();
+		Process = new System.Collections.Generic.Dictionary<string, Process>();
 		Process.Clear();
 		GeneralDataProviderItem Item;
 	}
@@ -230,7 +230,7 @@ if (Provider == ComboBox1Provider)
 		string Comando = ""; 
 		object YYYYMM = ""; 
 		object CC_ID = ""; 
-		ReverseProcess = new System.Collections.Generic.Dictionary<string, Processes.Process>();
+		ReverseProcess = new System.Collections.Generic.Dictionary<string, Process>();
 		ReverseProcess.Clear();
 		System.Collections.Generic.Dictionary<string, bool> Diferenciador = new System.Collections.Generic.Dictionary<string, bool>();
 	}

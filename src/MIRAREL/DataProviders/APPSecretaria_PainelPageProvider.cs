@@ -6,7 +6,6 @@ namespace PROJETO.DataProviders
     using System.Linq;
     using System.Web;
     using COMPONENTS.Data;
-    using Telerik.Web.UI.DataSourceEntities;
 
     public class APPSecretaria_PainelPageProvider : GeneralProvider
     {

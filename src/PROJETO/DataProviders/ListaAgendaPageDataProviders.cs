@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Web;
-using COMPONENTS.GeneralFunctions;
 using COMPONENTS.Data;
-using COMPONENTS.DataGridUI;
-using COMPONENTS.GenericControlUI;
 
 
 namespace PROJETO.DataProviders

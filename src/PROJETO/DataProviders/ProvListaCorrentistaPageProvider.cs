@@ -1,14 +1,11 @@
 using COMPONENTS.Data;
-using GENERAL.Data;
 using PROJETO;
-using PROJETO.Events;
 using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using COMPONENTS.Entry;
 
 namespace PROJETO.DataProviders
 {
@@ -197,7 +194,7 @@ namespace PROJETO.DataProviders
 
 #region EventosDosGrids
 
-    void listacorrentista_Grid1Provider_SetRelationFields(object sender, GeneralGrid.Data.GeneralDataProviderItem Item)
+    void listacorrentista_Grid1Provider_SetRelationFields(object sender, GeneralDataProviderItem Item)
     {
       try
       {

@@ -1,12 +1,9 @@
 using COMPONENTS.Data;
-using GENERAL.Data;
 using PROJETO;
-using PROJETO.Events;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using COMPONENTS.Entry;
 
 namespace PROJETO.DataProviders
 {

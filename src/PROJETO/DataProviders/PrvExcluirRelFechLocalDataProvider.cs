@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using COMPONENTS.MasterPageBase;
 using COMPONENTS.Data;
 
 namespace PROJETO.DataProviders
@@ -64,7 +63,7 @@ namespace PROJETO.DataProviders
                         {
                             DateFormatString = DataProvider.SelectCommand.DateFormat;
                         }
-                        DataProvider.SelectCommand.AddParameter(Param.Name, Param.Parameter, DateFormatString, DataProvider.Dao.PoeColAspas(Param.Name), Condition.Equals, false); 
+                        DataProvider.SelectCommand.AddParameter(Param.Name, Param.Parameter, DateFormatString, DataProvider.Dao.PoeColAspas(Param.Name), Condition.Equal, false); 
                     }
     
                     FillAuxiliarTables(AllParentItems);

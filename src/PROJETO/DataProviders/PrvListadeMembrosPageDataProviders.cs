@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using COMPONENTS.GeneralFunctions;
 using COMPONENTS.Data;
-using COMPONENTS.DataGridUI;
-using COMPONENTS.GenericControlUI;
 
 
 namespace PROJETO.DataProviders

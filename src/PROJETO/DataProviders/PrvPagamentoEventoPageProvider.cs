@@ -1,7 +1,5 @@
 using COMPONENTS.Data;
-using GENERAL.Data;
 using PROJETO;
-using PROJETO.Events;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +7,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using COMPONENTS.Entry;
 
 namespace PROJETO.DataProviders
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using COMPONENTS.MasterPageBase;
 
 namespace PROJETO.DataProviders
 {

@@ -4,7 +4,7 @@ using System.Web.SessionState;
 using COMPONENTS.Data;
 
 namespace PROJETO.DataProviders {
-public class belravel_VV_SEMANA_ATUALDataProvider : GeneralDataProvider {
+public class galvorix_VV_SEMANA_ATUALDataProvider : GeneralDataProvider {
 
 	public FieldBase this[string ColumnName] {
 		get {
@@ -15,19 +15,19 @@ public class belravel_VV_SEMANA_ATUALDataProvider : GeneralDataProvider {
 
 
 	public override Dictionary<string, FieldBase> CreateItemFields() {
-		return belravel_VV_SEMANA_ATUALItem.CreateItemFields(true);
+		return galvorix_VV_SEMANA_ATUALItem.CreateItemFields(true);
 	}
 
 
 
 
-	public belravel_VV_SEMANA_ATUALDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false) { }
+	public galvorix_VV_SEMANA_ATUALDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false) { }
 
 	
 
 
 	public override string ProviderFilterExpression() {
-		return GetFilterExpression(belravel_VV_SEMANA_ATUALItem.CreateItemFields(false, GetUniqueKeyFields()));
+		return GetFilterExpression(galvorix_VV_SEMANA_ATUALItem.CreateItemFields(false, GetUniqueKeyFields()));
 	}
 	public override string[] GetUniqueKeyFields() {
 		return null;

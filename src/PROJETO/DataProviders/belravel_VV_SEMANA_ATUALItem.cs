@@ -3,7 +3,7 @@ using System.Web;
 using COMPONENTS.Data;
 
 namespace PROJETO.DataProviders {
-	public class belravel_VV_SEMANA_ATUALItem : GeneralDataProviderItem {
+	public class galvorix_VV_SEMANA_ATUALItem : GeneralDataProviderItem {
 
 		private string DataBaseName;
 
@@ -16,11 +16,11 @@ namespace PROJETO.DataProviders {
 		}
 
 
-		public belravel_VV_SEMANA_ATUALItem(string DataBaseName) : this(DataBaseName, true) { }
+		public galvorix_VV_SEMANA_ATUALItem(string DataBaseName) : this(DataBaseName, true) { }
 
-		public belravel_VV_SEMANA_ATUALItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames) { }
+		public galvorix_VV_SEMANA_ATUALItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames) { }
 
-		private belravel_VV_SEMANA_ATUALItem(string DataBaseName, bool AllFields, params string[] FieldNames) {
+		private galvorix_VV_SEMANA_ATUALItem(string DataBaseName, bool AllFields, params string[] FieldNames) {
 			this.DataBaseName = DataBaseName;
 
 			Fields = CreateItemFields(AllFields, FieldNames);

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using COMPONENTS.Data;
 using PROJETO.DataPages;
 using System.Data.SqlClient;
-using COMPONENTS.GeneralFunctions;
 using System.Web.UI.WebControls;
-using COMPONENTS.DataGridUI;
 using System.Web;
 
 namespace PROJETO.DataProviders
@@ -54,7 +52,7 @@ namespace PROJETO.DataProviders
 			}
 			return ItemFields;
 		}
-		public override void Validate(COMPONENTS.Data.GeneralDataProvider provider)
+		public override void Validate(GeneralDataProvider provider)
 		{
 		}
 	}

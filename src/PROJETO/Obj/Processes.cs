@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using COMPONENTS;
 using COMPONENTS.Data;
 using PROJETO;
-using COMPONENTS.Security;
 using Microsoft.VisualBasic;
 
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Web.UI;
 using COMPONENTS.Data;
 using PROJETO.DataProviders;
-using ProjectCommon;
 using Telerik.Web.UI;
 namespace PROJETO.DataProviders
 {

@@ -2,16 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using COMPONENTS;
-using COMPONENTS.Log;
 using COMPONENTS.Data;
-using COMPONENTS.Communication;
-using COMPONENTS.Financial;
-using COMPONENTS.Anotations;
-using COMPONENTS.Reflection;
-using COMPONENTS.Utilities;
-using PROJETO.ClientEnvironment;
 using System.Linq;
-using COMPONENTS.Binary;
 using PROJETO;
 
 namespace PROJETO.DataProviders

@@ -5,14 +5,9 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Web;
-using DataAccessLayer.Controllable;
 using COMPONENTS.Data;
 using Telerik.Web.UI;
 using Telerik.Reporting;
-using GAS;
-using Belvolia.DataAccess;
-using PROJETO.Globalization;
-using PROJETO.ReportPages;
 using PROJETO.DataPages;
 
 namespace PROJETO.DataProviders

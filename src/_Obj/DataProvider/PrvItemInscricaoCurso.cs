@@ -7,7 +7,6 @@ using System.Data;
 using COMPONENTS;
 using COMPONENTS.Data;
 using PROJETO;
-using COMPONENTS.Security;
 using Microsoft.VisualBasic;
 
 
@@ -72,7 +71,7 @@ public class PrvItemInscricaoCursoProcessProvider : GeneralProvider
        {
 		if (childItem != null)
 		{
-			DataProvider.Item = (COMPONENTS.Data.GeneralDataProviderItem)childItem;
+			DataProvider.Item = (GeneralDataProviderItem)childItem;
             ((TableCommand)this.DataProvider.SelectCommand).Parameters.Clear();
 
 

@@ -8,7 +8,6 @@ namespace PROJETO.DataProviders
 	using System.Web.UI.WebControls.WebParts;
 	using System.Web.UI.HtmlControls;
 	using System.Web.Security;
-	using DataAccess;
 
 	public class CadastrarInscritoEventoMembroPage_Grid1GridDataProvider : GeneralGridProvider
 	{

@@ -8,7 +8,6 @@ namespace PROJETO.DataProviders
 	using System.Web.UI.WebControls;
 	using System.Web.UI.WebControls.WebParts;
 	using System.Web.UI.HtmlControls;
-	using DataAccess;
 
 	public class PageCadastrarLideranca_Grid1GridDataProvider : GeneralGridProvider
 	{

@@ -392,7 +392,7 @@ namespace PROJETO.DataProviders {
 		}
 	}
 
-	public class belravel_TB_MES_REFERENCIAItem : GeneralDataProviderItem {
+	public class galvorix_TB_MES_REFERENCIAItem : GeneralDataProviderItem {
 		
 		private String DataBaseName;
 
@@ -404,11 +404,11 @@ namespace PROJETO.DataProviders {
 			}
 		}
 
-		public belravel_TB_MES_REFERENCIAItem(String DataBaseName) :this(DataBaseName, true, (String[])null) {}
+		public galvorix_TB_MES_REFERENCIAItem(String DataBaseName) :this(DataBaseName, true, (String[])null) {}
 
-		public belravel_TB_MES_REFERENCIAItem(String DataBaseName, params String[] FieldNames) :this(DataBaseName, false, FieldNames) {}
+		public galvorix_TB_MES_REFERENCIAItem(String DataBaseName, params String[] FieldNames) :this(DataBaseName, false, FieldNames) {}
 
-		private belravel_TB_MES_REFERENCIAItem(String DataBaseName, bool AllFields, params String[]  FieldNames) {
+		private galvorix_TB_MES_REFERENCIAItem(String DataBaseName, bool AllFields, params String[]  FieldNames) {
 			this.DataBaseName = DataBaseName;
 			Fields            = CreateItemFields(AllFields, FieldNames);
 		}
@@ -441,7 +441,7 @@ namespace PROJETO.DataProviders {
 	
 	
 	
-	public class belravel_TB_MES_REFERENCIADataProvider : GeneralDataProvider {
+	public class galvorix_TB_MES_REFERENCIADataProvider : GeneralDataProvider {
 
 		public FieldBase this[string ColumnName] {
 			get {
@@ -452,10 +452,10 @@ namespace PROJETO.DataProviders {
 		
 		
 		public override Dictionary<string, FieldBase> CreateItemFields() {
-			return belravel_TB_MES_REFERENCIAItem.CreateItemFields(true);
+			return galvorix_TB_MES_REFERENCIAItem.CreateItemFields(true);
 		}
 
-		public belravel_TB_MES_REFERENCIADataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false) {
+		public galvorix_TB_MES_REFERENCIADataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false) {
 			
 		}
 		
@@ -488,7 +488,7 @@ namespace PROJETO.DataProviders {
 		}
 
 		public override String ProviderFilterExpression() {
-			return this.GetFilterExpression(belravel_TB_MES_REFERENCIAItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return this.GetFilterExpression(galvorix_TB_MES_REFERENCIAItem.CreateItemFields(false, GetUniqueKeyFields()));
 		}
 		
 		public override String[] GetUniqueKeyFields() {

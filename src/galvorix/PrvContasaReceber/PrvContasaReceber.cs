@@ -1,14 +1,12 @@
 namespace PROJETO.DataProviders
 {
     using COMPONENTS.Data;
-    using COMPONENTS.Data.Common;
     using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Web;
     using System.Web.UI;
     using System.Web.UI.WebControls;
-    using Telerik.Charting;
     using Telerik.Web.UI;
 
     public class PrvContasaReceberPageProvider : GeneralProvider
@@ -125,9 +123,9 @@ namespace PROJETO.DataProviders
                 Provider_CONS_CATEGORIA = (galvorix_CONS_CATEGORIADataProvider)Provider;
                 return new galvorix_CONS_CATEGORIAItem(Provider_CONS_CATEGORIA.DataBaseName, new string[]
                 {
-                Provider_CONS_CATEGORIA.Providers.CAT_NOME.FieldName,
-                Provider_CONS_CATEGORIA.Providers.GC_NOME.FieldName,
-                Provider_CONS_CATEGORIA.Providers.CAT_ID.FieldName
+                "CAT_NOME",
+                "GC_NOME",
+                "CAT_ID"
 
                 });
             }
@@ -136,8 +134,8 @@ namespace PROJETO.DataProviders
                 Provider_TB_CORRENTISTA = (galvorix_TB_CORRENTISTADataProvider)Provider;
                 return new galvorix_TB_CORRENTISTAItem(Provider_TB_CORRENTISTA.DataBaseName, new string[]
                 {
-                Provider_TB_CORRENTISTA.Providers.COR_NOME.FieldName,
-                Provider_TB_CORRENTISTA.Providers.COR_ID.FieldName
+                "COR_NOME",
+                "COR_ID"
                 });
             }
             else if (Provider == ComboBox4Provider)
@@ -145,8 +143,8 @@ namespace PROJETO.DataProviders
                 Provider_TB_CENTRO_CUSTO = (galvorix_TB_CENTRO_CUSTODataProvider)Provider;
                 return new galvorix_TB_CENTRO_CUSTOItem(Provider_TB_CENTRO_CUSTO.DataBaseName, new string[]
                 {
-                Provider_TB_CENTRO_CUSTO.Providers.CC_NOME.FieldName,
-                Provider_TB_CENTRO_CUSTO.Providers.CC_ID.FieldName
+                "CC_NOME",
+                "CC_ID"
                 });
             }
             else if (Provider == ComboBox6Provider)
@@ -154,8 +152,8 @@ namespace PROJETO.DataProviders
                 Provider_TB_CONTA = (galvorix_TB_CONTADataProvider)Provider;
                 return new galvorix_TB_CONTAItem(Provider_TB_CONTA.DataBaseName, new string[]
                 {
-                Provider_TB_CONTA.Providers.CT_NOME.FieldName,
-                Provider_TB_CONTA.Providers.CT_ID.FieldName
+                "CT_NOME",
+                "CT_ID"
                 });
             }
 
@@ -173,33 +171,33 @@ namespace PROJETO.DataProviders
             if (Provider == ComboBox11Provider)
             {
                 Provider_CONS_CATEGORIA = (galvorix_CONS_CATEGORIADataProvider)Provider;
-                if ((Item[Provider_CONS_CATEGORIA.Providers.CAT_NOME.FieldName].GetValue() != null && Item[Provider_CONS_CATEGORIA.Providers.GC_NOME.FieldName].GetValue() != null))
+                if ((Item["CAT_NOME"].GetValue() != null && Item["GC_NOME"].GetValue() != null))
                 {
-                    return Item[Provider_CONS_CATEGORIA.Providers.CAT_NOME.FieldName].GetValue().ToString() + "-" + Item[Provider_CONS_CATEGORIA.Providers.GC_NOME.FieldName].GetValue().ToString();
+                    return Item["CAT_NOME"].GetValue().ToString() + "-" + Item["GC_NOME"].GetValue().ToString();
                 }
             }
             else if (Provider == ComboBox2Provider)
             {
                 Provider_TB_CORRENTISTA = (galvorix_TB_CORRENTISTADataProvider)Provider;
-                if (Item[Provider_TB_CORRENTISTA.Providers.COR_NOME.FieldName].GetValue() != null)
+                if (Item["COR_NOME"].GetValue() != null)
                 {
-                    return Item[Provider_TB_CORRENTISTA.Providers.COR_NOME.FieldName].GetValue().ToString() ?? "";
+                    return Item["COR_NOME"].GetValue().ToString() ?? "";
                 }
             }
             else if (Provider == ComboBox4Provider)
             {
                 Provider_TB_CENTRO_CUSTO = (galvorix_TB_CENTRO_CUSTODataProvider)Provider;
-                if (Item[Provider_TB_CENTRO_CUSTO.Providers.CC_NOME.FieldName].GetValue() != null)
+                if (Item["CC_NOME"].GetValue() != null)
                 {
-                    return Item[Provider_TB_CENTRO_CUSTO.Providers.CC_NOME.FieldName].GetValue().ToString() ?? "";
+                    return Item["CC_NOME"].GetValue().ToString() ?? "";
                 }
             }
             else if (Provider == ComboBox6Provider)
             {
                 Provider_TB_CONTA = (galvorix_TB_CONTADataProvider)Provider;
-                if (Item[Provider_TB_CONTA.Providers.CT_NOME.FieldName].GetValue() != null)
+                if (Item["CT_NOME"].GetValue() != null)
                 {
-                    return Item[Provider_TB_CONTA.Providers.CT_NOME.FieldName].GetValue().ToString() ?? "";
+                    return Item["CT_NOME"].GetValue().ToString() ?? "";
                 }
             }
             return "";
@@ -217,36 +215,36 @@ namespace PROJETO.DataProviders
             if (Provider == ComboBox11Provider)
             {
                 Provider_CONS_CATEGORIA = (galvorix_CONS_CATEGORIADataProvider)Provider;
-                if (Item[Provider_CONS_CATEGORIA.Providers.CAT_ID.FieldName].GetValue() != null)
+                if (Item["CAT_ID"].GetValue() != null)
                 {
-                    return Item[Provider_CONS_CATEGORIA.Providers.CAT_ID.FieldName].GetValue();
+                    return Item["CAT_ID"].GetValue();
                 }
                 return "";
             }
             else if (Provider == ComboBox2Provider)
             {
                 Provider_TB_CORRENTISTA = (galvorix_TB_CORRENTISTADataProvider)Provider;
-                if (Item[Provider_TB_CORRENTISTA.Providers.COR_ID.FieldName].GetValue() != null)
+                if (Item["COR_ID"].GetValue() != null)
                 {
-                    return Item[Provider_TB_CORRENTISTA.Providers.COR_ID.FieldName].GetValue();
+                    return Item["COR_ID"].GetValue();
                 }
                 return "";
             }
             else if (Provider == ComboBox4Provider)
             {
                 Provider_TB_CENTRO_CUSTO = (galvorix_TB_CENTRO_CUSTODataProvider)Provider;
-                if (Item[Provider_TB_CENTRO_CUSTO.Providers.CC_ID.FieldName].GetValue() != null)
+                if (Item["CC_ID"].GetValue() != null)
                 {
-                    return Item[Provider_TB_CENTRO_CUSTO.Providers.CC_ID.FieldName].GetValue();
+                    return Item["CC_ID"].GetValue();
                 }
                 return "";
             }
             else if (Provider == ComboBox6Provider)
             {
                 Provider_TB_CONTA = (galvorix_TB_CONTADataProvider)Provider;
-                if (Item[Provider_TB_CONTA.Providers.CT_ID.FieldName].GetValue() != null)
+                if (Item["CT_ID"].GetValue() != null)
                 {
-                    return Item[Provider_TB_CONTA.Providers.CT_ID.FieldName].GetValue();
+                    return Item["CT_ID"].GetValue();
                 }
                 return "";
             }
@@ -265,7 +263,7 @@ namespace PROJETO.DataProviders
         public override void GetTableIdentity()
         {
             MainProvider.DataProvider.FindRecord("PK_TB_LANCAMENTO", false, new string[]{
-                MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, ((galvorix_TB_LANCAMENTODataProvider)MainProvider.DataProvider).Providers.LANC_ID.FieldName)
+                MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "LANC_ID")
             });
         }
 
@@ -344,23 +342,23 @@ namespace PROJETO.DataProviders
 
                 if (Provider == ComboBox11Provider && !string.IsNullOrEmpty(Value))
                 {
-                    Provider.FindRecord(new Dictionary<string, object> { { ((galvorix_CONS_CATEGORIADataProvider)Provider).Providers.CAT_ID.FieldName, Value } });
+                    Provider.FindRecord(new Dictionary<string, object> { { "CAT_ID", Value } });
                     return Provider.Item;
                 }
                 if (Provider == ComboBox2Provider && !string.IsNullOrEmpty(Value))
                 {
-                    Provider.FindRecord(new Dictionary<string, object> { { ((galvorix_TB_CORRENTISTADataProvider)Provider).Providers.COR_ID.FieldName, Value } });
+                    Provider.FindRecord(new Dictionary<string, object> { { "COR_ID", Value } });
                     return Provider.Item;
                 }
                 if (Provider == ComboBox4Provider && !string.IsNullOrEmpty(Value))
                 {
-                    Provider.FindRecord(new Dictionary<string, object> { { ((galvorix_TB_CENTRO_CUSTODataProvider)Provider).Providers.CC_ID.FieldName, Value } });
+                    Provider.FindRecord(new Dictionary<string, object> { { "CC_ID", Value } });
                     return Provider.Item;
                 }
 
                 if (Provider == ComboBox6Provider && !string.IsNullOrEmpty(Value))
                 {
-                    Provider.FindRecord(new Dictionary<string, object> { { ((galvorix_TB_CONTADataProvider)Provider).Providers.CT_ID.FieldName, Value } });
+                    Provider.FindRecord(new Dictionary<string, object> { { "CT_ID", Value } });
                     return Provider.Item;
                 }
 
@@ -406,18 +404,18 @@ namespace PROJETO.DataProviders
                     if (AllowFilter)
                     {
                         Provider.FiltroAtual = TextFilter.TrimEnd();
-                        Provider.FilterFields = ((galvorix_CONS_CATEGORIADataProvider)ComboBox11Provider).Providers.CAT_NOME.FieldName + "," + ((galvorix_CONS_CATEGORIADataProvider)ComboBox11Provider).Providers.GC_NOME.FieldName;
+                        Provider.FilterFields = "CAT_NOME" + "," + "GC_NOME";
                     }
                     try
                     {
-                        Provider.OrderBy = Provider.Dao.PoeColAspas(((galvorix_CONS_CATEGORIADataProvider)Provider).Providers.CAT_NOME.FieldName);
+                        Provider.OrderBy = Provider.Dao.PoeColAspas("CAT_NOME");
                     }
                     catch
                     { }
 
 
                     dt = Provider.SelectItems(0, 100, out RowCount);
-                    Utility.FillComboBoxItems(ComboBox, 100, dt, ((galvorix_CONS_CATEGORIADataProvider)Provider).Providers.CAT_ID.FieldName, " " + ((galvorix_CONS_CATEGORIADataProvider)Provider).Providers.CAT_NOME.FieldName + "#" + "-" + ((galvorix_CONS_CATEGORIADataProvider)Provider).Providers.GC_NOME.FieldName);
+                    Utility.FillComboBoxItems(ComboBox, 100, dt, "CAT_ID", " " + "CAT_NOME" + "#" + "-" + "GC_NOME");
                     return RowCount > 0;
                 }
                 if (Provider == ComboBox2Provider)
@@ -427,11 +425,11 @@ namespace PROJETO.DataProviders
                     if (AllowFilter)
                     {
                         Provider.FiltroAtual = TextFilter.TrimEnd();
-                        Provider.FilterFields = ((galvorix_TB_CORRENTISTADataProvider)ComboBox2Provider).Providers.COR_NOME.FieldName;
+                        Provider.FilterFields = "COR_NOME";
                     }
 
                     dt = Provider.SelectItems(0, 100, out RowCount);
-                    Utility.FillComboBoxItems(ComboBox, 100, dt, ((galvorix_TB_CORRENTISTADataProvider)Provider).Providers.COR_ID.FieldName, " " + ((galvorix_TB_CORRENTISTADataProvider)Provider).Providers.COR_NOME.FieldName);
+                    Utility.FillComboBoxItems(ComboBox, 100, dt, "COR_ID", " " + "COR_NOME");
                     return RowCount > 0;
                 }
                 if (Provider == ComboBox4Provider)
@@ -441,11 +439,11 @@ namespace PROJETO.DataProviders
                     if (AllowFilter)
                     {
                         Provider.FiltroAtual = TextFilter.TrimEnd();
-                        Provider.FilterFields = ((galvorix_TB_CENTRO_CUSTODataProvider)ComboBox4Provider).Providers.CC_NOME.FieldName;
+                        Provider.FilterFields = "CC_NOME";
                     }
 
                     dt = Provider.SelectItems(0, 100, out RowCount);
-                    Utility.FillComboBoxItems(ComboBox, 100, dt, ((galvorix_TB_CENTRO_CUSTODataProvider)Provider).Providers.CC_ID.FieldName, " " + ((galvorix_TB_CENTRO_CUSTODataProvider)Provider).Providers.CC_NOME.FieldName);
+                    Utility.FillComboBoxItems(ComboBox, 100, dt, "CC_ID", " " + "CC_NOME");
                     return RowCount > 0;
                 }
 
@@ -456,11 +454,11 @@ namespace PROJETO.DataProviders
                     if (AllowFilter)
                     {
                         Provider.FiltroAtual = TextFilter.TrimEnd();
-                        Provider.FilterFields = ((galvorix_TB_CONTADataProvider)ComboBox6Provider).Providers.CT_NOME.FieldName;
+                        Provider.FilterFields = "CT_NOME";
                     }
 
                     dt = Provider.SelectItems(0, 100, out RowCount);
-                    Utility.FillComboBoxItems(ComboBox, 100, dt, ((galvorix_TB_CONTADataProvider)Provider).Providers.CT_ID.FieldName, " " + ((galvorix_TB_CONTADataProvider)Provider).Providers.CT_NOME.FieldName);
+                    Utility.FillComboBoxItems(ComboBox, 100, dt, "CT_ID", " " + "CT_NOME");
                     return RowCount > 0;
                 }
             }

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Data;
-using COMPONENTS.Runtime.Records;
 using PROJETO.DataPages;
-using COMPONENTS.Collections;
 
 namespace PROJETO.DataProviders
 {

@@ -6,7 +6,7 @@ using COMPONENTS.Data;
 
 namespace PROJETO.DataProviders
 {
-    public class belravel_CONS_TRANFERENCIAItem : GeneralDataProviderItem
+    public class galvorix_CONS_TRANFERENCIAItem : GeneralDataProviderItem
     {
         private string DataBaseName;
         private DataAccessObject _Dao;
@@ -20,17 +20,17 @@ namespace PROJETO.DataProviders
             }
         }
 
-        public belravel_CONS_TRANFERENCIAItem(string DataBaseName)
+        public galvorix_CONS_TRANFERENCIAItem(string DataBaseName)
             : this(DataBaseName, true)
         {
         }
 
-        public belravel_CONS_TRANFERENCIAItem(string DataBaseName, params string[] FieldNames)
+        public galvorix_CONS_TRANFERENCIAItem(string DataBaseName, params string[] FieldNames)
             : this(DataBaseName, false, FieldNames)
         {
         }
 
-        private belravel_CONS_TRANFERENCIAItem(string DataBaseName, bool AllFields, params string[] FieldNames)
+        private galvorix_CONS_TRANFERENCIAItem(string DataBaseName, bool AllFields, params string[] FieldNames)
         {
             this.DataBaseName = DataBaseName;
             this.Fields = CreateItemFields(AllFields, FieldNames);
@@ -86,7 +86,7 @@ namespace PROJETO.DataProviders
         {
         }
     }
-    public class belravel_CONS_TRANFERENCIADataProvider : GeneralDataProvider
+    public class galvorix_CONS_TRANFERENCIADataProvider : GeneralDataProvider
     {
         public new FieldBase this[string ColumnName]
         {
@@ -97,17 +97,17 @@ namespace PROJETO.DataProviders
         }
         public override Dictionary<string, FieldBase> CreateItemFields()
         {
-            return belravel_CONS_TRANFERENCIAItem.CreateItemFields(true);
+            return galvorix_CONS_TRANFERENCIAItem.CreateItemFields(true);
         }
 
-        public belravel_CONS_TRANFERENCIADataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
+        public galvorix_CONS_TRANFERENCIADataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
             : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
         {
         }
 
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(belravel_CONS_TRANFERENCIAItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_CONS_TRANFERENCIAItem.CreateItemFields(false, GetUniqueKeyFields()));
         }
 
         public override string[] GetUniqueKeyFields()

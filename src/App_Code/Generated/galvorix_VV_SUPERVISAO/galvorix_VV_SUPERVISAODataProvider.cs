@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 using PROJETO.DataProviders;
 
 namespace PROJETO.DataProviders

@@ -7,9 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 using PROJETO;
-using PROJETO.Classes.Welvilix;
 using PROJETO.DataProviders;
-using PROJETO.UI;
 namespace PROJETO.DataProviders
 {
 	public class InscricaoEventosPage_Grid1GridDataProvider: GeneralGridProvider

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 
 namespace PROJETO.DataProviders
 {
@@ -95,7 +94,7 @@ namespace PROJETO.DataProviders
 						   DateFormat = DataProvider.SelectCommand.DateFormat;
 						}
 						
-						DataProvider.SelectCommand.AddParameter(ParameterStructItem.Name, ParameterStructItem.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ParameterStructItem.Name), Condition.Equals, false);
+						DataProvider.SelectCommand.AddParameter(ParameterStructItem.Name, ParameterStructItem.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ParameterStructItem.Name), Condition.Equal, false);
 				    }
 
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using COMPONENTS.Data;
 using COMPONENTS;
 using System.Web;
-using COMPONENTS.ErrorHandler;
 using System.Diagnostics;
 
 namespace PROJETO.DataProviders {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration.Provider;
 using System.Data.Common;
-using COMPONENTS.Util;
 using COMPONENTS.Data;
 using PROJETO.DataProviders;
 

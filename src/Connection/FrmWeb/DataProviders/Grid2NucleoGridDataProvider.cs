@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using gDataAccess;
-using ProjectCommon;
 using System.Diagnostics;
 using System.Data.Linq;
 

@@ -6,7 +6,6 @@ using System.Net.Mail;
 using System.IO.Compression;
 using COMPONENTS.Data;
 using COMPONENTS;
-using ProjectCommon;
 using System.Web.UI;
 
 using PROJETO.DataProviders;

@@ -13,7 +13,6 @@
 
 using System;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Providers;
 
 namespace PROJETO.DataProviders
 {

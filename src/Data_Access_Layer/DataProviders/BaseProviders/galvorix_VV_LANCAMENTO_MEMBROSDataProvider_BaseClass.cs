@@ -15,10 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Web.UI;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Providers;
-using ParameterStruct = COMPONENTS.Data.Providers.ParameterStruct;
 using FieldBase = COMPONENTS.Data.FieldBase;
-using Utility = COMPONENTS.Data.Utility;
 
 
 namespace PROJETO.DataProviders

@@ -3,10 +3,6 @@ using System.Web;
 using System.Collections.Generic;
 using System.Web.SessionState;
 using COMPONENTS.Data;
-using ComponentsControls.WebControls.GridView;
-using ComponentsControls.WebControls.DataGridBase;
-using ComponentsControls.WebControls.UploadPanel;
-using ComponentsControls.WebControls.Tabs;
 
 namespace PROJETO.DataProviders
 {

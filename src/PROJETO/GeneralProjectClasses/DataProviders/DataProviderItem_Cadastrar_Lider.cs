@@ -6,23 +6,8 @@ using System.Web.UI.WebControls;
 using System.Web.Security;
 using System.Linq;
 
-using FIM.Session;
-using FIM.Bean;
-using FIM.UserControls;
-using FIM.UserControls.LookupControls;
-using FIM.UserControls.WizardGrid;
-using FIM.UserControls.InputControls;
-using FIM.UserControls.Generic;
-using FIM.UserControls.Tab;
-using FIM.UserControls.Menu;
-using FIM.UserControls.MasterDetailForm;
-using FIM.UserControls.SearchForm;
-using FIM.Util;
-using FIM.ReportingServices.ReportServers;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 
-using PROJETO.PageMasters;
 
 namespace PROJETO.DataProviders
 {
@@ -127,7 +112,7 @@ namespace PROJETO.DataProviders
 							DateFormat = DataProvider.SelectCommand.DateFormat;
 						}
 
-						DataProvider.SelectCommand.AddParameter(p.Name, p.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(p.Name), Condition.Equals, false);//@JVE4
+						DataProvider.SelectCommand.AddParameter(p.Name, p.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(p.Name), Condition.Equal, false);//@JVE4
 					}
 
 					FillAuxiliarTables(AllParentItems);

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using Microsoft.VisualBasic;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
 using PROJETO;
 
 namespace PROJETO.DataProviders

@@ -13,7 +13,6 @@ namespace PROJETO.DataProviders
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using gDataAccess;
     
     public class ListaLancamentoCentroCusto_Grid1GridDataProvider : GeneralGridProvider
     {
@@ -67,7 +66,7 @@ namespace PROJETO.DataProviders
         public PrvListaLancamentoCentroCustoPageProvider ParentPageProvider;
 
     
-		public override gDataAccess.GeneralDataProvider DataProvider
+		public override GeneralDataProvider DataProvider
         {
             get
             {
@@ -103,7 +102,7 @@ namespace PROJETO.DataProviders
             }
         }
         
-        public override void SetOldParameters(gDataAccess.GeneralDataProviderItem Item)
+        public override void SetOldParameters(GeneralDataProviderItem Item)
         {
             
         }
@@ -127,7 +126,7 @@ namespace PROJETO.DataProviders
             return GetDataProviderItem(MainProvider.DataProvider) as galvorix_CONS_LANCAMENTO_COMPLETOSItem;
         }
 
-        public override gDataAccess.GeneralDataProviderItem GetDataProviderItem(gDataAccess.GeneralDataProvider Provider)
+        public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
         {
             if (Provider.Name == "ListaLancamentoCentroCusto_Grid1")
             {
@@ -141,7 +140,7 @@ namespace PROJETO.DataProviders
             ParentPageProvider = (PrvListaLancamentoCentroCustoPageProvider)ParentProvider;
         }
         
-		public override void InitializeAlias(gDataAccess.GeneralDataProviderItem Item)
+		public override void InitializeAlias(GeneralDataProviderItem Item)
         {
             if (AliasVariables == null)
             {
@@ -542,7 +541,7 @@ namespace PROJETO.DataProviders
         
         public void CreateProcess(string ProcessName, bool AllProcess, int Pos)
         {
-            Process = new System.Collections.Generic.Dictionary<String, DataProcessEntry.Process>();
+            Process = new System.Collections.Generic.Dictionary<String, Process>();
             Process.Clear();
         
 				InitializeAlias(MainProvider.DataProvider.Item);
@@ -555,7 +554,7 @@ namespace PROJETO.DataProviders
         
         public void CreateReverseProcess(string ProcessName, bool AllProcess, int Pos, string SituationProcess)
         {
-            ReverseProcess = new System.Collections.Generic.Dictionary<String, DataProcessEntry.Process>();
+            ReverseProcess = new System.Collections.Generic.Dictionary<String, Process>();
             ReverseProcess.Clear();
         }
         

@@ -10,7 +10,6 @@
 
 namespace PROJETO.DataProviders
 {
-    using gDataAccess;
     using System;
     using System.Collections.Generic;
     using System.Dynamic;
@@ -65,7 +64,7 @@ namespace PROJETO.DataProviders
             ListaLancamentoCentroCusto_Grid1Provider.DataProvider.CreateUniqueParameter();
         }
 
-        public override gDataAccess.GeneralDataProviderItem GetDataProviderItem(gDataAccess.GeneralDataProvider Provider)
+        public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
         {
             if (Provider == MainProvider.DataProvider)
             {
@@ -79,12 +78,12 @@ namespace PROJETO.DataProviders
                 return Provider.Item;
         }
 
-        public override string GetItemText(gDataAccess.GeneralDataProvider Provider, gDataAccess.GeneralDataProviderItem Item)
+        public override string GetItemText(GeneralDataProvider Provider, GeneralDataProviderItem Item)
         {
             return "";
         }
         
-        public override object GetItemValue(gDataAccess.GeneralDataProvider Provider, gDataAccess.GeneralDataProviderItem Item)
+        public override object GetItemValue(GeneralDataProvider Provider, GeneralDataProviderItem Item)
         {
             return null;
         }
@@ -121,7 +120,7 @@ namespace PROJETO.DataProviders
         {
             CreateProcess(ProcessName, false);
 
-            System.Collections.Generic.List<DataProcessEntry.Process> processes = new System.Collections.Generic.List<DataProcessEntry.Process>(Process.Values);
+            System.Collections.Generic.List<Process> processes = new System.Collections.Generic.List<Process>(Process.Values);
 
             if (processes.Count > 0)
                 DataProcessEntry.ExecuteProcess(processes, MainProvider.DataProvider.Dao);
@@ -134,13 +133,13 @@ namespace PROJETO.DataProviders
         
         public void CreateProcess(string ProcessName, bool AllProcess, int Pos)
         {
-            Process = new System.Collections.Generic.Dictionary<String, DataProcessEntry.Process>();
+            Process = new System.Collections.Generic.Dictionary<String, Process>();
             Process.Clear();
         }
         
         public override void CreateReverseProcess(int Pos, string SituationProcess)
         {
-            ReverseProcess = new System.Collections.Generic.Dictionary<String, DataProcessEntry.Process>();
+            ReverseProcess = new System.Collections.Generic.Dictionary<String, Process>();
             ReverseProcess.Clear();
         }
 

@@ -16,7 +16,7 @@ public class PrvAlterarMesReferenciaProcessProvider: GeneralProvider
 			MainProvider = Provider;
 
 			DataProvider = new galvorix_TB_MESES_USADOSDataProvider(MainProvider, TableName, DataBaseName, "PK_TB_MESES_USADOS", "AlterarMesReferencia");
-			DataProvider.PageProvider = (IGeneralDataProvider) this;
+			DataProvider.PageProvider = this;
 
             AUX_TB_MES_REFERENCIAProvider = new galvorix_TB_MES_REFERENCIADataProvider(MainProvider, "TB_MES_REFERENCIA", "galvorix", "", "AUX_TB_MES_REFERENCIA");
 			AUX_TB_MES_REFERENCIAProvider.SelectItem(1, FormPositioningEnum.First);
@@ -72,7 +72,7 @@ public class PrvAlterarMesReferenciaProcessProvider: GeneralProvider
 						{
 							DateFormat = DataProvider.SelectCommand.DateFormat;
 						}
-						DataProvider.SelectCommand.AddParameter(ps.Name, ps.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ps.Name), Condition.Equals, false);
+						DataProvider.SelectCommand.AddParameter(ps.Name, ps.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ps.Name), Condition.Equal, false);
 					}
 
 			

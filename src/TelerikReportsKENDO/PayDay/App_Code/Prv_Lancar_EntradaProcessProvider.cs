@@ -16,7 +16,7 @@ public class Prv_Lancar_EntradaProcessProvider: GeneralProvider
 			MainProvider = Provider;
 
 			DataProvider = new galvorix_TB_CATEGORIADataProvider(MainProvider, TableName, DataBaseName, "PK_TB_CATEGORIA", "Lancar_Entrada");
-			DataProvider.PageProvider = (IGeneralDataProvider) this;
+			DataProvider.PageProvider = this;
 
             AUX_TB_LANCAMENTOProvider = new galvorix_TB_LANCAMENTODataProvider(MainProvider, "TB_LANCAMENTO", "galvorix", "", "AUX_TB_LANCAMENTO");
 		}
@@ -71,7 +71,7 @@ public class Prv_Lancar_EntradaProcessProvider: GeneralProvider
 						{
 							DateFormat = DataProvider.SelectCommand.DateFormat;
 						}
-						DataProvider.SelectCommand.AddParameter(ps.Name, ps.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ps.Name), Condition.Equals, false);
+						DataProvider.SelectCommand.AddParameter(ps.Name, ps.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(ps.Name), Condition.Equal, false);
 					}
 
 			

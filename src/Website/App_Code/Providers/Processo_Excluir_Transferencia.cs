@@ -1,7 +1,5 @@
 using PROJETO.DataProviders;
-using GAS = COMPONENTS.Data;
 using COMPONENTS;
-using COMPONENTS.Utils;
 
 namespace PROJETO.DataProviders
 {
@@ -15,6 +13,6 @@ namespace PROJETO.DataProviders
         }
 
         public ExcluirTransferenciaProcessProvider ExcluirTransferenciaPreDefProvider;
-        private GAS.DataAccessObject _Daogalvorix = null;
+        private COMPONENTS.Data.DataAccessObject _Daogalvorix = null;
     }
 }

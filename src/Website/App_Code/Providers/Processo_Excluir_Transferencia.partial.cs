@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PROJETO.DataProviders;
-using GAS = COMPONENTS.Data;
 using COMPONENTS;
-using COMPONENTS.Utils;
 
 namespace PROJETO.DataProviders
 {
@@ -11,19 +9,19 @@ namespace PROJETO.DataProviders
     public partial class Processo_Excluir_TransferenciaProcessProvider : GeneralProvider
     {
 
-        public override GAS.GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
+        public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
         {
 
             return null;
 
         }
 
-        public GAS.DataAccessObject Daogalvorix
+        public COMPONENTS.Data.DataAccessObject Daogalvorix
         {
             get
             {
                 if (_Daogalvorix == null)
-                    _Daogalvorix = PROJETO.DataProviders.Utility.GetDAO("galvorix");
+                    _Daogalvorix = Utility.GetDAO("galvorix");
                 return _Daogalvorix;
             }
             set { _Daogalvorix = value; }
@@ -37,7 +35,7 @@ namespace PROJETO.DataProviders
             try
             {
 
-                var Daos = new Dictionary<string, GAS.DataAccessObject>();
+                var Daos = new Dictionary<string, COMPONENTS.Data.DataAccessObject>();
 
                 Daogalvorix.OpenConnection();
 

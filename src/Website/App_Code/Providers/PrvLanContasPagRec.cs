@@ -4,9 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Web.UI.WebControls;
 using PROJETO.DataProviders;
-using GAS = COMPONENTS.Data;
 using COMPONENTS;
-using COMPONENTS.Utils;
 
 namespace PROJETO.DataProviders
 {
@@ -49,7 +47,7 @@ namespace PROJETO.DataProviders
             ComboBox7Provider.CreatingParameters += new GeneralDataProvider.CreatingParametersEventHandler(GeneralDataProvider.GeneralCreatingParameters);
         }
 
-        public override GAS.GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
+        public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
         {
             if (Provider == MainProvider.DataProvider)
             {
@@ -89,7 +87,7 @@ namespace PROJETO.DataProviders
             }
         }
 
-        public override string GetItemText(GeneralDataProvider Provider, GAS.GeneralDataProviderItem Item)
+        public override string GetItemText(GeneralDataProvider Provider, GeneralDataProviderItem Item)
         {
 
             if (Provider == ComboBox2Provider)
@@ -137,7 +135,7 @@ namespace PROJETO.DataProviders
             return "";
         }
 
-        public override object GetItemValue(GeneralDataProvider Provider, GAS.GeneralDataProviderItem Item)
+        public override object GetItemValue(GeneralDataProvider Provider, GeneralDataProviderItem Item)
         {
 
             if (Provider == ComboBox2Provider)
@@ -240,8 +238,8 @@ namespace PROJETO.DataProviders
         {
             CreateProcess(ProcessName, false);
 
-            var lstProcess = new List<GAS.Process>(Process.Values);
-            if (lstProcess.Count > 0) GAS.DataProcessEntry.ExecuteProcess(lstProcess, MainProvider.DataProvider.Dao);
+            var lstProcess = new List<Process>(Process.Values);
+            if (lstProcess.Count > 0) DataProcessEntry.ExecuteProcess(lstProcess, MainProvider.DataProvider.Dao);
         }
 
         public void CreateProcess(string ProcessName, bool AllProcess)
@@ -279,7 +277,7 @@ namespace PROJETO.DataProviders
 
         }
 
-        public override GAS.GeneralDataProviderItem GetComboItem(GeneralDataProvider Provider, string Value)
+        public override GeneralDataProviderItem GetComboItem(GeneralDataProvider Provider, string Value)
         {
             try
             {
@@ -307,7 +305,7 @@ namespace PROJETO.DataProviders
                     {
                         try
                         {
-                            Provider.FiltroAtual = Provider.Dao.PoeColAspas("GC_ID") + " = " + Provider.Dao.ToSql(AliasVariables["GC_IDField"].ToString(), GAS.FieldType.Double, true);
+                            Provider.FiltroAtual = Provider.Dao.PoeColAspas("GC_ID") + " = " + Provider.Dao.ToSql(AliasVariables["GC_IDField"].ToString(), COMPONENTS.Data.FieldType.Double, true);
                         }
                         catch
                         {
@@ -401,7 +399,7 @@ namespace PROJETO.DataProviders
                     }
                     try
                     {
-                        ComboBox4Provider.StartFilter = ComboBox4Provider.Dao.PoeColAspas("GC_ID") + " = " + ComboBox4Provider.Dao.ToSql(ClientFields["ComboBox5"].ToString(), GAS.FieldType.Double, true);
+                        ComboBox4Provider.StartFilter = ComboBox4Provider.Dao.PoeColAspas("GC_ID") + " = " + ComboBox4Provider.Dao.ToSql(ClientFields["ComboBox5"].ToString(), COMPONENTS.Data.FieldType.Double, true);
                     }
                     catch
                     {
@@ -483,7 +481,7 @@ namespace PROJETO.DataProviders
                 return Utility.FillComboBoxItems(ComboBox, 15, ComboBoxDataItem);
             }
         }
-        public override bool Validate(GAS.GeneralDataProviderItem ProviderItem)
+        public override bool Validate(GeneralDataProviderItem ProviderItem)
         {
             var blnValidation = false;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GAS = COMPONENTS.Data;
 
 namespace PROJETO.DataProviders
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GAS = COMPONENTS.Data;
 
 namespace PROJETO.DataProviders
 {
@@ -19,7 +18,7 @@ namespace PROJETO.DataProviders
             ListaNucleosGridProvider.SetRelationFields += ListaNucleosGridProvider_SetRelationFields;
         }
 
-        public override GAS.GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
+        public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
         {
             if (Provider == MainProvider.DataProvider)
             {
@@ -31,13 +30,13 @@ namespace PROJETO.DataProviders
             }
         }
 
-        public override string GetItemText(GeneralDataProvider Provider, GAS.GeneralDataProviderItem Item)
+        public override string GetItemText(GeneralDataProvider Provider, GeneralDataProviderItem Item)
         {
 
             return "";
         }
 
-        public override object GetItemValue(GeneralDataProvider Provider, GAS.GeneralDataProviderItem Item)
+        public override object GetItemValue(GeneralDataProvider Provider, GeneralDataProviderItem Item)
         {
 
             return null;
@@ -72,8 +71,8 @@ namespace PROJETO.DataProviders
         {
             CreateProcess(ProcessName, false);
 
-            var lstProcess = new List<GAS.Process>(Process.Values);
-            if (lstProcess.Count > 0) GAS.DataProcessEntry.ExecuteProcess(lstProcess, MainProvider.DataProvider.Dao);
+            var lstProcess = new List<Process>(Process.Values);
+            if (lstProcess.Count > 0) DataProcessEntry.ExecuteProcess(lstProcess, MainProvider.DataProvider.Dao);
         }
 
         public void CreateProcess(string ProcessName, bool AllProcess)
@@ -111,7 +110,7 @@ namespace PROJETO.DataProviders
 
         }
 
-        public override bool Validate(GAS.GeneralDataProviderItem ProviderItem)
+        public override bool Validate(GeneralDataProviderItem ProviderItem)
         {
             return ProviderItem.Errors.Count == 0;
         }

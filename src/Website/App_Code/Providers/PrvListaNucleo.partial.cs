@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using GAS = COMPONENTS.Data;
 
 namespace PROJETO.DataProviders
 {
     public partial class PrvListaNucleoPageProvider : GeneralProvider
     {
-        private void ListaNucleosGridProvider_SetRelationFields(object sender, GAS.GeneralDataProviderItem Item)
+        private void ListaNucleosGridProvider_SetRelationFields(object sender, GeneralDataProviderItem Item)
         {
             try
             {

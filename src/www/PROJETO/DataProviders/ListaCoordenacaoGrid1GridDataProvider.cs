@@ -2,7 +2,6 @@ namespace PROJETO.DataProviders
 {
 	using System;
 	using COMPONENTS.Data;
-	using COMPONENTS.Web.UI;
 	using PROJETO.DataProviders;
 	using System.Collections.Generic;
 	using System.Data;

@@ -64,7 +64,7 @@ namespace PROJETO.DataProviders
 
                 }
 
-			public class galvorix_TB_MESES_FECHAMENTO_IGREJADataProvider: COMPONENTS.Data.GeneralDataProvider
+			public class galvorix_TB_MESES_FECHAMENTO_IGREJADataProvider: GeneralDataProvider
 				{
 						public COMPONENTS.Data.FieldBase this[String ColumnName]
 							{

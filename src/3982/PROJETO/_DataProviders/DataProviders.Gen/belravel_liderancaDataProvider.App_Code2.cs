@@ -9,7 +9,7 @@ namespace PROJETO.DataProviders
 {
 #region TABLE belravel_lideranca
 
-public class belravel_liderancaItem : GeneralDataProviderItem
+public class galvorix_liderancaItem : GeneralDataProviderItem
 {
    private string DataBaseName;
    private DataAccessObject _Dao;
@@ -23,13 +23,13 @@ public class belravel_liderancaItem : GeneralDataProviderItem
       }
    }
 	
-   public belravel_liderancaItem(string DataBaseName) : this(DataBaseName, true)
+   public galvorix_liderancaItem(string DataBaseName) : this(DataBaseName, true)
    {}
 
-   public belravel_liderancaItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames)
+   public galvorix_liderancaItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames)
    {}
 
-   private belravel_liderancaItem(string DataBaseName, bool AllFields, params string[] FieldNames)
+   private galvorix_liderancaItem(string DataBaseName, bool AllFields, params string[] FieldNames)
    {
       this.DataBaseName = DataBaseName;
       this.Fields = CreateItemFields(AllFields, FieldNames);
@@ -116,7 +116,7 @@ public class belravel_liderancaItem : GeneralDataProviderItem
 #endregion
 
 #region TABLE belravel_lideranca
-public class belravel_liderancaDataProvider : GeneralDataProvider
+public class galvorix_liderancaDataProvider : GeneralDataProvider
 {
    public FieldBase this[string ColumnName]
    {
@@ -128,9 +128,9 @@ public class belravel_liderancaDataProvider : GeneralDataProvider
 
    public override Dictionary<string, FieldBase> CreateItemFields()
    {
-      return belravel_liderancaItem.CreateItemFields(true);
+      return galvorix_liderancaItem.CreateItemFields(true);
    }
-   public belravel_liderancaDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
+   public galvorix_liderancaDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "", false)
    {
    }
 
@@ -182,7 +182,7 @@ public class belravel_liderancaDataProvider : GeneralDataProvider
 
    public override string ProviderFilterExpression()
    {
-      return this.GetFilterExpression(belravel_liderancaItem.CreateItemFields(false, this.GetUniqueKeyFields()));
+      return this.GetFilterExpression(galvorix_liderancaItem.CreateItemFields(false, this.GetUniqueKeyFields()));
    }
 
    public override string[] GetUniqueKeyFields()

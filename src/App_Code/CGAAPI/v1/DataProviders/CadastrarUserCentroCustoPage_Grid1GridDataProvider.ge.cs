@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using COMPONENTS.Data;
 using Telerik.Reporting;
-using COMPONENTS.Scripts;
-using COMPONENTS.HTML.GAS;
 using PROJETO.DataProviders;
 using System.Collections.ObjectModel;
 using System.Data.Common;

@@ -1,12 +1,11 @@
 using System.Data.Common;
 using System.Collections.Generic;
-using GAS;
 using COMPONENTS.Data;
 
 
 namespace PROJETO.DataProviders
 {
-	public class belravel_VV_MESABERTODataProvider : GeneralDataProvider
+	public class galvorix_VV_MESABERTODataProvider : GeneralDataProvider
   {         
         #region Atributos
 
@@ -27,11 +26,11 @@ namespace PROJETO.DataProviders
         public override Dictionary<string, FieldBase> CreateItemFields()
         {
             
-            return belravel_VV_MESABERTOItem.CreateItemFields(true);
+            return galvorix_VV_MESABERTOItem.CreateItemFields(true);
         }
 
         #region Constructors
-        public belravel_VV_MESABERTODataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
+        public galvorix_VV_MESABERTODataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name)
             : base(BasePage, TableName, DataBaseName, IndexName, Name,"", false)
         {
         }
@@ -42,7 +41,7 @@ namespace PROJETO.DataProviders
         /// <InheritDoc/>
         public override string ProviderFilterExpression()
         {
-            return this.GetFilterExpression(belravel_VV_MESABERTOItem.CreateItemFields(false, this.GetUniqueKeyFields()));
+            return this.GetFilterExpression(galvorix_VV_MESABERTOItem.CreateItemFields(false, this.GetUniqueKeyFields()));
         }
 
         public override string[]  GetUniqueKeyFields()

@@ -1,11 +1,10 @@
 using System;
-using GAS;
 using System.Collections.Generic;
 using COMPONENTS.Data;
 
 namespace PROJETO.DataProviders
 {
-	public class belravel_VV_MESABERTOItem : GeneralDataProviderItem
+	public class galvorix_VV_MESABERTOItem : GeneralDataProviderItem
   {
 
         private string DataBaseName;
@@ -21,15 +20,15 @@ namespace PROJETO.DataProviders
         }        
 
         /// <InheritDoc/>
-        public belravel_VV_MESABERTOItem(string DataBaseName) : this(DataBaseName, true)
+        public galvorix_VV_MESABERTOItem(string DataBaseName) : this(DataBaseName, true)
         {
         }
         /// <InheritDoc/>
-        public belravel_VV_MESABERTOItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames)
+        public galvorix_VV_MESABERTOItem(string DataBaseName, params string[] FieldNames) : this(DataBaseName, false, FieldNames)
         {
         }
 
-        private belravel_VV_MESABERTOItem(string DataBaseName, bool AllFields, params string[] FieldNames)
+        private galvorix_VV_MESABERTOItem(string DataBaseName, bool AllFields, params string[] FieldNames)
         {
             this.DataBaseName = DataBaseName;
             this.Fields = CreateItemFields(AllFields, FieldNames);

@@ -5,7 +5,6 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Mail;
-using PROJETO.Mail;
 
 public static class EmailrecibomembroSendEmail
 {

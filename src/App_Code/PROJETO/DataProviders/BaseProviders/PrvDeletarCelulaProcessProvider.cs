@@ -1,12 +1,9 @@
-using DataAccessLayer;
 using System.Collections.Generic;
 using System;
 using PROJETO;
 using PROJETO.DataPages;
-using PROJETO.REST;
 using Telerik.Web.UI;
 using COMPONENTS.Data;
-using PROJETO.Entity;
 
 namespace PROJETO.DataProviders
 
@@ -69,7 +66,7 @@ namespace PROJETO.DataProviders
                     {
                         string df = "";
                         if (PStruct.Parameter is DateParameter) { df = DataProvider.SelectCommand.DateFormat; }
-                        DataProvider.SelectCommand.AddParameter(PStruct.Name, PStruct.Parameter, df, DataProvider.Dao.PoeColAspas(PStruct.Name), Condition.Equals, false);
+                        DataProvider.SelectCommand.AddParameter(PStruct.Name, PStruct.Parameter, df, DataProvider.Dao.PoeColAspas(PStruct.Name), Condition.Equal, false);
                     }
 
                     FillAuxiliarTables(AllParentItems);

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System;
 using PROJETO;
 using PROJETO.DataPages;
-using PROJETO.REST;
 using Telerik.Web.UI;
 using COMPONENTS.Data;
-using PROJETO.Entity;
 using System.Globalization;
 
 

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using PROJETO;
 using PROJETO.DataPages;
-using PROJETO.REST;
 using Telerik.Web.UI;
 using COMPONENTS.Data;
-using PROJETO.Entity;
 
 
 namespace PROJETO.DataProviders

@@ -14,10 +14,7 @@
 using System;
 
 using COMPONENTS.Data;
-using COMPONENTS.Data.Providers;
-using ParameterStruct = COMPONENTS.Data.Providers.ParameterStruct;
 using FieldBase = COMPONENTS.Data.FieldBase;
-using Utility = COMPONENTS.Data.Utility;
 
 
 namespace PROJETO.DataProviders

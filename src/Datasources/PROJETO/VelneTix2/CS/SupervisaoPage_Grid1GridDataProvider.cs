@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Web.UI;
 using System.Web;
-using CALDAZA.SyncDataBase;
 using PROJETO;
 using COMPONENTS.Data;
 using Telerik.Web.UI;
-using Telerik.Reporting.Processing;
-using COMPONENTS.Data.Classes.Util;
 
 namespace PROJETO.DataProviders
 {

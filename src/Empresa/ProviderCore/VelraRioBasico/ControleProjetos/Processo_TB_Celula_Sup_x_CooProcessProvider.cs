@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using COMPONENTS.Data;
-using COMPONENTS.Utils;
 using System.Web;
 namespace PROJETO.DataProviders
 {

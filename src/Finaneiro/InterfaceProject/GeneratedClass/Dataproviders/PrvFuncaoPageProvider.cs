@@ -3,7 +3,6 @@ using PROJETO.DataProviders;
 using System.Collections.Generic;
 using System.Web;
 using System.Data.Linq;
-using PROJETO.Classes;
 
 
 namespace PROJETO.DataProviders

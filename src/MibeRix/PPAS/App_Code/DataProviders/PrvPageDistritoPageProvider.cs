@@ -5,15 +5,9 @@ using System.Data;
 using System.Web;
 using System.Web.UI;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Filter;
-using COMPONENTS.Data.Command;
-using COMPONENTS.Data.ORM;
 using Telerik.Web.UI;
-using Telerik.Web.UI.GridExcelBuilder;
 using PROJETO.DataPages;
 using PROJETO.DataProviders;
-using PROJETO.DataProviders.galvorix;
-using PROJETO.Commons;
 
 namespace PROJETO.DataProviders {
 	// GeneralDataPageProvider override

@@ -1,9 +1,5 @@
 using System.Collections.Generic; 
 using COMPONENTS.Data;
-using COMPONENTS.Data.Firebird;
-using COMPONENTS.Data.OleDb;
-using COMPONENTS.Data.SqlClient;
-using COMPONENTS.Data.Odbc;
 using System.Resources;
 using PROJETO.DataProviders;
 

@@ -92,7 +92,7 @@ namespace PROJETO.DataProviders
 
                         }
 
-	                    ((TableCommand)DataProvider.SelectCommand).AddParameter(Param.Name, Param.Parameter, Format, DataProvider.Dao.PoeColAspas(Param.Name), Condition.Equals, false);
+	                    ((TableCommand)DataProvider.SelectCommand).AddParameter(Param.Name, Param.Parameter, Format, DataProvider.Dao.PoeColAspas(Param.Name), Condition.Equal, false);
 
                     }
                     

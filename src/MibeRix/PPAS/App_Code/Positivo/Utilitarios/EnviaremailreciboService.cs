@@ -3,7 +3,6 @@ using System;
 using Newtonsoft.Json;
 using System.Web;
 using System.Web.Http;
-using AWSAdapter;
 using Amazon;
 
 

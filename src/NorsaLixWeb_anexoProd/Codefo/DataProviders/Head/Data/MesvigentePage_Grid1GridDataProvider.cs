@@ -6,16 +6,12 @@ namespace PROJETO.DataProviders {
     using System.Globalization;
     using System.Security.Cryptography;
     using System.Net.Security;
-    using SETerceiros;
-    using COMPONENTS.Date;
     using System.Net.Mail;
     using System.Net.Http;
     using Telerik.Web.UI;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using CDPR;
     using COMPONENTS.Data;
-    using GDataAccess.Metadata;
 
 
 

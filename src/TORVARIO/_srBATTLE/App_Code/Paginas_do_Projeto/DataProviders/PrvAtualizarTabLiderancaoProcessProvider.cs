@@ -79,7 +79,7 @@ namespace PROJETO.DataProviders
 						{
 							pa = DataProvider.SelectCommand.DateFormat;
 						}
-						DataProvider.SelectCommand.AddParameter(ParameterStruct.Name, ParameterStruct.Parameter, pa, DataProvider.Dao.PoeColAspas(ParameterStruct.Name), Condition.Equals, false);
+						DataProvider.SelectCommand.AddParameter(ParameterStruct.Name, ParameterStruct.Parameter, pa, DataProvider.Dao.PoeColAspas(ParameterStruct.Name), Condition.Equal, false);
 					}
 					FillAuxiliarTables(AllParentItems);
 					CreateProcess(AllParentItems, AliasVariables);

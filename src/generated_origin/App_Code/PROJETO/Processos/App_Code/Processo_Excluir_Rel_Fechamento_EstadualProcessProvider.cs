@@ -6,15 +6,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Collections.Generic;
 using COMPONENTS;
-using COMPONENTS.Util;
-using COMPONENTS.PSP;
-using COMPONENTS.PSPComponents;
-using COMPONENTS.GeneralPage;
-using DAL;
 using COMPONENTS.Data;
 using PROJETO.DataProviders;
-using BPFWEB.System;
-using BPFWEB.Template.Generic.BPFBasePageTableItem;
 
 namespace PROJETO.DataProviders
 {

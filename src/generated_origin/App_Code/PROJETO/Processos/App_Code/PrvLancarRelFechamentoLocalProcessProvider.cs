@@ -8,13 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
-using COMPONENTS.PSP;
-using COMPONENTS.PSPComponents;
-using COMPONENTS.GeneralPage;
-using DAL;
-using BPFWEB.System;
-using BPFWEB.Template.Generic.BPFBasePageTableItem;
 
 namespace PROJETO.DataProviders
 {
@@ -87,7 +80,7 @@ namespace PROJETO.DataProviders
                     {
                         DateFormat = DataProvider.SelectCommand.DateFormat;
                     }
-                    DataProvider.SelectCommand.AddParameter(Current.Name, Current.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(Current.Name), Condition.Equals, false);
+                    DataProvider.SelectCommand.AddParameter(Current.Name, Current.Parameter, DateFormat, DataProvider.Dao.PoeColAspas(Current.Name), Condition.Equal, false);
                 }
 
                 FillAuxiliarTables(AllParentItems);

@@ -1,6 +1,5 @@
 using COMPONENTS.Data;
 using System.Collections.Generic;
-using COMPONENTS.Util;
 using PROJETO;
 
 namespace PROJETO.DataProviders

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 using PROJETO;
 using PROJETO.DataProviders;
 
@@ -225,7 +224,7 @@ namespace PROJETO.DataProviders
 
 
 
-      if (EntryCommand == EntryCommand.Add || EntryCommand == EntryCommand.Update)
+      if (EntryCommand == EntryCommand.Insert || EntryCommand == EntryCommand.Update)
                         {
                         }
 

@@ -1,17 +1,14 @@
 using System;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 using System.Collections.Generic;
 
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Telerik.Web.Zip;
 
 
 
 using PROJETO;
-using PROJETO.PageProviders;
 using PROJETO.DataProviders;
 
 

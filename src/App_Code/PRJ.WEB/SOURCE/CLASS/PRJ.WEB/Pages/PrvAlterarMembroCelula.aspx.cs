@@ -3,10 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using COMPONENTS.Web;
-using PROJETO.BUSINESS;
-using PROJETO.DATAACESS;
-using COMPONENTS.PRESENTATION;
 
 namespace PROJETO.DataProviders {
     public class ListadeMembrosCelulaGridGridDataProvider : GeneralGridProvider {

@@ -3,7 +3,6 @@ namespace PROJETO.DataProviders
   using System;
   using System.Data;
   using PROJETO;
-  using PROJETO.Forms;
   using System.Collections.Generic;
   using System.Globalization;
   
@@ -34,7 +33,7 @@ namespace PROJETO.DataProviders
       return 2;
     }
     private galvorix_liderancaDataProvider _DataProvider;
-    public override PROJETO.GeneralDataProvider DataProvider
+    public override GeneralDataProvider DataProvider
     {
       get
       {

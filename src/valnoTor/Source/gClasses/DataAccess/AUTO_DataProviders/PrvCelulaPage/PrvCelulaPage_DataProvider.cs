@@ -1,7 +1,6 @@
 namespace PROJETO.DataProviders
 {
   using PROJETO;
-  using PROJETO.Forms;
   using System.Collections.Generic;
   
   #region CelulaPage_Grid1GridDataProvider
@@ -13,7 +12,7 @@ namespace PROJETO.DataProviders
       return 2;
     }
     private galvorix_membrosDataProvider _DataProvider;
-    public override PROJETO.GeneralDataProvider DataProvider
+    public override GeneralDataProvider DataProvider
     {
       get
       {
@@ -147,7 +146,7 @@ namespace PROJETO.DataProviders
       return 2;
     }
     private galvorix_membrosDataProvider _DataProvider;
-    public override PROJETO.GeneralDataProvider DataProvider
+    public override GeneralDataProvider DataProvider
     {
       get
       {

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using COMPONENTS.Data;
 using COMPONENTS;
-using COMPONENTS.Util;
 using System.Data.Common;
 
 namespace PROJETO.DataProviders

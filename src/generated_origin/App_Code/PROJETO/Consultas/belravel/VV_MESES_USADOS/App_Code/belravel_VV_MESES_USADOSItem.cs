@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 using PROJETO.DataProviders;
 
 namespace PROJETO.DataProviders

@@ -5,10 +5,6 @@ using System.Web.UI.WebControls;
 using System.Globalization;
 using System.Resources;
 using COMPONENTS.Data;
-using COMPONENTS.ParserSql.Expressions;
-using COMPONENTS.Web.UI.WebControls.Common;
-using COMPONENTS.Web.UI.WebControls.PageProviders;
-using COMPONENTS.Web.UI.WebControls.FormFields;
 using PROJETO.DataProviders;
 
 namespace PROJETO.DataProviders
@@ -401,7 +397,7 @@ namespace PROJETO.DataProviders
 			Entries = new Dictionary<string, Entry>();															
 			Entries.Clear();			
 					
-			if (EntryCommand == EntryCommand.NoAction || EntryCommand == EntryCommand.Update)
+			if (EntryCommand == EntryCommand.Insert || EntryCommand == EntryCommand.Update)
 			{				
 			}
 			else if (EntryCommand == EntryCommand.Delete)

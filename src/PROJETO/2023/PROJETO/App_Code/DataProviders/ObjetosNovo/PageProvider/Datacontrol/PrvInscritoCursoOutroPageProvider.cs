@@ -4,10 +4,6 @@ using System.Data;
 using System.Web;
 using System.Web.UI.WebControls;
 using COMPONENTS.Data;
-using COMPONENTS.ParserSql.Expressions;
-using COMPONENTS.Web.UI.WebControls.Common;
-using COMPONENTS.Web.UI.WebControls.PageProviders;
-using COMPONENTS.Web.UI.WebControls.FormFields;
 using Telerik.Web.UI;
 using PROJETO.DataProviders;
 
@@ -266,7 +262,7 @@ namespace PROJETO.DataProviders
 			Entries = new Dictionary<string, Entry>();															
 			Entries.Clear();
 			
-			if (EntryCommand == EntryCommand.NoAction || EntryCommand == EntryCommand.Update)
+			if (EntryCommand == EntryCommand.Insert || EntryCommand == EntryCommand.Update)
 			{
 				
 

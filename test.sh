@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Builds PROJETO and runs its tests against a fresh MariaDB on this machine (installs what is missing; run as root).
+set -euo pipefail
+cd "$(dirname "$0")"
+missing=()
+command -v mono >/dev/null || missing+=(mono-devel)
+command -v mariadbd >/dev/null || command -v mysqld >/dev/null || missing+=(mariadb-server)
+if [ ${#missing[@]} -gt 0 ]; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y "${missing[@]}"
+fi
+bash db/setup.sh --fresh
+dotnet test tests/PROJETO.Tests
