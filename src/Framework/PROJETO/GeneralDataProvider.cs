@@ -220,11 +220,13 @@ namespace PROJETO.DataProviders
 			return Dao.RunSql("SELECT * FROM " + From() + Where + Order() + " LIMIT " + PageSize + " OFFSET " + (CurrentPageIndex * PageSize)).Tables[0];
 		}
 
+		/// <summary>Every filtered, ordered row; PageNumber tells whether there was one.</summary>
 		public List<GeneralDataProviderItem> SelectAllItems(bool retList)
 		{
 			var Result = new List<GeneralDataProviderItem>();
 			foreach (DataRow Row in Dao.RunSql("SELECT * FROM " + From() + Where() + Order()).Tables[0].Rows)
 				Result.Add(Fill(NewItem(), Row));
+			PageNumber = Result.Count > 0 ? 1 : 0;
 			return Result;
 		}
 

@@ -17,18 +17,18 @@ namespace  PROJETO.DataProviders
 	{
 
 
-		public bradaTor_CONS_CATEGORIADataProvider CBCategoriaDefaultProvider;
+		public galvorix_CONS_CATEGORIADataProvider CBCategoriaDefaultProvider;
 		public galvorix_TB_CONTADataProvider ComboBox1Provider;
 		public galvorix_TB_CENTRO_CUSTODataProvider ComboBox2Provider;
-		public bradaTor_CONS_CATEGORIADataProvider ComboBox3Provider;
-		public bradaTor_CONS_CATEGORIADataProvider ComboBox4Provider;
+		public galvorix_CONS_CATEGORIADataProvider ComboBox3Provider;
+		public galvorix_CONS_CATEGORIADataProvider ComboBox4Provider;
 
 	public ProvConfiguracaoPageProvider(IGeneralDataProvider Provider)
 	{
 			MainProvider = Provider;
 			MainProvider.DataProvider = new galvorix_TB_PARAMETRODataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "", "ProvConfiguracao");
 			MainProvider.DataProvider.PageProvider = this;
-			CBCategoriaDefaultProvider = new bradaTor_CONS_CATEGORIADataProvider(MainProvider, "CONS_CATEGORIA", "bradaTor", "", "ProvConfiguracao_CBCategoriaDefaultProviderAlias");
+			CBCategoriaDefaultProvider = new galvorix_CONS_CATEGORIADataProvider(MainProvider, "CONS_CATEGORIA", "bradaTor", "", "ProvConfiguracao_CBCategoriaDefaultProviderAlias");
 			CBCategoriaDefaultProvider.PageProvider = this;
 			CBCategoriaDefaultProvider.CreatingParameters += GeneralDataProvider.GeneralCreatingParameters;
 			ComboBox1Provider = new galvorix_TB_CONTADataProvider(MainProvider, "TB_CONTA", "galvorix", "", "ProvConfiguracao_ComboBox1ProviderAlias");
@@ -37,10 +37,10 @@ namespace  PROJETO.DataProviders
 			ComboBox2Provider = new galvorix_TB_CENTRO_CUSTODataProvider(MainProvider, "TB_CENTRO_CUSTO", "galvorix", "", "ProvConfiguracao_ComboBox2ProviderAlias");
 			ComboBox2Provider.PageProvider = this;
 			ComboBox2Provider.CreatingParameters += GeneralDataProvider.GeneralCreatingParameters;
-			ComboBox3Provider = new bradaTor_CONS_CATEGORIADataProvider(MainProvider, "CONS_CATEGORIA", "bradaTor", "", "ProvConfiguracao_ComboBox3ProviderAlias");
+			ComboBox3Provider = new galvorix_CONS_CATEGORIADataProvider(MainProvider, "CONS_CATEGORIA", "bradaTor", "", "ProvConfiguracao_ComboBox3ProviderAlias");
 			ComboBox3Provider.PageProvider = this;
 			ComboBox3Provider.CreatingParameters += GeneralDataProvider.GeneralCreatingParameters;
-			ComboBox4Provider = new bradaTor_CONS_CATEGORIADataProvider(MainProvider, "CONS_CATEGORIA", "bradaTor", "", "ProvConfiguracao_ComboBox4ProviderAlias");
+			ComboBox4Provider = new galvorix_CONS_CATEGORIADataProvider(MainProvider, "CONS_CATEGORIA", "bradaTor", "", "ProvConfiguracao_ComboBox4ProviderAlias");
 			ComboBox4Provider.PageProvider = this;
 			ComboBox4Provider.CreatingParameters += GeneralDataProvider.GeneralCreatingParameters;
 	}
@@ -56,7 +56,7 @@ namespace  PROJETO.DataProviders
 
             else if (Provider == CBCategoriaDefaultProvider)
             {
-                return new bradaTor_CONS_CATEGORIAItem(Provider.DataBaseName, "CAT_NOME", "GC_NOME", "CAT_ID");
+                return new galvorix_CONS_CATEGORIAItem(Provider.DataBaseName, "CAT_NOME", "GC_NOME", "CAT_ID");
             }
             else if (Provider == ComboBox1Provider)
             {
@@ -68,11 +68,11 @@ namespace  PROJETO.DataProviders
             }
             else if (Provider == ComboBox3Provider)
             {
-                return new bradaTor_CONS_CATEGORIAItem(Provider.DataBaseName, "CAT_NOME", "GC_NOME", "CAT_ID");
+                return new galvorix_CONS_CATEGORIAItem(Provider.DataBaseName, "CAT_NOME", "GC_NOME", "CAT_ID");
             }
             else if (Provider == ComboBox4Provider)
             {
-                return new bradaTor_CONS_CATEGORIAItem(Provider.DataBaseName, "CAT_NOME", "GC_NOME", "CAT_ID");
+                return new galvorix_CONS_CATEGORIAItem(Provider.DataBaseName, "CAT_NOME", "GC_NOME", "CAT_ID");
             }
             return Provider.Item;
 	}

@@ -9,13 +9,13 @@ public class Prv_Lancar_EntradaProcessProvider: GeneralProvider
 {
     public galvorix_TB_LANCAMENTODataProvider AUX_TB_LANCAMENTOProvider;
 
-		public galvorix_TB_CATEGORIADataProvider DataProvider;
+		public bradaTor_TB_CATEGORIADataProvider DataProvider;
 
 		public Prv_Lancar_EntradaProcessProvider(IGeneralDataProvider Provider, string TableName, string DataBaseName)
 		{
 			MainProvider = Provider;
 
-			DataProvider = new galvorix_TB_CATEGORIADataProvider(MainProvider, TableName, DataBaseName, "PK_TB_CATEGORIA", "Lancar_Entrada");
+			DataProvider = new bradaTor_TB_CATEGORIADataProvider(MainProvider, TableName, DataBaseName, "PK_TB_CATEGORIA", "Lancar_Entrada");
 			DataProvider.PageProvider = this;
 
             AUX_TB_LANCAMENTOProvider = new galvorix_TB_LANCAMENTODataProvider(MainProvider, "TB_LANCAMENTO", "galvorix", "", "AUX_TB_LANCAMENTO");
