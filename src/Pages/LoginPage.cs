@@ -22,6 +22,7 @@ namespace PROJETO.Pages
 				Message.Text = Login.Text.Trim() == "" || Password.Text == "" ? "Informe o login e a senha." : "Login ou senha inválidos.";
 				return;
 			}
+			System.Web.Security.FormsAuthentication.SetAuthCookie(Login.Text.Trim(), false);
 			string ReturnUrl = Request.QueryString["ReturnUrl"];
 			bool Local = !string.IsNullOrEmpty(ReturnUrl) && ReturnUrl.StartsWith("/") && !ReturnUrl.StartsWith("//") && !ReturnUrl.StartsWith("/\\");
 			Response.Redirect(Local ? ReturnUrl : Security.HomeUrl, false);

@@ -82,7 +82,6 @@ namespace PROJETO.Pages
 			Session[M.GroupNameSessionVariable] = Crypt.Encripta(Group);
 			object IsAdmin = User[M.GroupIsAdminField];
 			Session[M.GroupIsAdminSessionVariable] = (!(IsAdmin is DBNull) && Convert.ToBoolean(IsAdmin)).ToString();
-			FormsAuthentication.SetAuthCookie(Convert.ToString(User[M.UserLoginField]), false);
 			return true;
 		}
 

@@ -26,7 +26,7 @@ namespace COMPONENTS
 
 namespace COMPONENTS.Configuration
 {
-	using System;
+	using System.Collections.Generic;
 	using System.Configuration;
 
 	public class ConnectionStringInfo
@@ -34,9 +34,11 @@ namespace COMPONENTS.Configuration
 		public string Connection { get; set; }
 	}
 
-	/// <summary>Database settings by alias, from the connectionStrings section of web.config (or the test's config).</summary>
+	/// <summary>Database settings by alias, from the connectionStrings section of web.config (or the test's config), read once.</summary>
 	public static class Settings
 	{
+		private static readonly Dictionary<string, string> Connections = new Dictionary<string, string>();
+
 		public static ConnectionStringInfo GetConnectionString(Database Database)
 		{
 			return GetConnectionString(Database.Name);
@@ -44,9 +46,14 @@ namespace COMPONENTS.Configuration
 
 		public static ConnectionStringInfo GetConnectionString(string DatabaseName)
 		{
-			ConnectionStringSettings Setting = ConfigurationManager.ConnectionStrings[DatabaseName];
-			if (Setting == null) throw new ConfigurationErrorsException("Banco de dados não configurado: " + DatabaseName);
-			return new ConnectionStringInfo { Connection = Setting.ConnectionString };
+			lock (Connections)
+				if (!Connections.ContainsKey(DatabaseName))
+				{
+					ConnectionStringSettings Setting = ConfigurationManager.ConnectionStrings[DatabaseName];
+					if (Setting == null) throw new ConfigurationErrorsException("Banco de dados não configurado: " + DatabaseName);
+					Connections[DatabaseName] = Setting.ConnectionString;
+				}
+			return new ConnectionStringInfo { Connection = Connections[DatabaseName] };
 		}
 	}
 }

@@ -1,24 +1,461 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Web;
 using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using COMPONENTS.Data;
 using PROJETO.DataProviders;
+using Telerik.Web.UI;
 
 namespace PROJETO.DataPages
 {
 	public enum FormStateEnum { View, Insert, Edit }
 
-	/// <summary>Base of the site's data pages: the page is the IGeneralDataProvider of its page provider.</summary>
+	/// <summary>Base of the site's data pages. A page class states its table, database, FormID, page provider, the field
+	/// each combo fills and the processes its buttons run; this class runs the provider: rights, navigation, new, save and
+	/// delete in one transaction with the provider's processes and entries, combos, grids and process buttons.
+	/// The actions are public methods (Start, Navigate, New, Save, Delete, RunProcess, FillCombo, ...) that the page's
+	/// controls call on postback; FieldValues holds the values of the record shown on the page, by field alias.</summary>
 	public abstract class GeneralDataPage : Page, IGeneralDataProvider
 	{
+		private static readonly gResourceManager Labels = new gResourceManager("PROJETO.Labels", typeof(GeneralDataPage).Assembly);
+
 		public FormStateEnum PageState { get; set; }
-		public abstract GeneralDataProvider DataProvider { get; set; }
+		public GeneralDataProvider DataProvider { get; set; }
+		public GeneralProvider PageProvider { get; private set; }
 		public abstract string TableName { get; }
 		public abstract string DatabaseName { get; }
 		public abstract string FormID { get; }
-		public abstract GeneralDataProviderItem LoadItemFromControl(bool EnableValidation);
-		public abstract GeneralDataProviderItem LoadItemFromSchedulerControl(bool EnableValidation, string Scheduler);
-		public abstract GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider);
-		public abstract void SetParametersValues(GeneralDataProvider Provider);
-		public abstract void GetParameters(bool KeepCurrentRecord, GeneralDataProvider Provider);
-		public abstract void OnSelectedItem(GeneralDataProvider Provider, GeneralDataProviderItem Item, bool UpdateFromUI);
-		public abstract void ShowErrors();
+		protected abstract GeneralProvider CreatePageProvider();
+
+		/// <summary>Combo name (its provider is the page provider's "&lt;name&gt;Provider", or its list "&lt;name&gt;Items") and the field it fills.</summary>
+		protected virtual Dictionary<string, string> ComboFields { get { return new Dictionary<string, string>(); } }
+
+		/// <summary>AUX provider parameters that take a page field of another name ("AUX_funcao.id" = "idFuncao").</summary>
+		protected virtual Dictionary<string, string> AuxParameters { get { return new Dictionary<string, string>(); } }
+
+		/// <summary>Process buttons: text and what it runs (a page process through RunPageProcess, or a pre-defined process).</summary>
+		protected virtual Dictionary<string, Action> Processes { get { return new Dictionary<string, Action>(); } }
+
+		public Dictionary<string, object> FieldValues = new Dictionary<string, object>();
+		public NameValueCollection PageErrors = new NameValueCollection();
+		public int PageNumber;
+
+		private HtmlForm Form1;
+		private readonly Dictionary<string, WebControl> Inputs = new Dictionary<string, WebControl>();
+		private Literal Messages;
+
+		public bool AllowView { get { return HasRight("$ALLOW_VIEW$"); } }
+		public bool AllowInsert { get { return HasRight("$ALLOW_INSERT$"); } }
+		public bool AllowUpdate { get { return HasRight("$ALLOW_UPDATE$"); } }
+		public bool AllowDelete { get { return HasRight("$ALLOW_DELETE$"); } }
+
+		/// <summary>A right that the page offers (ProjectControlPermissions; a page that lists none may only be viewed)
+		/// and that the user's group holds.</summary>
+		private bool HasRight(string Right)
+		{
+			Dictionary<string, string> Rights;
+			bool Offered = ProjectControlPermissions.Permissions.TryGetValue(FormID, out Rights) && Rights.Keys.Any(K => K.StartsWith("$ALLOW_"))
+				? Rights.ContainsKey(Right) : Right == "$ALLOW_VIEW$";
+			return Offered && PROJETO.Pages.Security.HasRight(FormID, Right);
+		}
+
+		public static string Title(string Id)
+		{
+			Dictionary<string, string> Rights;
+			return ProjectControlPermissions.Permissions.TryGetValue(Id, out Rights) ? Rights["$TITLE$"] : Id;
+		}
+
+		// ---- actions ----
+
+		/// <summary>Creates the page provider, loads its auxiliary tables and shows the record at PageNumber (the first one when none).</summary>
+		public void Start()
+		{
+			if (!AllowView) throw new UnauthorizedAccessException("Sem permissão de visualização: " + FormID);
+			if (PageProvider == null) PageProvider = CreatePageProvider();
+			if (PageState == FormStateEnum.Insert) { PageProvider.FillAuxiliarTables(); return; }
+			Select(PageNumber > 0 ? PageNumber : 1, FormPositioningEnum.Current);
+		}
+
+		public void Navigate(FormPositioningEnum Positioning)
+		{
+			PageState = FormStateEnum.View;
+			Select(PageNumber, Positioning);
+		}
+
+		private void Select(int Number, FormPositioningEnum Positioning)
+		{
+			FieldValues.Clear();
+			DataProvider.SelectItem(true, Number, Positioning);
+			PageNumber = DataProvider.PageNumber;
+			if (PageNumber == 0) OnSelectedItem(DataProvider, DataProvider.Item, false);
+		}
+
+		public void New()
+		{
+			if (!AllowInsert) throw new UnauthorizedAccessException("Sem permissão de inclusão: " + FormID);
+			PageState = FormStateEnum.Insert;
+			FieldValues.Clear();
+			DataProvider.Item = null;
+			PageProvider.FillAuxiliarTables();
+		}
+
+		/// <summary>Validates and inserts or updates the record with its processes and entries in one transaction;
+		/// false with PageErrors when the provider refuses it or the database fails.</summary>
+		public bool Save()
+		{
+			bool Insert = PageState == FormStateEnum.Insert;
+			if (!(Insert ? AllowInsert : AllowUpdate)) throw new UnauthorizedAccessException("Sem permissão de gravação: " + FormID);
+			if (!Insert) PageState = FormStateEnum.Edit;
+			GeneralDataProviderItem Item = LoadItemFromControl(true);
+			if (Item.Errors.Count > 0) { PageErrors.Add(Item.Errors); return false; }
+			if (!RunInTransaction(() =>
+			{
+				if (Insert) DataProvider.InsertItem(Item); else DataProvider.UpdateItem(Item);
+				DataProvider.Item = Item;
+				if (Insert) PageProvider.GetTableIdentity();
+				RunProcessesAndEntries(Insert ? EntryCommand.Insert : EntryCommand.Update);
+			})) return false;
+			PageState = FormStateEnum.View;
+			if (Insert) DataProvider.SelectItem(true, DataProvider.PageNumber, FormPositioningEnum.Current);
+			else Select(PageNumber, FormPositioningEnum.Current);
+			PageNumber = DataProvider.PageNumber;
+			return true;
+		}
+
+		public bool Delete()
+		{
+			if (!AllowDelete) throw new UnauthorizedAccessException("Sem permissão de exclusão: " + FormID);
+			GeneralDataProviderItem Item = DataProvider.Item;
+			if (Item == null || DataProvider.PageNumber == 0) return false;
+			if (!RunInTransaction(() =>
+			{
+				RunProcessesAndEntries(EntryCommand.Delete);
+				DataProvider.DeleteItem(Item);
+			})) return false;
+			Select(Math.Max(PageNumber - 1, 1), FormPositioningEnum.Current);
+			return true;
+		}
+
+		/// <summary>A page process of the provider ("foto_processo"): its ExecuteSingleProcess on the current record.</summary>
+		public bool RunPageProcess(string ProcessName)
+		{
+			return RunInTransaction(() =>
+			{
+				InitializeAlias(DataProvider.Item);
+				PageProvider.GetType().GetMethod("ExecuteSingleProcess", new[] { typeof(string) }).Invoke(PageProvider, new object[] { ProcessName });
+			});
+		}
+
+		/// <summary>Runs a process button by its text; its errors go to PageErrors.</summary>
+		public bool RunProcess(string Text)
+		{
+			try { Processes[Text](); }
+			catch (Exception Ex) { PageErrors.Add("Process", Inner(Ex).Message); return false; }
+			if (DataProvider.PageNumber > 0) Select(PageNumber, FormPositioningEnum.Current);
+			return true;
+		}
+
+		private void RunProcessesAndEntries(EntryCommand Command)
+		{
+			for (int Pos = 0; Pos < PageProvider.GetMaxProcessLanc(); Pos++)
+			{
+				PageProvider.CreateProcess(Pos);
+				if (PageProvider.Process != null && PageProvider.Process.Count > 0)
+					DataProcessEntry.ExecuteProcess(PageProvider.Process.Values.ToList(), DataProvider.Dao);
+			}
+			PageProvider.CreateEntries(Command);
+			if (PageProvider.Entries == null) return;
+			foreach (Entry Entry in PageProvider.Entries.Values)
+				for (int Number = 1; Number <= Entry.NumberEntries; Number++)
+				{
+					PageProvider.CreateEntriesItems(Entry, Number);
+					DataProcessEntry.ExecuteInsertEntry(Entry.EntryItems, DataProvider.Dao);
+				}
+		}
+
+		private bool RunInTransaction(Action Work)
+		{
+			DataAccessObject Dao = DataProvider.Dao;
+			try
+			{
+				Dao.BeginTrans();
+				Work();
+				Dao.CommitTrans();
+				return true;
+			}
+			catch (Exception Ex)
+			{
+				Dao.RollBack();
+				PageErrors.Add("Database", Inner(Ex).Message);
+				return false;
+			}
+		}
+
+		private static Exception Inner(Exception Ex)
+		{
+			return Ex is TargetInvocationException && Ex.InnerException != null ? Ex.InnerException : Ex;
+		}
+
+		/// <summary>Fills a combo from its database provider (through the page provider's FillCombo, with the typed
+		/// text filter and the other combos' values) or from its static list.</summary>
+		public bool FillCombo(string ComboName, RadComboBox ComboBox, string TextFilter)
+		{
+			Type T = PageProvider.GetType();
+			object Provider = Member(PageProvider, ComboName + "Provider");
+			if (Provider is GeneralDataProvider)
+			{
+				var ClientFields = ComboFields.ToDictionary(C => C.Key, C => Value(C.Value) ?? (object)"");
+				return (bool)T.GetMethod("FillCombo", new[] { typeof(GeneralDataProvider), typeof(RadComboBox), typeof(int), typeof(string), typeof(bool), typeof(Dictionary<string, object>) })
+					.Invoke(PageProvider, new object[] { Provider, ComboBox, 100, TextFilter ?? "", !string.IsNullOrEmpty(TextFilter), ClientFields });
+			}
+			var Items = (List<RadComboBoxDataItem>)Member(PageProvider, ComboName + "Items");
+			return (bool)T.GetMethod("FillCombo", new[] { typeof(List<RadComboBoxDataItem>), typeof(RadComboBox), typeof(int), typeof(string), typeof(bool) })
+				.Invoke(PageProvider, new object[] { Items, ComboBox, 15, TextFilter ?? "", !string.IsNullOrEmpty(TextFilter) });
+		}
+
+		private static object Member(object Owner, string Name)
+		{
+			FieldInfo Field = Owner.GetType().GetField(Name);
+			if (Field != null) return Field.GetValue(Owner);
+			PropertyInfo Property = Owner.GetType().GetProperty(Name);
+			return Property != null ? Property.GetValue(Owner, null) : null;
+		}
+
+		/// <summary>The grid and list providers of the page provider.</summary>
+		public IEnumerable<GeneralListControlProvider> Grids
+		{
+			get { return PageProvider.GetType().GetFields().Where(F => typeof(GeneralListControlProvider).IsAssignableFrom(F.FieldType)).Select(F => (GeneralListControlProvider)F.GetValue(PageProvider)).Where(G => G != null); }
+		}
+
+		/// <summary>The rows of a grid that belong to the current record: its relation fields (SetRelationFields) and
+		/// the page's values give its parameters.</summary>
+		public DataTable GridRows(GeneralListControlProvider Grid)
+		{
+			var Related = Grid as GeneralGridProvider;
+			if (Related != null) Related.RaiseSetRelationFields(this, DataProvider.Item);
+			GeneralDataProvider Provider = Grid.DataProvider;
+			Provider.Parameters.Clear();
+			Provider.CreateParameters();
+			foreach (var P in Provider.Parameters)
+			{
+				object V;
+				if (!(Grid.AliasVariables != null && Grid.AliasVariables.TryGetValue(P.Key + "Field", out V)))
+					V = Value(P.Key);
+				P.Value.Parameter.SetValue(V);
+			}
+			int Total;
+			return Provider.SelectItems(0, 100, out Total);
+		}
+
+		public bool DeleteGridRow(GeneralListControlProvider Grid, DataRow Row)
+		{
+			if (!AllowDelete) throw new UnauthorizedAccessException("Sem permissão de exclusão: " + FormID);
+			GeneralDataProviderItem Item = Grid.DataProvider.NewItem();
+			foreach (FieldBase Field in Item.Fields.Values)
+				if (Row.Table.Columns.Contains(Field.Name)) Field.SetValue(Row[Field.Name]);
+			try { Grid.DataProvider.DeleteItem(Item, true); return true; }
+			catch (Exception Ex) { PageErrors.Add("Database", Ex.Message); return false; }
+		}
+
+		/// <summary>The page's value of a field: what the user typed, else the current record's.</summary>
+		public object Value(string FieldName)
+		{
+			object V;
+			if (FieldValues.TryGetValue(FieldName, out V)) return V;
+			if (DataProvider.Item != null && DataProvider.Item.Fields.ContainsKey(FieldName)) return DataProvider.Item[FieldName].GetValue();
+			return null;
+		}
+
+		// ---- IGeneralDataProvider ----
+
+		/// <summary>The record as the user left it: the current record's values with the typed ones over them; with
+		/// EnableValidation, the item's and the page provider's rules run and their messages stay in Errors.</summary>
+		public GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
+		{
+			GeneralDataProviderItem Item = PageProvider.GetDataProviderItem(DataProvider) ?? DataProvider.NewItem();
+			foreach (var Field in Item.Fields)
+			{
+				if (PageState != FormStateEnum.Insert && DataProvider.Item != null && DataProvider.Item.Fields.ContainsKey(Field.Key))
+					Field.Value.SetValue(DataProvider.Item[Field.Key].GetValue());
+				object V;
+				if (FieldValues.TryGetValue(Field.Key, out V))
+					try { Field.Value.SetValue(V); }
+					catch (FormatException) { Item.Errors.Add(Field.Key, Field.Key + ": valor inválido"); }
+			}
+			InitializeAlias(Item);
+			if (EnableValidation)
+			{
+				Item.Validate(DataProvider);
+				PageProvider.Validate(Item);
+			}
+			return Item;
+		}
+
+		/// <summary>The provider's aliases: "&lt;field&gt;Field" and "&lt;combo&gt;Field" hold the page's values.</summary>
+		private void InitializeAlias(GeneralDataProviderItem Item)
+		{
+			if (PageProvider.AliasVariables == null) PageProvider.AliasVariables = new Dictionary<string, object>();
+			if (Item != null)
+				foreach (var Field in Item.Fields) PageProvider.AliasVariables[Field.Key + "Field"] = Field.Value.GetValue();
+			foreach (var Combo in ComboFields) PageProvider.AliasVariables[Combo.Key + "Field"] = Item != null && Item.Fields.ContainsKey(Combo.Value) ? Item[Combo.Value].GetValue() : Value(Combo.Value);
+		}
+
+		public virtual GeneralDataProviderItem LoadItemFromSchedulerControl(bool EnableValidation, string Scheduler)
+		{
+			return null;
+		}
+
+		public GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
+		{
+			return PageProvider == null ? null : PageProvider.GetDataProviderItem(Provider);
+		}
+
+		/// <summary>An auxiliary provider's parameters take the page's values of the fields of the same name (or as AuxParameters maps them).</summary>
+		public void SetParametersValues(GeneralDataProvider Provider)
+		{
+			foreach (var P in Provider.Parameters)
+			{
+				string Source;
+				if (!AuxParameters.TryGetValue(Provider.Name + "." + P.Key, out Source)) Source = P.Key;
+				object V = Value(Source);
+				if (V != null) P.Value.Parameter.SetValue(V);
+			}
+		}
+
+		public void GetParameters(bool KeepCurrentRecord, GeneralDataProvider Provider)
+		{
+			Provider.Parameters.Clear();
+			Provider.CreateParameters();
+			if (KeepCurrentRecord) SetParametersValues(Provider);
+		}
+
+		public void OnSelectedItem(GeneralDataProvider Provider, GeneralDataProviderItem Item, bool UpdateFromUI)
+		{
+			if (Provider != DataProvider) return;
+			InitializeAlias(Item);
+			PageProvider.FillAuxiliarTables();
+		}
+
+		public void ShowErrors()
+		{
+			if (Messages != null)
+				Messages.Text = string.Join("", PageErrors.AllKeys.SelectMany(K => PageErrors.GetValues(K)).Select(M => "<li>" + HttpUtility.HtmlEncode(M) + "</li>"));
+		}
+
+		// ---- the web form ----
+
+		protected override void OnPreInit(EventArgs e)
+		{
+			AppRelativeVirtualPath = Request.Path;
+			base.OnPreInit(e);
+		}
+
+		protected override void OnInit(EventArgs e)
+		{
+			base.OnInit(e);
+			if (!PROJETO.Pages.Security.RequireLogin(this)) return;
+			if (!AllowView) { Response.StatusCode = 403; Response.Write("Sem permissão"); Response.End(); return; }
+			PageProvider = CreatePageProvider();
+			Controls.Add(new LiteralControl("<!DOCTYPE html><html><head><meta charset=\"utf-8\"/><title>" + HttpUtility.HtmlEncode(Title(FormID)) + "</title></head><body><p><a href=\"Default.aspx\">Menu</a> | <a href=\"Logout.aspx\">Sair</a></p><h1>" + HttpUtility.HtmlEncode(Title(FormID)) + "</h1>"));
+			Form1 = new HtmlForm { ID = "Form1" };
+			Controls.Add(Form1);
+			Controls.Add(new LiteralControl("</body></html>"));
+			Messages = new Literal();
+			Form1.Controls.Add(new LiteralControl("<ul class=\"errors\">"));
+			Form1.Controls.Add(Messages);
+			Form1.Controls.Add(new LiteralControl("</ul><table>"));
+			GeneralDataProviderItem Shape = DataProvider.NewItem();
+			var ComboOf = ComboFields.ToDictionary(C => C.Value, C => C.Key);
+			foreach (var Field in Shape.Fields)
+			{
+				WebControl Input;
+				if (ComboOf.ContainsKey(Field.Key)) Input = new RadComboBox { ID = ComboOf[Field.Key] };
+				else if (Field.Value is BooleanField) Input = new CheckBox { ID = "F_" + Field.Key };
+				else Input = new TextBox { ID = "F_" + Field.Key, TextMode = Field.Value is MemoField ? TextBoxMode.MultiLine : TextBoxMode.SingleLine };
+				Inputs[Field.Key] = Input;
+				Form1.Controls.Add(new LiteralControl("<tr><td>" + HttpUtility.HtmlEncode(Labels.GetString(Field.Key)) + "</td><td>"));
+				Form1.Controls.Add(Input);
+				Form1.Controls.Add(new LiteralControl("</td></tr>"));
+			}
+			Form1.Controls.Add(new LiteralControl("</table><p>"));
+			AddButton("Primeiro", () => Navigate(FormPositioningEnum.First));
+			AddButton("Anterior", () => Navigate(FormPositioningEnum.Previous));
+			AddButton("Proximo", () => Navigate(FormPositioningEnum.Next));
+			AddButton("Ultimo", () => Navigate(FormPositioningEnum.Last));
+			if (AllowInsert) AddButton("Novo", New);
+			if (AllowInsert || AllowUpdate) AddButton("Salvar", () => Save());
+			if (AllowDelete) AddButton("Excluir", () => Delete());
+			foreach (string Text in Processes.Keys) AddButton(Text, () => RunProcess(Text));
+			Form1.Controls.Add(new LiteralControl("</p>"));
+		}
+
+		private void AddButton(string Text, Action Click)
+		{
+			var Button = new Button { ID = "B_" + Form1.Controls.Count, Text = Labels.GetString(Text), CausesValidation = false };
+			Button.Click += (s, e) => { ReadInputs(); Click(); };
+			Form1.Controls.Add(Button);
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			if (IsPostBack)
+			{
+				PageNumber = Convert.ToInt32(ViewState["PageNumber"] ?? 0);
+				PageState = (FormStateEnum)(ViewState["PageState"] ?? FormStateEnum.View);
+			}
+			Start();
+		}
+
+		private void ReadInputs()
+		{
+			foreach (var Input in Inputs)
+			{
+				if (Input.Value is TextBox) FieldValues[Input.Key] = ((TextBox)Input.Value).Text;
+				else if (Input.Value is CheckBox) FieldValues[Input.Key] = ((CheckBox)Input.Value).Checked;
+				else FieldValues[Input.Key] = ((RadComboBox)Input.Value).SelectedValue;
+			}
+		}
+
+		protected override void OnPreRender(EventArgs e)
+		{
+			base.OnPreRender(e);
+			ViewState["PageNumber"] = PageNumber;
+			ViewState["PageState"] = PageState;
+			foreach (var Input in Inputs)
+			{
+				object V = Value(Input.Key);
+				string Text = V == null ? "" : V is DateTime ? ((DateTime)V).ToString("dd/MM/yyyy HH:mm") : Convert.ToString(V);
+				if (Input.Value is TextBox) ((TextBox)Input.Value).Text = Text;
+				else if (Input.Value is CheckBox) ((CheckBox)Input.Value).Checked = V is bool && (bool)V;
+				else
+				{
+					var Combo = (RadComboBox)Input.Value;
+					FillCombo(Combo.ID, Combo, "");
+					Combo.SelectedValue = Text;
+				}
+			}
+			foreach (GeneralListControlProvider Grid in Grids) RenderGrid(Grid);
+			ShowErrors();
+		}
+
+		private void RenderGrid(GeneralListControlProvider Grid)
+		{
+			DataTable Rows;
+			try { Rows = GridRows(Grid); }
+			catch (Exception Ex) { PageErrors.Add("Grid", Ex.Message); return; }
+			var Html = new System.Text.StringBuilder("<h2>" + HttpUtility.HtmlEncode(Grid.GetType().Name) + "</h2><table border=\"1\"><tr>");
+			foreach (DataColumn Column in Rows.Columns) Html.Append("<th>" + HttpUtility.HtmlEncode(Labels.GetString(Column.ColumnName)) + "</th>");
+			Html.Append("</tr>");
+			foreach (DataRow Row in Rows.Rows)
+				Html.Append("<tr>" + string.Join("", Row.ItemArray.Select(V => "<td>" + HttpUtility.HtmlEncode(Convert.ToString(V)) + "</td>")) + "</tr>");
+			Form1.Controls.Add(new LiteralControl(Html + "</table>"));
+		}
 	}
 }

@@ -1,0 +1,37 @@
+using System.IO;
+using System.Web;
+using System.Web.SessionState;
+using COMPONENTS.Data;
+using PROJETO;
+
+/// <summary>A request of the site as the tests make it: an HttpContext with its session, logged in through the login's own code.</summary>
+static class Site
+{
+	public static void Request(string Path)
+	{
+		HttpContext.Current = null;
+		Dao("galvorix"); Dao("bradaTor");
+		HttpContext.Current = new HttpContext(new HttpRequest(Path, "http://127.0.0.1/" + Path, ""), new HttpResponse(new StringWriter()));
+		SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
+			new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+	}
+
+	public static bool Login(string Login = "admin", string Password = "admin", string Path = "Default.aspx")
+	{
+		Request(Path);
+		return PROJETO.Pages.Security.Login(Login, Password);
+	}
+
+	/// <summary>A page of the site for a logged user (Mono's Page reads the web configuration when built inside a request, so it is built first).</summary>
+	public static T Page<T>(string Login = "admin", string Password = "admin") where T : System.Web.UI.Page, new()
+	{
+		HttpContext.Current = null;
+		T Result = new T();
+		Site.Login(Login, Password, typeof(T).Name + ".aspx");
+		return Result;
+	}
+
+	public static DataAccessObject Dao(string Database = "galvorix") { return Utility.GetDAO(Database); }
+
+	public static object Scalar(string Sql, string Database = "galvorix") { return Dao(Database).GetScalar(Sql); }
+}

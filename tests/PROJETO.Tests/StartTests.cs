@@ -1,0 +1,85 @@
+using System;
+using PROJETO;
+using PROJETO.DataPages;
+using PROJETO.DataProviders;
+using PROJETO.Pages;
+using Xunit;
+
+/// <summary>Issue "The start": login, rights, and the first pages through GeneralDataPage and their page providers.</summary>
+public class StartTests
+{
+	[Fact]
+	public void LoginStoresTheSessionValuesAndAWrongPasswordIsRefused()
+	{
+		Assert.False(Site.Login("admin", "errada"));
+		Assert.Equal("", EnvironmentVariable.LoggedLoginUser);
+		Assert.False(Site.Login("", ""));
+		Assert.True(Site.Login());
+		Assert.Equal("admin", EnvironmentVariable.LoggedLoginUser);
+		Assert.Equal("Administrador", EnvironmentVariable.LoggedNameUser);
+		Assert.Equal("True", EnvironmentVariable.LoggedIsAdminGroup);
+	}
+
+	[Fact]
+	public void AGroupSeesOnlyThePagesItsRulesAllow()
+	{
+		var Dao = Site.Dao();
+		Dao.Execute("DELETE FROM TB_LOGIN_USER WHERE LOGIN_USER_LOGIN = 'maria'");
+		Dao.Execute("DELETE FROM LOGIN_RULE");
+		string Group = Dao.ToSql(Crypt.Encripta("SECRETARIA"));
+		Dao.Execute("INSERT INTO TB_LOGIN_USER VALUES ('maria', " + Dao.ToSql(Crypt.Encripta("m1")) + ", 'Maria', " + Group + ", NULL)");
+		Dao.Execute("INSERT INTO LOGIN_RULE VALUES ('PROJETO', " + Group + ", '34956', '$ALLOW_VIEW$,$ALLOW_INSERT$')");
+		var Page = Site.Page<DistritoPage>("maria", "m1");
+		Assert.True(Security.HasRight("34956", "$ALLOW_VIEW$"));
+		Assert.False(Security.HasRight("34956", "$ALLOW_DELETE$"));
+		Assert.False(Security.HasRight("34951", "$ALLOW_VIEW$"));
+		Assert.Throws<UnauthorizedAccessException>(() => Page.Start());
+	}
+
+	[Fact]
+	public void FuncaoPageInsertsEditsNavigatesAndDeletes()
+	{
+		Site.Dao().Execute("DELETE FROM funcao");
+		var Page = Site.Page<FuncaoPage>();
+		Page.Start();
+		Assert.Equal(0, Page.PageNumber);
+		foreach (string Name in new[] { "Diácono", "Pastor" })
+		{
+			Page.New();
+			Page.FieldValues["Funcao"] = Name;
+			Assert.True(Page.Save(), string.Join(";", Page.PageErrors.AllKeys));
+		}
+		Assert.Equal("Pastor", Page.Value("Funcao"));
+		Page.Navigate(FormPositioningEnum.First);
+		Assert.Equal("Diácono", Page.Value("Funcao"));
+		Page.FieldValues["Funcao"] = "Diaconisa";
+		Assert.True(Page.Save());
+		Assert.Equal("Diaconisa", Site.Scalar("SELECT Funcao FROM funcao ORDER BY id LIMIT 1"));
+		Page.Navigate(FormPositioningEnum.Next);
+		Assert.Equal("Pastor", Page.Value("Funcao"));
+		Assert.True(Page.Delete());
+		Assert.Equal(1L, Convert.ToInt64(Site.Scalar("SELECT COUNT(*) FROM funcao")));
+		Assert.Equal("Diaconisa", Page.Value("Funcao"));
+	}
+
+	[Fact]
+	public void DistritoPageSavesWithAuditFieldsAndFillsItsCombo()
+	{
+		var Dao = Site.Dao();
+		Dao.Execute("DELETE FROM distrito");
+		Dao.Execute("DELETE FROM Nucleos");
+		Dao.Execute("INSERT INTO Nucleos (idNucleo, nomeNucleo, Status) VALUES (7, 'Norte', 1), (8, 'Sul', 0)");
+		var Page = Site.Page<DistritoPage>();
+		Page.Start();
+		Page.New();
+		Page.FieldValues["Distrito"] = "3";
+		Page.FieldValues["Distrito_Nome"] = "Centro";
+		Page.FieldValues["idNucleo"] = "7";
+		Assert.True(Page.Save(), string.Join(";", Page.PageErrors.AllKeys));
+		Assert.Equal("admin", Site.Scalar("SELECT CriadoPor FROM distrito WHERE Distrito = 3"));
+		Assert.IsType<DateTime>(Site.Scalar("SELECT CriadoEm FROM distrito WHERE Distrito = 3"));
+		var Combo = new Telerik.Web.UI.RadComboBox();
+		Assert.True(Page.FillCombo("ComboBox2", Combo, ""));
+		Assert.Equal("7-Norte", Assert.Single(Combo.Items).Text);
+	}
+}
