@@ -11,3 +11,4 @@ if [ ${#missing[@]} -gt 0 ]; then
 fi
 bash db/setup.sh --fresh
 dotnet test tests/PROJETO.Tests
+bash tests/e2e.sh
