@@ -31,6 +31,17 @@ static class Site
 		return Result;
 	}
 
+	/// <summary>The repository's folder.</summary>
+	public static string Root
+	{
+		get
+		{
+			string Dir = System.AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(Dir, "PROJETO.csproj"))) Dir = Path.GetDirectoryName(Dir.TrimEnd('/'));
+			return Dir;
+		}
+	}
+
 	public static DataAccessObject Dao(string Database = "galvorix") { return Utility.GetDAO(Database); }
 
 	public static object Scalar(string Sql, string Database = "galvorix") { return Dao(Database).GetScalar(Sql); }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using PROJETO;
 using PROJETO.DataPages;
 using PROJETO.DataProviders;
@@ -33,6 +34,9 @@ public class StartTests
 		Assert.True(Security.HasRight("34956", "$ALLOW_VIEW$"));
 		Assert.False(Security.HasRight("34956", "$ALLOW_DELETE$"));
 		Assert.False(Security.HasRight("34951", "$ALLOW_VIEW$"));
+		var Menu = DefaultPage.Entries(System.IO.Path.Combine(Site.Root, "web")).Select(E => E.Key).ToList();
+		Assert.Contains("FuncaoPage.aspx", Menu);
+		Assert.DoesNotContain("DistritoPage.aspx", Menu);
 		Assert.Throws<UnauthorizedAccessException>(() => Page.Start());
 	}
 
@@ -81,5 +85,18 @@ public class StartTests
 		var Combo = new Telerik.Web.UI.RadComboBox();
 		Assert.True(Page.FillCombo("ComboBox2", Combo, ""));
 		Assert.Equal("7-Norte", Assert.Single(Combo.Items).Text);
+	}
+
+	[Fact]
+	public void AnEmptyRequiredFieldIsRefusedWithItsMessage()
+	{
+		Site.Dao().Execute("DELETE FROM distrito");
+		var Page = Site.Page<DataPageDistrito>();
+		Page.Start();
+		Page.New();
+		Page.FieldValues["Distrito"] = "5";
+		Assert.False(Page.Save());
+		Assert.Equal("Distrito_Nome não pode ser vazio!", Assert.Single(Page.PageErrors.AllKeys.Select(K => Page.PageErrors[K])));
+		Assert.Equal(0L, Convert.ToInt64(Site.Scalar("SELECT COUNT(*) FROM distrito")));
 	}
 }

@@ -411,6 +411,13 @@ namespace PROJETO.DataPages
 				PageState = (FormStateEnum)(ViewState["PageState"] ?? FormStateEnum.View);
 			}
 			Start();
+			string Delete = Request.Form.AllKeys.FirstOrDefault(K => K != null && K.StartsWith("D_"));
+			if (Delete != null)
+			{
+				string[] Position = Delete.Split('_');
+				GeneralListControlProvider Grid = Grids.ElementAt(int.Parse(Position[1]));
+				DeleteGridRow(Grid, GridRows(Grid).Rows[int.Parse(Position[2])]);
+			}
 		}
 
 		private void ReadInputs()
@@ -441,11 +448,13 @@ namespace PROJETO.DataPages
 					Combo.SelectedValue = Text;
 				}
 			}
-			foreach (GeneralListControlProvider Grid in Grids) RenderGrid(Grid);
+			int Number = 0;
+			foreach (GeneralListControlProvider Grid in Grids) RenderGrid(Grid, Number++);
 			ShowErrors();
 		}
 
-		private void RenderGrid(GeneralListControlProvider Grid)
+		/// <summary>A grid as a table of its rows, each with a delete button when the page allows deleting.</summary>
+		private void RenderGrid(GeneralListControlProvider Grid, int Number)
 		{
 			DataTable Rows;
 			try { Rows = GridRows(Grid); }
@@ -453,8 +462,9 @@ namespace PROJETO.DataPages
 			var Html = new System.Text.StringBuilder("<h2>" + HttpUtility.HtmlEncode(Grid.GetType().Name) + "</h2><table border=\"1\"><tr>");
 			foreach (DataColumn Column in Rows.Columns) Html.Append("<th>" + HttpUtility.HtmlEncode(Labels.GetString(Column.ColumnName)) + "</th>");
 			Html.Append("</tr>");
-			foreach (DataRow Row in Rows.Rows)
-				Html.Append("<tr>" + string.Join("", Row.ItemArray.Select(V => "<td>" + HttpUtility.HtmlEncode(Convert.ToString(V)) + "</td>")) + "</tr>");
+			for (int i = 0; i < Rows.Rows.Count; i++)
+				Html.Append("<tr>" + string.Join("", Rows.Rows[i].ItemArray.Select(V => "<td>" + HttpUtility.HtmlEncode(Convert.ToString(V)) + "</td>"))
+					+ (AllowDelete && Grid is GeneralGridProvider ? "<td><input type=\"submit\" name=\"D_" + Number + "_" + i + "\" value=\"" + Labels.GetString("Excluir") + "\"/></td>" : "") + "</tr>");
 			Form1.Controls.Add(new LiteralControl(Html + "</table>"));
 		}
 	}
