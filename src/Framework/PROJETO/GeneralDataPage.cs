@@ -161,6 +161,14 @@ namespace PROJETO.DataPages
 			return true;
 		}
 
+		/// <summary>Runs a pre-defined process (its ExecutePreDefinedProcess, in its own transaction) with the page's parameters.</summary>
+		public void RunPreDefinedProcess(GeneralProvider Process, Dictionary<string, object> AliasVariables)
+		{
+			Process.AliasVariables = AliasVariables;
+			try { Process.GetType().GetMethod("ExecutePreDefinedProcess", Type.EmptyTypes).Invoke(Process, null); }
+			catch (TargetInvocationException Ex) { throw Inner(Ex); }
+		}
+
 		private void RunProcessesAndEntries(EntryCommand Command)
 		{
 			for (int Pos = 0; Pos < PageProvider.GetMaxProcessLanc(); Pos++)
