@@ -88,7 +88,7 @@ namespace PROJETO.DataProviders
 		/// <summary>Adds a parameter per column, typed like the Item's field.</summary>
 		public void CreateParameter(params string[] FieldNames)
 		{
-			Dictionary<string, FieldBase> Fields = NewItem().Fields;
+			Dictionary<string, FieldBase> Fields = Shape();
 			foreach (string FieldName in FieldNames)
 			{
 				FieldBase Field = Fields.ContainsKey(FieldName) ? Fields[FieldName] : new TextField(FieldName, null);
@@ -128,6 +128,13 @@ namespace PROJETO.DataProviders
 			return Result;
 		}
 
+		/// <summary>The provider's columns: its own item fields, else those of the item the page gives.</summary>
+		private Dictionary<string, FieldBase> Shape()
+		{
+			Dictionary<string, FieldBase> Fields = CreateItemFields();
+			return Fields.Count > 0 ? Fields : NewItem().Fields;
+		}
+
 		private string From()
 		{
 			return string.IsNullOrEmpty(SqlFrom) ? Dao.PoeColAspas(TableName) : SqlFrom;
@@ -158,7 +165,7 @@ namespace PROJETO.DataProviders
 			if (!string.IsNullOrEmpty(OrderBy)) return " ORDER BY " + OrderBy;
 			string[] Keys = GetUniqueKeyFields();
 			if (Keys == null || Keys.Length == 0) return "";
-			Dictionary<string, FieldBase> Fields = NewItem().Fields;
+			Dictionary<string, FieldBase> Fields = Shape();
 			return " ORDER BY " + string.Join(", ", Keys.Select(K => Dao.PoeColAspas(Fields.ContainsKey(K) ? Fields[K].Name : K)));
 		}
 
