@@ -66,7 +66,7 @@ namespace COMPONENTS.Data
 			if (value is DateTime) return (DateTime)value;
 			string s = System.Convert.ToString(value, CultureInfo.InvariantCulture).Trim();
 			DateTime d;
-			if (DateTime.TryParseExact(s, new[] { "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss", "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+			if (DateTime.TryParseExact(s, new[] { "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss", "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy HH:mm", "dd/MM/yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
 				return d;
 			return DateTime.Parse(s, CultureInfo.InvariantCulture);
 		}

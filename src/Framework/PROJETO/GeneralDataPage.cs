@@ -39,6 +39,9 @@ namespace PROJETO.DataPages
 		/// <summary>AUX provider parameters that take a page field of another name ("AUX_funcao.id" = "idFuncao").</summary>
 		protected virtual Dictionary<string, string> AuxParameters { get { return new Dictionary<string, string>(); } }
 
+		/// <summary>Other controls whose values cascading combos read (ClientFields), and the field each shows ("txtCodigo" = "codigoCurso").</summary>
+		protected virtual Dictionary<string, string> ClientControls { get { return new Dictionary<string, string>(); } }
+
 		/// <summary>Process buttons: text and what it runs (a page process through RunPageProcess, or a pre-defined process).</summary>
 		protected virtual Dictionary<string, Action> Processes { get { return new Dictionary<string, Action>(); } }
 
@@ -51,9 +54,9 @@ namespace PROJETO.DataPages
 		private Literal Messages;
 
 		public bool AllowView { get { return HasRight("$ALLOW_VIEW$"); } }
-		public bool AllowInsert { get { return HasRight("$ALLOW_INSERT$"); } }
-		public bool AllowUpdate { get { return HasRight("$ALLOW_UPDATE$"); } }
-		public bool AllowDelete { get { return HasRight("$ALLOW_DELETE$"); } }
+		public virtual bool AllowInsert { get { return HasRight("$ALLOW_INSERT$"); } }
+		public virtual bool AllowUpdate { get { return HasRight("$ALLOW_UPDATE$"); } }
+		public virtual bool AllowDelete { get { return HasRight("$ALLOW_DELETE$"); } }
 
 		/// <summary>A right that the page offers (ProjectControlPermissions; a page that lists none may only be viewed)
 		/// and that the user's group holds.</summary>
@@ -112,6 +115,7 @@ namespace PROJETO.DataPages
 			bool Insert = PageState == FormStateEnum.Insert;
 			if (!(Insert ? AllowInsert : AllowUpdate)) throw new UnauthorizedAccessException("Sem permissão de gravação: " + FormID);
 			if (!Insert) PageState = FormStateEnum.Edit;
+			PageProvider.FillAuxiliarTables();
 			GeneralDataProviderItem Item = LoadItemFromControl(true);
 			if (Item.Errors.Count > 0) { PageErrors.Add(Item.Errors); return false; }
 			if (!RunInTransaction(() =>
@@ -218,7 +222,7 @@ namespace PROJETO.DataPages
 			object Provider = Member(PageProvider, ComboName + "Provider");
 			if (Provider is GeneralDataProvider)
 			{
-				var ClientFields = ComboFields.ToDictionary(C => C.Key, C => Value(C.Value) ?? (object)"");
+				var ClientFields = ComboFields.Concat(ClientControls).ToDictionary(C => C.Key, C => Value(C.Value) ?? (object)"");
 				return (bool)T.GetMethod("FillCombo", new[] { typeof(GeneralDataProvider), typeof(RadComboBox), typeof(int), typeof(string), typeof(bool), typeof(Dictionary<string, object>) })
 					.Invoke(PageProvider, new object[] { Provider, ComboBox, 100, TextFilter ?? "", !string.IsNullOrEmpty(TextFilter), ClientFields });
 			}
@@ -241,8 +245,8 @@ namespace PROJETO.DataPages
 			get { return PageProvider.GetType().GetFields().Where(F => typeof(GeneralListControlProvider).IsAssignableFrom(F.FieldType)).Select(F => (GeneralListControlProvider)F.GetValue(PageProvider)).Where(G => G != null); }
 		}
 
-		/// <summary>The rows of a grid that belong to the current record: its relation fields (SetRelationFields) and
-		/// the page's values give its parameters.</summary>
+		/// <summary>The rows of a grid that belong to the current record: the relation fields that the page provider gives it
+		/// (SetRelationFields) are its parameters, the others take no value; a grid without relation fields takes the page's values.</summary>
 		public DataTable GridRows(GeneralListControlProvider Grid)
 		{
 			var Related = Grid as GeneralGridProvider;
@@ -253,8 +257,8 @@ namespace PROJETO.DataPages
 			foreach (var P in Provider.Parameters)
 			{
 				object V;
-				if (!(Grid.AliasVariables != null && Grid.AliasVariables.TryGetValue(P.Key + "Field", out V)))
-					V = Value(P.Key);
+				if (Grid.AliasVariables != null) Grid.AliasVariables.TryGetValue(P.Key + "Field", out V);
+				else V = Value(P.Key);
 				P.Value.Parameter.SetValue(V);
 			}
 			int Total;

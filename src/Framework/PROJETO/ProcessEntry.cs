@@ -72,7 +72,12 @@ namespace PROJETO.DataProviders
 			Valor = vgValor;
 		}
 
-		public string GetFormattedValue() { return Convert.ToString(Valor); }
+		/// <summary>The value itself (a quoted SQL text literal is unquoted), as FindRecord takes it.</summary>
+		public string GetFormattedValue()
+		{
+			string Text = Convert.ToString(Valor);
+			return Text.Length >= 2 && Text[0] == '\'' && Text[Text.Length - 1] == '\'' ? Text.Substring(1, Text.Length - 2).Replace("''", "'").Replace("\\\\", "\\") : Text;
+		}
 	}
 
 	/// <summary>Runs processes (UPDATE) and entries (INSERT) on the caller's DataAccessObject, inside its transaction.</summary>
