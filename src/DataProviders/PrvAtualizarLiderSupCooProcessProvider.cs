@@ -122,8 +122,6 @@ this.AliasVariables = AliasVariables;
 		if ((AllParentItems["AtualizarLiderSupCoo"].PageNumber > 0) && ((ProcessName == "Distrito_processo") || (AllProcess)))
 		{
 			vOldValue = Convert.ToDouble(AliasVariables["ParamDisNew"]);
-			AllParentItems["AtualizarLiderSupCoo"].Item["Distrito"].SetValue(vOldValue);
-			Value = AllParentItems["AtualizarLiderSupCoo"].Dao.ToSql(AllParentItems["AtualizarLiderSupCoo"].Item["Distrito"].GetFormattedValue(), FieldType.Number);
 			 ProcessCondition = "";
 			foreach (String vField in AllParentItems["AtualizarLiderSupCoo"].Parameters.Keys)
 			{
@@ -135,14 +133,14 @@ this.AliasVariables = AliasVariables;
 			}
 			if (ProcessCondition.Length > 5)
 				ProcessCondition = ProcessCondition.Remove(ProcessCondition.Length - 4);
+			AllParentItems["AtualizarLiderSupCoo"].Item["Distrito"].SetValue(vOldValue);
+			Value = AllParentItems["AtualizarLiderSupCoo"].Dao.ToSql(AllParentItems["AtualizarLiderSupCoo"].Item["Distrito"].GetFormattedValue(), FieldType.Number);
 			Process vSumUpProcess = new Process(AllParentItems["AtualizarLiderSupCoo"].Dao.PoeColAspas("lideranca"), AllParentItems["AtualizarLiderSupCoo"].Dao.PoeColAspas("Distrito"), Value, ProcessCondition, 0, false);
 			this.Process.Add("Distrito_processo585508", vSumUpProcess);
 		}
 		if ((AllParentItems["AtualizarLiderSupCoo"].PageNumber > 0) && ((ProcessName == "Coo_processo") || (AllProcess)))
 		{
 			vOldValue = Convert.ToDouble(AliasVariables["ParamCooNew"]);
-			AllParentItems["AtualizarLiderSupCoo"].Item["Coordenacao"].SetValue(vOldValue);
-			Value = AllParentItems["AtualizarLiderSupCoo"].Dao.ToSql(AllParentItems["AtualizarLiderSupCoo"].Item["Coordenacao"].GetFormattedValue(), FieldType.Number);
 			 ProcessCondition = "";
 			foreach (String vField in AllParentItems["AtualizarLiderSupCoo"].Parameters.Keys)
 			{
@@ -154,14 +152,14 @@ this.AliasVariables = AliasVariables;
 			}
 			if (ProcessCondition.Length > 5)
 				ProcessCondition = ProcessCondition.Remove(ProcessCondition.Length - 4);
+			AllParentItems["AtualizarLiderSupCoo"].Item["Coordenacao"].SetValue(vOldValue);
+			Value = AllParentItems["AtualizarLiderSupCoo"].Dao.ToSql(AllParentItems["AtualizarLiderSupCoo"].Item["Coordenacao"].GetFormattedValue(), FieldType.Number);
 			Process vSumUpProcess = new Process(AllParentItems["AtualizarLiderSupCoo"].Dao.PoeColAspas("lideranca"), AllParentItems["AtualizarLiderSupCoo"].Dao.PoeColAspas("Coordenacao"), Value, ProcessCondition, 0, false);
 			this.Process.Add("Coo_processo585509", vSumUpProcess);
 		}
 		if ((AllParentItems["AtualizarLiderSupCoo"].PageNumber > 0) && ((ProcessName == "Sup_processo") || (AllProcess)))
 		{
 			vOldValue = Convert.ToDouble(AliasVariables["ParamSupNew"]);
-			AllParentItems["AtualizarLiderSupCoo"].Item["Supervisao"].SetValue(vOldValue);
-			Value = AllParentItems["AtualizarLiderSupCoo"].Dao.ToSql(AllParentItems["AtualizarLiderSupCoo"].Item["Supervisao"].GetFormattedValue(), FieldType.Number);
 			ProcessCondition = "";
 			foreach (String vField in AllParentItems["AtualizarLiderSupCoo"].Parameters.Keys)
 			{
@@ -173,6 +171,8 @@ this.AliasVariables = AliasVariables;
 			}
 			if (ProcessCondition.Length > 5)
 				ProcessCondition = ProcessCondition.Remove(ProcessCondition.Length - 4);
+			AllParentItems["AtualizarLiderSupCoo"].Item["Supervisao"].SetValue(vOldValue);
+			Value = AllParentItems["AtualizarLiderSupCoo"].Dao.ToSql(AllParentItems["AtualizarLiderSupCoo"].Item["Supervisao"].GetFormattedValue(), FieldType.Number);
 			Process vSumUpProcess = new Process(AllParentItems["AtualizarLiderSupCoo"].Dao.PoeColAspas("lideranca"), AllParentItems["AtualizarLiderSupCoo"].Dao.PoeColAspas("Supervisao"), Value, ProcessCondition, 0, false);
 			this.Process.Add("Sup_processo585510", vSumUpProcess);
 		}

@@ -117,8 +117,6 @@ namespace PROJETO.DataProviders
 			if (AllParentItems["AtualizarTBCelulaSupCoo"].PageNumber > 0 && (ProcessName == "Dis_processo" || AllProcess))
 			{
 				PkC = Convert.ToDouble(AliasVariables["ParamDisNew"]);
-				AllParentItems["AtualizarTBCelulaSupCoo"].Item["Distrito"].SetValue(PkC);
-				PkV = AllParentItems["AtualizarTBCelulaSupCoo"].Dao.ToSql(AllParentItems["AtualizarTBCelulaSupCoo"].Item["Distrito"].GetFormattedValue(),FieldType.Varchar);
 								
 				PkW = "";					
 				foreach (string FieldName in AllParentItems["AtualizarTBCelulaSupCoo"].Parameters.Keys)
@@ -128,6 +126,8 @@ namespace PROJETO.DataProviders
 						PkW += AllParentItems["AtualizarTBCelulaSupCoo"].Dao.PoeColAspas(AllParentItems["AtualizarTBCelulaSupCoo"].Item[Field].Name) + " = " + AllParentItems["AtualizarTBCelulaSupCoo"].Dao.ToSql(AllParentItems["AtualizarTBCelulaSupCoo"].Item[Field].GetValue().ToString(),AllParentItems["AtualizarTBCelulaSupCoo"].Item[Field].FieldType) + " AND ";
 				}
 				if (PkW.Length > 5) PkW = PkW.Remove(PkW.Length - 4);
+				AllParentItems["AtualizarTBCelulaSupCoo"].Item["Distrito"].SetValue(PkC);
+				PkV = AllParentItems["AtualizarTBCelulaSupCoo"].Dao.ToSql(AllParentItems["AtualizarTBCelulaSupCoo"].Item["Distrito"].GetFormattedValue(),FieldType.Varchar);
 					
 				Process Item = new Process(AllParentItems["AtualizarTBCelulaSupCoo"].Dao.PoeColAspas("celulas"), AllParentItems["AtualizarTBCelulaSupCoo"].Dao.PoeColAspas("Distrito"), PkV, PkW, 0, false);
 				Process.Add("Dis_processo585537", Item);
@@ -135,8 +135,6 @@ namespace PROJETO.DataProviders
 			if (AllParentItems["AtualizarTBCelulaSupCoo"].PageNumber > 0 && (ProcessName == "Coo_processo" || AllProcess))
 			{
 				PkC = Convert.ToDouble(AliasVariables["ParamCooNew"]);
-				AllParentItems["AtualizarTBCelulaSupCoo"].Item["Coordenacao"].SetValue(PkC);
-				PkV = AllParentItems["AtualizarTBCelulaSupCoo"].Dao.ToSql(AllParentItems["AtualizarTBCelulaSupCoo"].Item["Coordenacao"].GetFormattedValue(),FieldType.Varchar);
 								
 				PkW = "";					
 				foreach (string FieldName in AllParentItems["AtualizarTBCelulaSupCoo"].Parameters.Keys)
@@ -146,6 +144,8 @@ namespace PROJETO.DataProviders
 						PkW += AllParentItems["AtualizarTBCelulaSupCoo"].Dao.PoeColAspas(AllParentItems["AtualizarTBCelulaSupCoo"].Item[Field].Name) + " = " + AllParentItems["AtualizarTBCelulaSupCoo"].Dao.ToSql(AllParentItems["AtualizarTBCelulaSupCoo"].Item[Field].GetValue().ToString(),AllParentItems["AtualizarTBCelulaSupCoo"].Item[Field].FieldType) + " AND ";
 				}
 				if (PkW.Length > 5) PkW = PkW.Remove(PkW.Length - 4);
+				AllParentItems["AtualizarTBCelulaSupCoo"].Item["Coordenacao"].SetValue(PkC);
+				PkV = AllParentItems["AtualizarTBCelulaSupCoo"].Dao.ToSql(AllParentItems["AtualizarTBCelulaSupCoo"].Item["Coordenacao"].GetFormattedValue(),FieldType.Varchar);
 					
 				Process Item = new Process(AllParentItems["AtualizarTBCelulaSupCoo"].Dao.PoeColAspas("celulas"), AllParentItems["AtualizarTBCelulaSupCoo"].Dao.PoeColAspas("Coordenacao"), PkV, PkW, 0, false);
 				Process.Add("Coo_processo585538", Item);
@@ -153,8 +153,6 @@ namespace PROJETO.DataProviders
 			if (AllParentItems["AtualizarTBCelulaSupCoo"].PageNumber > 0 && (ProcessName == "Sup_processo" || AllProcess))
 			{
 				PkC = Convert.ToDouble(AliasVariables["ParamSupNew"]);
-				AllParentItems["AtualizarTBCelulaSupCoo"].Item["Supervisao"].SetValue(PkC);
-				PkV = AllParentItems["AtualizarTBCelulaSupCoo"].Dao.ToSql(AllParentItems["AtualizarTBCelulaSupCoo"].Item["Supervisao"].GetFormattedValue(),FieldType.Varchar);
 								
 				PkW = "";					
 				foreach (string FieldName in AllParentItems["AtualizarTBCelulaSupCoo"].Parameters.Keys)
@@ -164,6 +162,8 @@ namespace PROJETO.DataProviders
 						PkW += AllParentItems["AtualizarTBCelulaSupCoo"].Dao.PoeColAspas(AllParentItems["AtualizarTBCelulaSupCoo"].Item[Field].Name) + " = " + AllParentItems["AtualizarTBCelulaSupCoo"].Dao.ToSql(AllParentItems["AtualizarTBCelulaSupCoo"].Item[Field].GetValue().ToString(),AllParentItems["AtualizarTBCelulaSupCoo"].Item[Field].FieldType) + " AND ";
 				}
 				if (PkW.Length > 5) PkW = PkW.Remove(PkW.Length - 4);
+				AllParentItems["AtualizarTBCelulaSupCoo"].Item["Supervisao"].SetValue(PkC);
+				PkV = AllParentItems["AtualizarTBCelulaSupCoo"].Dao.ToSql(AllParentItems["AtualizarTBCelulaSupCoo"].Item["Supervisao"].GetFormattedValue(),FieldType.Varchar);
 					
 				Process Item = new Process(AllParentItems["AtualizarTBCelulaSupCoo"].Dao.PoeColAspas("celulas"), AllParentItems["AtualizarTBCelulaSupCoo"].Dao.PoeColAspas("Supervisao"), PkV, PkW, 0, false);
 				Process.Add("Sup_processo583780", Item);

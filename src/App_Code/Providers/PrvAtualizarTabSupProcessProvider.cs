@@ -105,8 +105,6 @@ namespace PROJETO.DataProviders
             {
                 Value2 = Convert.ToDouble(AliasVariables["ParamDisNew"]);
                 
-                AllParentItems["AtualizarTabSup"].Item["Distrito"].SetValue(Value2);
-                Value = AllParentItems["AtualizarTabSup"].Dao.ToSql(AllParentItems["AtualizarTabSup"].Item["Distrito"].GetFormattedValue(),FieldType.Integer);
                 FilterStr = "";
                 
                 foreach (String key_loopVariable in AllParentItems["AtualizarTabSup"].Parameters.Keys)
@@ -119,6 +117,8 @@ namespace PROJETO.DataProviders
                 }
                 
                 if (FilterStr.Length > 5) FilterStr = FilterStr.Remove(FilterStr.Length - 4);
+                AllParentItems["AtualizarTabSup"].Item["Distrito"].SetValue(Value2);
+                Value = AllParentItems["AtualizarTabSup"].Dao.ToSql(AllParentItems["AtualizarTabSup"].Item["Distrito"].GetFormattedValue(),FieldType.Integer);
                 
                 Process igreja_Dis_processo585536 = new Process(AllParentItems["AtualizarTabSup"].Dao.PoeColAspas("supervisao"),AllParentItems["AtualizarTabSup"].Dao.PoeColAspas("Distrito"),Value,FilterStr,0,false);
                 this.Process.Add("Dis_processo585536",igreja_Dis_processo585536);
@@ -127,8 +127,6 @@ namespace PROJETO.DataProviders
             {
                 Value2 = Convert.ToDouble(AliasVariables["ParamCooNew"]);
                 
-                AllParentItems["AtualizarTabSup"].Item["Coordenacao"].SetValue(Value2);
-                Value = AllParentItems["AtualizarTabSup"].Dao.ToSql(AllParentItems["AtualizarTabSup"].Item["Coordenacao"].GetFormattedValue(),FieldType.Integer);
                 FilterStr = "";
                 
                 foreach (String key_loopVariable in AllParentItems["AtualizarTabSup"].Parameters.Keys)
@@ -141,6 +139,8 @@ namespace PROJETO.DataProviders
                 }
                 
                 if (FilterStr.Length > 5) FilterStr = FilterStr.Remove(FilterStr.Length - 4);
+                AllParentItems["AtualizarTabSup"].Item["Coordenacao"].SetValue(Value2);
+                Value = AllParentItems["AtualizarTabSup"].Dao.ToSql(AllParentItems["AtualizarTabSup"].Item["Coordenacao"].GetFormattedValue(),FieldType.Integer);
                 
                 Process igreja_Coo_processo584689 = new Process(AllParentItems["AtualizarTabSup"].Dao.PoeColAspas("supervisao"),AllParentItems["AtualizarTabSup"].Dao.PoeColAspas("Coordenacao"),Value,FilterStr,0,false);
                 this.Process.Add("Coo_processo584689",igreja_Coo_processo584689);

@@ -115,11 +115,11 @@ namespace PROJETO.DataPages
 			bool Insert = PageState == FormStateEnum.Insert;
 			if (!(Insert ? AllowInsert : AllowUpdate)) throw new UnauthorizedAccessException("Sem permissão de gravação: " + FormID);
 			if (!Insert) PageState = FormStateEnum.Edit;
-			PageProvider.FillAuxiliarTables();
 			GeneralDataProviderItem Item = LoadItemFromControl(true);
 			if (Item.Errors.Count > 0) { PageErrors.Add(Item.Errors); return false; }
 			if (!RunInTransaction(() =>
 			{
+				PageProvider.FillAuxiliarTables(); // the server-set fields read the auxiliary rows of the values entered
 				if (Insert) DataProvider.InsertItem(Item); else DataProvider.UpdateItem(Item);
 				DataProvider.Item = Item;
 				if (Insert) PageProvider.GetTableIdentity();
@@ -246,7 +246,7 @@ namespace PROJETO.DataPages
 		}
 
 		/// <summary>The rows of a grid that belong to the current record: the relation fields that the page provider gives it
-		/// (SetRelationFields) are its parameters, the others take no value; a grid without relation fields takes the page's values.</summary>
+		/// (SetRelationFields), else, for the relation parameters the page adds, the page's values of the same name.</summary>
 		public DataTable GridRows(GeneralListControlProvider Grid)
 		{
 			var Related = Grid as GeneralGridProvider;
@@ -257,8 +257,8 @@ namespace PROJETO.DataPages
 			foreach (var P in Provider.Parameters)
 			{
 				object V;
-				if (Grid.AliasVariables != null) Grid.AliasVariables.TryGetValue(P.Key + "Field", out V);
-				else V = Value(P.Key);
+				if (!(Grid.AliasVariables != null && Grid.AliasVariables.TryGetValue(P.Key + "Field", out V)))
+					V = P.Value.Relation ? Value(P.Key) : null;
 				P.Value.Parameter.SetValue(V);
 			}
 			int Total;

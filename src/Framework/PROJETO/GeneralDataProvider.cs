@@ -73,10 +73,15 @@ namespace PROJETO.DataProviders
 		/// <summary>Default CreatingParameters handler of combo providers: they take no relation parameters.</summary>
 		public static void GeneralCreatingParameters(object sender) { }
 
+		private bool CreatingRelation;
+
 		/// <summary>Index parameters are made by the overrides; then the page adds its relation parameters.</summary>
 		public virtual void CreateParameters()
 		{
-			if (CreatingParameters != null) CreatingParameters(this);
+			if (CreatingParameters == null) return;
+			CreatingRelation = true;
+			try { CreatingParameters(this); }
+			finally { CreatingRelation = false; }
 		}
 
 		public virtual void CreateUniqueParameter()
@@ -85,7 +90,7 @@ namespace PROJETO.DataProviders
 			CreateParameter(GetUniqueKeyFields() ?? new string[0]);
 		}
 
-		/// <summary>Adds a parameter per column, typed like the Item's field.</summary>
+		/// <summary>Adds a parameter per column, typed like the Item's field (a relation parameter when the page adds it).</summary>
 		public void CreateParameter(params string[] FieldNames)
 		{
 			Dictionary<string, FieldBase> Fields = Shape();
@@ -100,7 +105,7 @@ namespace PROJETO.DataProviders
 					case FieldKind.Boolean: Param = new BooleanParameter(); break;
 					default: Param = new TextParameter(); break;
 				}
-				Parameters[FieldName] = new ParameterStruct(Field.Name, Param, true, true, true, false);
+				Parameters[FieldName] = new ParameterStruct(Field.Name, Param, true, true, true, CreatingRelation);
 			}
 		}
 

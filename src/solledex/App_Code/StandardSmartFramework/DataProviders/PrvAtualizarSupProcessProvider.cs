@@ -160,8 +160,6 @@ namespace PROJETO.DataProviders
 
             
               NewKeyValue = Convert.ToDouble(AliasVariables["ParamDisNew"]); 
-            AllParentItems["AtualizarSup"].Item["Distrito"].SetValue(NewKeyValue);                        
-                      KeyValue = AllParentItems["AtualizarSup"].Dao.ToSql(AllParentItems["AtualizarSup"].Item["Distrito"].GetFormattedValue(), FieldType.TInteger);
                                 WhereSql="";
                     foreach (string param in AllParentItems["AtualizarSup"].Parameters.Keys)
                     {
@@ -174,6 +172,8 @@ namespace PROJETO.DataProviders
                     }
                     if (WhereSql.Length > 5)
                         WhereSql = WhereSql.Remove(WhereSql.Length - 4);
+            AllParentItems["AtualizarSup"].Item["Distrito"].SetValue(NewKeyValue);                        
+                      KeyValue = AllParentItems["AtualizarSup"].Dao.ToSql(AllParentItems["AtualizarSup"].Item["Distrito"].GetFormattedValue(), FieldType.TInteger);
 
 
                   Process p = new Process(AllParentItems["AtualizarSup"].Dao.PoeColAspas("supervisao"), AllParentItems["AtualizarSup"].Dao.PoeColAspas("Distrito"), KeyValue, WhereSql,0,false);
@@ -187,8 +187,6 @@ namespace PROJETO.DataProviders
 
             
               NewKeyValue = Convert.ToDouble(AliasVariables["ParamCooNew"]); 
-            AllParentItems["AtualizarSup"].Item["Coordenacao"].SetValue(NewKeyValue);                        
-                      KeyValue = AllParentItems["AtualizarSup"].Dao.ToSql(AllParentItems["AtualizarSup"].Item["Coordenacao"].GetFormattedValue(), FieldType.TInteger);
                                 WhereSql="";
                     foreach (string param in AllParentItems["AtualizarSup"].Parameters.Keys)
                     {
@@ -201,6 +199,8 @@ namespace PROJETO.DataProviders
                     }
                     if (WhereSql.Length > 5)
                         WhereSql = WhereSql.Remove(WhereSql.Length - 4);
+            AllParentItems["AtualizarSup"].Item["Coordenacao"].SetValue(NewKeyValue);                        
+                      KeyValue = AllParentItems["AtualizarSup"].Dao.ToSql(AllParentItems["AtualizarSup"].Item["Coordenacao"].GetFormattedValue(), FieldType.TInteger);
 
 
                   Process p = new Process(AllParentItems["AtualizarSup"].Dao.PoeColAspas("supervisao"), AllParentItems["AtualizarSup"].Dao.PoeColAspas("Coordenacao"), KeyValue, WhereSql,0,false);

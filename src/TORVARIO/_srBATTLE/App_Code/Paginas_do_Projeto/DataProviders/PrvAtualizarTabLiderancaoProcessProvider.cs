@@ -128,8 +128,6 @@ namespace PROJETO.DataProviders
 				{
 					DisOld = Convert.ToDouble(AliasVariables["ParamDisNew"]);
 					
-					AllParentItems["AtualizarTabLiderancao"].Item["Distrito"].SetValue(DisOld);
-					Dis = AllParentItems["AtualizarTabLiderancao"].Dao.ToSql(AllParentItems["AtualizarTabLiderancao"].Item["Distrito"].GetFormattedValue(), FieldType.Integer);
 					
 					Filter = "";
 					
@@ -142,6 +140,8 @@ namespace PROJETO.DataProviders
 						}
 					}
 					if (Filter.Length > 5) Filter = Filter.Remove(Filter.Length - 4);
+					AllParentItems["AtualizarTabLiderancao"].Item["Distrito"].SetValue(DisOld);
+					Dis = AllParentItems["AtualizarTabLiderancao"].Dao.ToSql(AllParentItems["AtualizarTabLiderancao"].Item["Distrito"].GetFormattedValue(), FieldType.Integer);
 					
 					TmpProcess = new Process(AllParentItems["AtualizarTabLiderancao"].Dao.PoeColAspas("lideranca"), AllParentItems["AtualizarTabLiderancao"].Dao.PoeColAspas("Distrito"), Dis, Filter, Convert.ToInt32(0), false);
 					Process.Add("Dis_processo585508", TmpProcess);
@@ -153,8 +153,6 @@ namespace PROJETO.DataProviders
 				{
 					DisOld = Convert.ToDouble(AliasVariables["ParamCooNew"]);
 					
-					AllParentItems["AtualizarTabLiderancao"].Item["Coordenacao"].SetValue(DisOld);
-					Dis = AllParentItems["AtualizarTabLiderancao"].Dao.ToSql(AllParentItems["AtualizarTabLiderancao"].Item["Coordenacao"].GetFormattedValue(), FieldType.Integer);
 					
 					Filter = "";
 					
@@ -167,6 +165,8 @@ namespace PROJETO.DataProviders
 						}
 					}
 					if (Filter.Length > 5) Filter = Filter.Remove(Filter.Length - 4);
+					AllParentItems["AtualizarTabLiderancao"].Item["Coordenacao"].SetValue(DisOld);
+					Dis = AllParentItems["AtualizarTabLiderancao"].Dao.ToSql(AllParentItems["AtualizarTabLiderancao"].Item["Coordenacao"].GetFormattedValue(), FieldType.Integer);
 					
 					TmpProcess = new Process(AllParentItems["AtualizarTabLiderancao"].Dao.PoeColAspas("lideranca"), AllParentItems["AtualizarTabLiderancao"].Dao.PoeColAspas("Coordenacao"), Dis, Filter, Convert.ToInt32(0), false);
 					Process.Add("Coo_processo585509", TmpProcess);
@@ -178,8 +178,6 @@ namespace PROJETO.DataProviders
 				{
 					DisOld = Convert.ToDouble(AliasVariables["ParamSupNew"]);
 					
-					AllParentItems["AtualizarTabLiderancao"].Item["Supervisao"].SetValue(DisOld);
-					Dis = AllParentItems["AtualizarTabLiderancao"].Dao.ToSql(AllParentItems["AtualizarTabLiderancao"].Item["Supervisao"].GetFormattedValue(), FieldType.Integer);
 					
 					Filter = "";
 					
@@ -192,6 +190,8 @@ namespace PROJETO.DataProviders
 						}
 					}
 					if (Filter.Length > 5) Filter = Filter.Remove(Filter.Length - 4);
+					AllParentItems["AtualizarTabLiderancao"].Item["Supervisao"].SetValue(DisOld);
+					Dis = AllParentItems["AtualizarTabLiderancao"].Dao.ToSql(AllParentItems["AtualizarTabLiderancao"].Item["Supervisao"].GetFormattedValue(), FieldType.Integer);
 					
 					TmpProcess = new Process(AllParentItems["AtualizarTabLiderancao"].Dao.PoeColAspas("lideranca"), AllParentItems["AtualizarTabLiderancao"].Dao.PoeColAspas("Supervisao"), Dis, Filter, Convert.ToInt32(0), false);
 					Process.Add("Sup_processo585510", TmpProcess);
@@ -203,8 +203,6 @@ namespace PROJETO.DataProviders
 				{
 					DisOld = Convert.ToDouble(AliasVariables["ParamCelNew"]);
 					
-					AllParentItems["AtualizarTabLiderancao"].Item["Celula"].SetValue(DisOld);
-					Dis = AllParentItems["AtualizarTabLiderancao"].Dao.ToSql(AllParentItems["AtualizarTabLiderancao"].Item["Celula"].GetFormattedValue(), FieldType.Integer);
 					
 					Filter = "";
 					
@@ -217,6 +215,8 @@ namespace PROJETO.DataProviders
 						}
 					}
 					if (Filter.Length > 5) Filter = Filter.Remove(Filter.Length - 4);
+					AllParentItems["AtualizarTabLiderancao"].Item["Celula"].SetValue(DisOld);
+					Dis = AllParentItems["AtualizarTabLiderancao"].Dao.ToSql(AllParentItems["AtualizarTabLiderancao"].Item["Celula"].GetFormattedValue(), FieldType.Integer);
 					
 					TmpProcess = new Process(AllParentItems["AtualizarTabLiderancao"].Dao.PoeColAspas("lideranca"), AllParentItems["AtualizarTabLiderancao"].Dao.PoeColAspas("Celula"), Dis, Filter, Convert.ToInt32(0), false);
 					Process.Add("Cel_processo584661", TmpProcess);
