@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Starts the PROJETO web site on http://127.0.0.1:${PORT:-8080}/ (run as root): installs what is missing (apt-get),
 # starts MariaDB and creates the databases when absent (db/setup.sh), builds into web/bin, then serves web/ with
-# Debian's fastcgi-mono-server4 (127.0.0.1:${FCGI_PORT:-9000}) behind nginx, both in the background.
-# Re-running restarts the site; `bash start.sh stop` stops nginx and fastcgi-mono-server4 (MariaDB keeps running).
+# Debian's fastcgi-mono-server4 (127.0.0.1:${FCGI_PORT:-9000}) behind nginx, both in the background, with the local S3 server
+# (scripts/s3.sh, 127.0.0.1:4568; the AWS SDK reaches it through AWS_ENDPOINT_URL_S3) and SMTP sink (scripts/smtp.sh, 127.0.0.1:2525).
+# Re-running restarts the site; `bash start.sh stop` stops nginx, fastcgi-mono-server4, the S3 server and the SMTP sink (MariaDB keeps running).
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT="$PWD"
@@ -27,10 +28,11 @@ stop_pid() {
   rm -f "$file"
 }
 stop() { stop_pid nginx nginx; stop_pid fastcgi fastcgi-mono-server4; }
+export AWS_ENDPOINT_URL_S3="http://127.0.0.1:${S3_PORT:-4568}"
 
 [ "$(id -u)" -eq 0 ] || die "run as root"
 mkdir -p "$RUN"
-if [ "${1:-}" = "stop" ]; then stop; exit 0; fi
+if [ "${1:-}" = "stop" ]; then stop; bash scripts/s3.sh stop; bash scripts/smtp.sh stop; exit 0; fi
 
 # 1. packages
 missing=()
@@ -38,6 +40,8 @@ command -v mono >/dev/null || missing+=(mono-devel)
 command -v fastcgi-mono-server4 >/dev/null || missing+=(mono-fastcgi-server4)
 [ -x /usr/sbin/nginx ] || missing+=(nginx)
 [ -x /usr/sbin/mariadbd ] || [ -x /usr/sbin/mysqld ] || missing+=(mariadb-server)
+dpkg -s libgdiplus >/dev/null 2>&1 || missing+=(libgdiplus)
+command -v npm >/dev/null || missing+=(npm)
 if [ ${#missing[@]} -gt 0 ]; then
   log "installing ${missing[*]}"
   apt-get update -q >/dev/null
@@ -58,6 +62,8 @@ for p in "$PORT" "$FCGI_PORT"; do
   if listening "$p"; then die "port $p on 127.0.0.1 is in use by another program"; fi
 done
 rm -f "$RUN"/*.log "$RUN/fastcgi.out"
+bash scripts/s3.sh
+bash scripts/smtp.sh
 sed -e "s|@RUN@|$RUN|g" -e "s|@WEB@|$ROOT/web|g" -e "s|@PORT@|$PORT|g" -e "s|@FCGI_PORT@|$FCGI_PORT|g" \
   web/nginx.conf.template > "$RUN/nginx.conf"
 setsid nohup fastcgi-mono-server4 "/applications=/:$ROOT/web" "/socket=tcp:127.0.0.1:$FCGI_PORT" \

@@ -36,7 +36,7 @@ public class ReportConfiguration
     public ReportConfiguration(string Trdx, string BaseDirectory)
     {
         this.Trdx = Trdx;
-        this.BaseDirectory = BaseDirectory.Trim().TrimEnd('\\') + "\\";
+        this.BaseDirectory = BaseDirectory.Trim().TrimEnd('\\', '/') + "/";
         DataSources = new Dictionary<string, ReportConfigurationDatasource>();
     }
 

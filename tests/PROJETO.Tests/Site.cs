@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Web;
 using System.Web.SessionState;
 using COMPONENTS.Data;
@@ -7,11 +8,25 @@ using PROJETO;
 /// <summary>A request of the site as the tests make it: an HttpContext with its session, logged in through the login's own code.</summary>
 static class Site
 {
+	/// <summary>The tests run the site's code as the application "/" in web/, as fastcgi-mono-server4 does, so that MapPath works
+	/// (uploads, reports). Building the first Page puts Mono's web configuration in place of the test configuration (App.config);
+	/// without a host it has no connection strings and its AppSettings throw, so the test configuration is put back.</summary>
+	static Site()
+	{
+		FieldInfo ConfigSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+		System.Configuration.ConfigurationManager.GetSection("appSettings");
+		object TestConfiguration = ConfigSystem.GetValue(null);
+		System.AppDomain.CurrentDomain.SetData(".appPath", Path.Combine(Root, "web") + "/");
+		System.AppDomain.CurrentDomain.SetData(".appVPath", "/");
+		new System.Web.UI.Page();
+		ConfigSystem.SetValue(null, TestConfiguration);
+	}
+
 	public static void Request(string Path)
 	{
 		HttpContext.Current = null;
 		Dao("galvorix"); Dao("bradaTor");
-		HttpContext.Current = new HttpContext(new HttpRequest(Path, "http://127.0.0.1/" + Path, ""), new HttpResponse(new StringWriter()));
+		HttpContext.Current = new HttpContext(new System.Web.Hosting.SimpleWorkerRequest(Path, "", new StringWriter()));
 		SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
 			new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
 	}

@@ -82,14 +82,14 @@ public class EnviaremailreciboEmailProvider
     {
         get
         {
-            return "suporte@mail.example".ToString();
+            return System.Configuration.ConfigurationManager.AppSettings["SmtpUser"];
         }
     }
     public string Senha
     {
         get
         {
-            return "SMTP_PASSWORD".ToString();
+            return System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"];
         }
     }
     public string Assunto
@@ -104,7 +104,7 @@ public class EnviaremailreciboEmailProvider
         get
         {
             //stream de leitura do HTML
-            string conteudoEmail = System.IO.File.ReadAllText(System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\') + "\\Finaneiro\\Email\\EnviaremailreciboEmailBody.gwmail");
+            string conteudoEmail = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Finaneiro", "Email", "EnviaremailreciboEmailBody.gwmail"));
 
 
             conteudoEmail = conteudoEmail.Replace("¥","");
@@ -124,7 +124,7 @@ public class EnviaremailreciboEmailProvider
     {
         get
         {
-            return "smtp.gmail.com".ToString();
+            return System.Configuration.ConfigurationManager.AppSettings["SmtpHost"];
         }
     }
     public int Porta
@@ -132,14 +132,14 @@ public class EnviaremailreciboEmailProvider
         get
         {
             //465 -> SSL
-            return Convert.ToInt32("587");
+            return Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]);
         }
     }
     public bool SSL
     {
         get
         {
-            return Convert.ToBoolean("true");
+            return Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["SmtpSsl"]);
         }
     }
     public List<Attachment> Attachments

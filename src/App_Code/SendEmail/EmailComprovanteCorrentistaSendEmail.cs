@@ -99,12 +99,12 @@ public class EmailComprovanteCorrentistaEmailProvider
 
     public String Usuario
     {
-        get { return "suporte@mail.example".ToString(); }
+        get { return System.Configuration.ConfigurationManager.AppSettings["SmtpUser"]; }
     }
 
     public String Senha
     {
-        get { return "<SMTP_PASSWORD>".ToString(); }
+        get { return System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"]; }
     }
     #endregion
     #region :: Montar Email ::
@@ -122,7 +122,7 @@ public class EmailComprovanteCorrentistaEmailProvider
     {
         get
         {
-            var content = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\') + @"\Finaneiro\Email\EmailComprovanteCorrentistaEmailBody.gwmail");
+            var content = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Finaneiro", "Email", "EmailComprovanteCorrentistaEmailBody.gwmail"));
             content = content.Replace("¥", "");
             content = content.Replace("ÞDestinatarioNomeÞ", this.DestinatarioNome.ToString());
             content = content.Replace("µP389Pµ", this.ParamTipoContribuicao.ToString());
@@ -140,17 +140,17 @@ public class EmailComprovanteCorrentistaEmailProvider
     #region :: Configuracoes SMTP ::
     public String Smtp
     {
-        get { return "smtp.gmail.com".ToString(); }
+        get { return System.Configuration.ConfigurationManager.AppSettings["SmtpHost"]; }
     }
 
     public Int32 Porta
     {
-        get { return Convert.ToInt32("587"); }
+        get { return Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]); }
     }
 
     public Boolean SSL
     {
-        get { return Convert.ToBoolean("true"); }
+        get { return Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["SmtpSsl"]); }
     }
     #endregion
 

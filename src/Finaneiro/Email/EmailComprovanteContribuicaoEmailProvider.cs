@@ -77,14 +77,14 @@ public class EmailComprovanteContribuicaoEmailProvider
     {
         get
         {
-			return "suporte@mailer.example".ToString();
+			return System.Configuration.ConfigurationManager.AppSettings["SmtpUser"];
 		}
 	}
 	public string Senha
     {
         get
         {
-			return "SMTP_PASSWORD_PLACEHOLDER".ToString();
+			return System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"];
 		}
 	}
 	public string Assunto
@@ -98,7 +98,7 @@ public class EmailComprovanteContribuicaoEmailProvider
     {
         get
         {
-			string TemplateFile = System.IO.File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\') + "\\Finaneiro\\Email\\EmailComprovanteContribuicaoEmailBody.gwmail");
+			string TemplateFile = System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Finaneiro", "Email", "EmailComprovanteContribuicaoEmailBody.gwmail"));
 			TemplateFile = TemplateFile.Replace(System.Convert.ToString(Convert.ToChar(165)), "");
 			TemplateFile = TemplateFile.Replace("ÞDestinatarioNomeÞ", this.DestinatarioNome.ToString());
 			TemplateFile = TemplateFile.Replace(System.Convert.ToString(Convert.ToChar(181)) + "P320P" + System.Convert.ToString(Convert.ToChar(181)), this.ParamTipoContribuicao.ToString());
@@ -114,21 +114,21 @@ public class EmailComprovanteContribuicaoEmailProvider
     {
         get
         {
-			return "smtp.gmail.com".ToString();
+			return System.Configuration.ConfigurationManager.AppSettings["SmtpHost"];
 		}
 	}
 	public int Porta
     {
         get
         {
-			return System.Convert.ToInt32("587");
+			return System.Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]);
 		}
 	}
 	public bool SSL
     {
         get
         {
-			return System.Convert.ToBoolean("true");
+			return System.Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["SmtpSsl"]);
 		}
 	}
 	public List<Attachment> Attachments

@@ -45,12 +45,16 @@ namespace PROJETO.DataPages
 		/// <summary>Process buttons: text and what it runs (a page process through RunPageProcess, or a pre-defined process).</summary>
 		protected virtual Dictionary<string, Action> Processes { get { return new Dictionary<string, Action>(); } }
 
+		/// <summary>File fields: the field and the session key under which its page process reads the chosen file ("foto" = "foto34963").</summary>
+		protected virtual Dictionary<string, string> FileFields { get { return new Dictionary<string, string>(); } }
+
 		public Dictionary<string, object> FieldValues = new Dictionary<string, object>();
 		public NameValueCollection PageErrors = new NameValueCollection();
 		public int PageNumber;
 
 		private HtmlForm Form1;
 		private readonly Dictionary<string, WebControl> Inputs = new Dictionary<string, WebControl>();
+		private readonly Dictionary<string, Literal> FileTexts = new Dictionary<string, Literal>();
 		private Literal Messages;
 
 		public bool AllowView { get { return HasRight("$ALLOW_VIEW$"); } }
@@ -284,6 +288,19 @@ namespace PROJETO.DataPages
 			return null;
 		}
 
+		/// <summary>A file chosen in a file field: MediaHandlerHelper puts its bytes (base64) and name in the session under the
+		/// field's key, and the field takes the "~/" path the file had, which tells the page process to upload it.</summary>
+		public void ChooseFile(string FieldName, string FileName, byte[] Content)
+		{
+			string Value = "~/App_Data/Uploads/" + Guid.NewGuid().ToString("N") + System.IO.Path.GetExtension(FileName).ToLowerInvariant();
+			string FilePath = HttpContext.Current.Server.MapPath(Value);
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
+			System.IO.File.WriteAllBytes(FilePath, Content);
+			try { MediaHandlerHelper.PrepareMediaHandler(Value, FileFields[FieldName], true, false); }
+			finally { System.IO.File.Delete(FilePath); }
+			FieldValues[FieldName] = Value;
+		}
+
 		// ---- IGeneralDataProvider ----
 
 		/// <summary>The record as the user left it: the current record's values with the typed ones over them; with
@@ -336,7 +353,7 @@ namespace PROJETO.DataPages
 				string Source;
 				if (!AuxParameters.TryGetValue(Provider.Name + "." + P.Key, out Source)) Source = P.Key;
 				object V = Value(Source);
-				if (V != null) P.Value.Parameter.SetValue(V);
+				if (V != null && !"".Equals(V)) P.Value.Parameter.SetValue(V);  // an empty field (a combo left blank) leaves it unset
 			}
 		}
 
@@ -389,9 +406,11 @@ namespace PROJETO.DataPages
 				WebControl Input;
 				if (ComboOf.ContainsKey(Field.Key)) Input = new RadComboBox { ID = ComboOf[Field.Key] };
 				else if (Field.Value is BooleanField) Input = new CheckBox { ID = "F_" + Field.Key };
+				else if (FileFields.ContainsKey(Field.Key)) { Input = new FileUpload { ID = "F_" + Field.Key }; Form1.Enctype = "multipart/form-data"; }
 				else Input = new TextBox { ID = "F_" + Field.Key, TextMode = Field.Value is MemoField ? TextBoxMode.MultiLine : TextBoxMode.SingleLine };
 				Inputs[Field.Key] = Input;
 				Form1.Controls.Add(new LiteralControl("<tr><td>" + HttpUtility.HtmlEncode(Labels.GetString(Field.Key)) + "</td><td>"));
+				if (Input is FileUpload) Form1.Controls.Add(FileTexts[Field.Key] = new Literal { Mode = LiteralMode.Encode });
 				Form1.Controls.Add(Input);
 				Form1.Controls.Add(new LiteralControl("</td></tr>"));
 			}
@@ -436,7 +455,8 @@ namespace PROJETO.DataPages
 		{
 			foreach (var Input in Inputs)
 			{
-				if (Input.Value is TextBox) FieldValues[Input.Key] = ((TextBox)Input.Value).Text;
+				if (Input.Value is FileUpload) { if (((FileUpload)Input.Value).HasFile) ChooseFile(Input.Key, ((FileUpload)Input.Value).FileName, ((FileUpload)Input.Value).FileBytes); }
+				else if (Input.Value is TextBox) FieldValues[Input.Key] = ((TextBox)Input.Value).Text;
 				else if (Input.Value is CheckBox) FieldValues[Input.Key] = ((CheckBox)Input.Value).Checked;
 				else FieldValues[Input.Key] = ((RadComboBox)Input.Value).SelectedValue;
 			}
@@ -452,6 +472,7 @@ namespace PROJETO.DataPages
 				object V = Value(Input.Key);
 				string Text = V == null ? "" : V is DateTime ? ((DateTime)V).ToString("dd/MM/yyyy HH:mm") : Convert.ToString(V);
 				if (Input.Value is TextBox) ((TextBox)Input.Value).Text = Text;
+				else if (Input.Value is FileUpload) FileTexts[Input.Key].Text = Text + " ";
 				else if (Input.Value is CheckBox) ((CheckBox)Input.Value).Checked = V is bool && (bool)V;
 				else
 				{

@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>34963 MembrosPage: a member (membros) with its função, núcleo and cost centre combos and the static sexo, estado civil,
-	/// situação and tipo combos; the server sets Funcao, nomeNucleo, Igreja and the audit fields. "Foto" runs the page process
+	/// situação and tipo combos and the photo file field (session key "foto34963"); the server sets Funcao, nomeNucleo, Igreja and the audit fields. "Foto" runs the page process
 	/// foto_processo (upload of a "~/" photo); "Atualizar e-mail do líder" copies the member's e-mail to its leader rows (P-S4).</summary>
 	public class MembrosPage : GeneralDataPage
 	{
@@ -24,6 +24,7 @@ namespace PROJETO.Pages
 			}
 		}
 		protected override Dictionary<string, string> AuxParameters { get { return new Dictionary<string, string> { { "AUX_funcao.id", "idFuncao" } }; } }
+		protected override Dictionary<string, string> FileFields { get { return new Dictionary<string, string> { { "foto", "foto34963" } }; } }
 		protected override Dictionary<string, Action> Processes
 		{
 			get

@@ -80,10 +80,10 @@ public class EmailrecibomembroEmailProvider
     public String RemetenteNome { get { return ((String)(AUX_igrejaProvider.Item["nome"].GetValue())).ToString(); } }
     #endregion
     #region Email - Fields
-    public String Usuario { get { return ("suporte@mailhost.example").ToString(); } }
+    public String Usuario { get { return System.Configuration.ConfigurationManager.AppSettings["SmtpUser"]; } }
     #endregion
     #region Email - Fields
-    public String Senha { get { return ("YOUR_SMTP_PASSWORD").ToString(); } }
+    public String Senha { get { return System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"]; } }
     #endregion
     #region Email - Fields
     public String Assunto { get { return (ParamAtualizacao).ToString(); } }
@@ -93,7 +93,7 @@ public class EmailrecibomembroEmailProvider
     {
         get
         {
-          String EmailBody = System.IO.File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\') + "\\Finaneiro\\Email\\EmailrecibomembroEmailBody.gwmail");
+          String EmailBody = System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Finaneiro", "Email", "EmailrecibomembroEmailBody.gwmail"));
           EmailBody = EmailBody.Replace("¥", "");
           EmailBody = EmailBody.Replace("ÞDestinatarioNomeÞ", DestinatarioNome.ToString());
           EmailBody = EmailBody.Replace("µP456Pµ", ParamTipoContribuicao.ToString());
@@ -105,9 +105,9 @@ public class EmailrecibomembroEmailProvider
           return EmailBody;
         }
     }
-    public String Smtp { get { return ("smtp.gmail.com").ToString(); } }
-    public int Porta { get { return Convert.ToInt32(("587")); } }
-    public Boolean SSL { get { return Convert.ToBoolean(("true")); } }
+    public String Smtp { get { return System.Configuration.ConfigurationManager.AppSettings["SmtpHost"]; } }
+    public int Porta { get { return Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]); } }
+    public Boolean SSL { get { return Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["SmtpSsl"]); } }
     #endregion
 
     public List<System.Net.Mail.Attachment> Attachments { get; set; }
