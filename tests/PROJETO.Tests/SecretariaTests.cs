@@ -262,8 +262,7 @@ public class SecretariaTests
 	public void MembrosPageSetsFuncaoNucleoAndIgrejaAndOffersItsStaticCombos()
 	{
 		Seed();
-		typeof(HttpContext).GetField("provider_factory", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new ResxResourceProviderFactory());
-		ResxResourceProviderFactory.Root = System.IO.Path.Combine(Site.Root, "web");
+		Site.LocalResources();
 		var Page = Open<MembrosPage>();
 		Page.AppRelativeVirtualPath = "/MembrosPage.aspx";
 		Assert.Equal("MASCULINO|FEMININO", Texts(Page, "ComboBox3"));

@@ -46,6 +46,13 @@ static class Site
 		return Result;
 	}
 
+	/// <summary>Static combo texts: the site's resource provider (web.config names it) put where ASP.NET looks for it, which needs the hosted site otherwise.</summary>
+	public static void LocalResources()
+	{
+		PROJETO.ResxResourceProviderFactory.Root = Path.Combine(Root, "web");
+		typeof(HttpContext).GetField("provider_factory", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, new PROJETO.ResxResourceProviderFactory());
+	}
+
 	/// <summary>The repository's folder.</summary>
 	public static string Root
 	{

@@ -39,8 +39,13 @@ namespace PROJETO.DataPages
 		/// <summary>AUX provider parameters that take a page field of another name ("AUX_funcao.id" = "idFuncao").</summary>
 		protected virtual Dictionary<string, string> AuxParameters { get { return new Dictionary<string, string>(); } }
 
-		/// <summary>Other controls whose values cascading combos read (ClientFields), and the field each shows ("txtCodigo" = "codigoCurso").</summary>
-		protected virtual Dictionary<string, string> ClientControls { get { return new Dictionary<string, string>(); } }
+		/// <summary>Inputs of the form that are not columns of its table (a form that feeds a process, as the instalment
+		/// generator's GER_DESC): shown like the fields, kept in FieldValues, given to the provider as "&lt;name&gt;Field".</summary>
+		protected virtual string[] FormFields { get { return new string[0]; } }
+
+		/// <summary>Controls that the provider reads by their own name, and the field they show ("TxtAno" = "anoReferencia" gives
+		/// "TxtAnoField"); cascading combos get their values too (ClientFields).</summary>
+		protected virtual Dictionary<string, string> ControlFields { get { return new Dictionary<string, string>(); } }
 
 		/// <summary>Process buttons: text and what it runs (a page process through RunPageProcess, or a pre-defined process).</summary>
 		protected virtual Dictionary<string, Action> Processes { get { return new Dictionary<string, Action>(); } }
@@ -123,7 +128,6 @@ namespace PROJETO.DataPages
 			if (Item.Errors.Count > 0) { PageErrors.Add(Item.Errors); return false; }
 			if (!RunInTransaction(() =>
 			{
-				PageProvider.FillAuxiliarTables(); // the server-set fields read the auxiliary rows of the values entered
 				if (Insert) DataProvider.InsertItem(Item); else DataProvider.UpdateItem(Item);
 				DataProvider.Item = Item;
 				if (Insert) PageProvider.GetTableIdentity();
@@ -226,7 +230,7 @@ namespace PROJETO.DataPages
 			object Provider = Member(PageProvider, ComboName + "Provider");
 			if (Provider is GeneralDataProvider)
 			{
-				var ClientFields = ComboFields.Concat(ClientControls).ToDictionary(C => C.Key, C => Value(C.Value) ?? (object)"");
+				var ClientFields = ComboFields.Concat(ControlFields).ToDictionary(C => C.Key, C => Value(C.Value) ?? (object)"");
 				return (bool)T.GetMethod("FillCombo", new[] { typeof(GeneralDataProvider), typeof(RadComboBox), typeof(int), typeof(string), typeof(bool), typeof(Dictionary<string, object>) })
 					.Invoke(PageProvider, new object[] { Provider, ComboBox, 100, TextFilter ?? "", !string.IsNullOrEmpty(TextFilter), ClientFields });
 			}
@@ -320,6 +324,7 @@ namespace PROJETO.DataPages
 			InitializeAlias(Item);
 			if (EnableValidation)
 			{
+				PageProvider.FillAuxiliarTables();
 				Item.Validate(DataProvider);
 				PageProvider.Validate(Item);
 			}
@@ -332,7 +337,8 @@ namespace PROJETO.DataPages
 			if (PageProvider.AliasVariables == null) PageProvider.AliasVariables = new Dictionary<string, object>();
 			if (Item != null)
 				foreach (var Field in Item.Fields) PageProvider.AliasVariables[Field.Key + "Field"] = Field.Value.GetValue();
-			foreach (var Combo in ComboFields) PageProvider.AliasVariables[Combo.Key + "Field"] = Item != null && Item.Fields.ContainsKey(Combo.Value) ? Item[Combo.Value].GetValue() : Value(Combo.Value);
+			foreach (string Name in FormFields) PageProvider.AliasVariables[Name + "Field"] = Value(Name);
+			foreach (var Combo in ComboFields.Concat(ControlFields)) PageProvider.AliasVariables[Combo.Key + "Field"] = Item != null && Item.Fields.ContainsKey(Combo.Value) ? Item[Combo.Value].GetValue() : Value(Combo.Value);
 		}
 
 		public virtual GeneralDataProviderItem LoadItemFromSchedulerControl(bool EnableValidation, string Scheduler)
@@ -345,7 +351,7 @@ namespace PROJETO.DataPages
 			return PageProvider == null ? null : PageProvider.GetDataProviderItem(Provider);
 		}
 
-		/// <summary>An auxiliary provider's parameters take the page's values of the fields of the same name (or as AuxParameters maps them).</summary>
+		/// <summary>An auxiliary provider's parameters take the page's values of the fields of the same name (or as AuxParameters maps them); an empty input clears one.</summary>
 		public void SetParametersValues(GeneralDataProvider Provider)
 		{
 			foreach (var P in Provider.Parameters)
@@ -353,7 +359,8 @@ namespace PROJETO.DataPages
 				string Source;
 				if (!AuxParameters.TryGetValue(Provider.Name + "." + P.Key, out Source)) Source = P.Key;
 				object V = Value(Source);
-				if (V != null && !"".Equals(V)) P.Value.Parameter.SetValue(V);  // an empty field (a combo left blank) leaves it unset
+				if (V is string && ((string)V).Trim() == "") P.Value.Parameter.SetValue(null);
+				else if (V != null) P.Value.Parameter.SetValue(V);
 			}
 		}
 
@@ -401,7 +408,7 @@ namespace PROJETO.DataPages
 			Form1.Controls.Add(new LiteralControl("</ul><table>"));
 			GeneralDataProviderItem Shape = DataProvider.NewItem();
 			var ComboOf = ComboFields.ToDictionary(C => C.Value, C => C.Key);
-			foreach (var Field in Shape.Fields)
+			foreach (var Field in Shape.Fields.Concat(FormFields.Select(F => new KeyValuePair<string, FieldBase>(F, new TextField(F, null)))))
 			{
 				WebControl Input;
 				if (ComboOf.ContainsKey(Field.Key)) Input = new RadComboBox { ID = ComboOf[Field.Key] };

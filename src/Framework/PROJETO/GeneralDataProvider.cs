@@ -326,7 +326,13 @@ namespace PROJETO.DataProviders
 		private string Value(GeneralDataProviderItem Item, string Key)
 		{
 			string Expression = PageProvider != null ? PageProvider.CreateProcessBeforeInsert(Key) : "";
-			if (!string.IsNullOrEmpty(Expression)) return Expression;
+			if (!string.IsNullOrEmpty(Expression))
+			{
+				// the Item keeps the value the provider set (GetTableIdentity may find the new record by it)
+				try { Item[Key].SetValue(Expression == "NULL" ? null : Expression.Length > 1 && Expression[0] == '\'' && Expression.EndsWith("'") ? Expression.Substring(1, Expression.Length - 2).Replace("''", "'").Replace("\\\\", "\\") : Expression); }
+				catch (FormatException) { }
+				return Expression;
+			}
 			FieldBase Field = Item[Key];
 			string Format = FieldTypes.KindOf(Field.FieldType) == FieldKind.Boolean ? SelectCommand.BoolFormat : SelectCommand.DateFormat;
 			return Dao.ToSql(Field.GetFormattedValue(Format), Field.FieldType, true);

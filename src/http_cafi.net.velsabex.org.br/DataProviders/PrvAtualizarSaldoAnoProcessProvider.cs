@@ -40,7 +40,7 @@ namespace PROJETO.DataProviders
 			//Obtém o registro ativo da página chamadora do processo.
 			try
 			{
-				DataProvider.FiltroAtual = "(" + DataProvider.Dao.PoeColAspas("Mes") + " = " + DataProvider.Dao.ToSql("12", FieldType.Integer) + " ) AND " + DataProvider.Dao.PoeColAspas("ano") + " = " + DataProvider.Dao.ToSql(AliasVariables["ParamAno"].ToString() + " - 1", FieldType.Integer);
+				DataProvider.FiltroAtual = "(" + DataProvider.Dao.PoeColAspas("Mes") + " = " + DataProvider.Dao.ToSql("12", FieldType.Integer) + " ) AND " + DataProvider.Dao.PoeColAspas("ano") + " = " + DataProvider.Dao.ToSql((Convert.ToInt32(AliasVariables["ParamAno"]) - 1).ToString(), FieldType.Integer);
 				DataProvider.SelectCommand.OrderBy = "";
 			}
 			catch

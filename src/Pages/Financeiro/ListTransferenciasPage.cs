@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using PROJETO.DataProviders;
+
+namespace PROJETO.Pages
+{
+	/// <summary>33271 ListTransferenciasPage: all transfers (grid CONS_TRANFERENCIA); P-F5 deletes the transfer whose TF_ID is given.</summary>
+	public class ListTransferenciasPage : FinanceiroPage
+	{
+		public override string TableName { get { return "TB_PARAMETRO"; } }
+		public override string DatabaseName { get { return "galvorix"; } }
+		public override string FormID { get { return "33271"; } }
+		protected override GeneralProvider CreatePageProvider() { return new ProvListaTransferenciaPageProvider(this); }
+		protected override string[] FormFields { get { return new[] { "TF_ID" }; } }
+		protected override Dictionary<string, Action> Processes { get { return new Dictionary<string, Action> { { "Excluir transferência", DeleteTransfer } }; } }
+	}
+}
