@@ -128,8 +128,8 @@ namespace PROJETO.DataPages
 			if (Item.Errors.Count > 0) { PageErrors.Add(Item.Errors); return false; }
 			if (!RunInTransaction(() =>
 			{
-				if (Insert) DataProvider.InsertItem(Item); else DataProvider.UpdateItem(Item);
 				DataProvider.Item = Item;
+				if (Insert) DataProvider.InsertItem(Item); else DataProvider.UpdateItem(Item);
 				if (Insert) PageProvider.GetTableIdentity();
 				RunProcessesAndEntries(Insert ? EntryCommand.Insert : EntryCommand.Update);
 			})) return false;

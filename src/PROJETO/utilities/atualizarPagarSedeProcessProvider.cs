@@ -72,7 +72,7 @@ namespace PROJETO.DataProviders
                     CreateProcess(AllParentItems, AliasVariables);
                     if (this.Process != null && this.Process.Count > 0)
                     {
-                        DataProcessEntry.ExecuteProcess(new List<Process>(this.Process.Values), DataProvider.Dao);
+                        DataProcessEntry.ExecuteProcess(new List<Process>(this.Process.Values), AUX_TB_MESES_FECHAMENTO_IGREJAProvider.Dao);
                     }
                 }
             }
