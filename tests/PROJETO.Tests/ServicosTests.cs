@@ -135,6 +135,24 @@ public class ServicosTests
 	}
 
 	[Fact]
+	public void AClosingAttachmentChosenOnAnexarFechamentoPageLandsInS3AndItsUrlInTheStateRow()
+	{
+		Site.Dao().Execute("DELETE FROM TB_MESES_FECHAMENTO_IGREJA");
+		Site.Dao().Execute("INSERT INTO TB_MESES_FECHAMENTO_IGREJA (codigoIgreja, mesReferencia, anoReferencia, VALORARECEBER) VALUES ('0001', 3, 2024, 120)");
+		var State = Site.Dao("bradaTor");
+		State.Execute("DELETE FROM TB_MESES_FECHAMENTO_IGREJA");
+		State.Execute("INSERT INTO TB_MESES_FECHAMENTO_IGREJA (codigoIgreja, mesReferencia, anoReferencia, EntregueIgreja) VALUES ('0001', 3, 2024, 0)");
+		var Page = Site.Page<AnexarFechamentoPage>();
+		Page.Start();
+		byte[] Report = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 relatorio de marco");
+		Page.ChooseFile("anexoRelatorio", "relatorio.pdf", Report);
+		Page.FieldValues["anexoOfx"] = "";
+		Assert.True(Page.Save(), string.Join(";", Page.PageErrors.AllKeys.Select(K => Page.PageErrors[K])));
+		Assert.Equal("https://projeto-local.s3.amazonaws.com/financeiro/20243Financeiro.pdf", Site.Scalar("SELECT anexoRelatorio FROM TB_MESES_FECHAMENTO_IGREJA", "bradaTor"));
+		Assert.Equal(Report, new WebClient().DownloadData("http://127.0.0.1:4568/projeto-local/financeiro/20243Financeiro.pdf"));
+	}
+
+	[Fact]
 	public void EachReceiptButtonSendsTheSavedEntryToTheMemberOrCorrentistaThroughTheSink()
 	{
 		Templates();

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using PROJETO.DataPages;
 using PROJETO.DataProviders;
 
@@ -11,5 +12,6 @@ namespace PROJETO.Pages
 		public override string DatabaseName { get { return "bradaTor"; } }
 		public override string FormID { get { return "36461"; } }
 		protected override GeneralProvider CreatePageProvider() { return new PrvAnexarFechamentoPageProvider(this); }
+		protected override Dictionary<string, string> FileFields { get { return new Dictionary<string, string> { { "anexoRelatorio", "anexoRelatorio36461" }, { "anexoOfx", "anexoOfx36461" } }; } }
 	}
 }

@@ -12,6 +12,7 @@ namespace PROJETO.Pages
 		public override string DatabaseName { get { return "galvorix"; } }
 		public override string FormID { get { return "35219"; } }
 		protected override GeneralProvider CreatePageProvider() { return new PrvLancamentosPageProvider(this); }
+		protected override Dictionary<string, string> FileFields { get { return new Dictionary<string, string> { { "nota_recibo", "nota_recibo35219" }, { "anexo2", "anexo235219" }, { "anexo3", "anexo335219" } }; } }
 		protected override Dictionary<string, string> ComboFields { get { return new Dictionary<string, string> {
 			{ "CBTipo", "LANC_TIPO" }, { "CBCentroCusto", "CC_ID" }, { "GC_ID", "GC_ID" }, { "CBCategoria", "CAT_ID" }, { "CBConta", "CT_ID" },
 			{ "CBCorrentista", "COR_ID" }, { "ComboBox1", "id_membro" }, { "ComboBox2", "forma_pagamento" }, { "CBMes", "mesReferencia" } }; } }
