@@ -88,6 +88,27 @@ public class StartTests
 	}
 
 	[Fact]
+	public void DistritoPageGridAddsEditsAndDeletesTheDistrictsCoordinations()
+	{
+		var Dao = Site.Dao();
+		Dao.Execute("DELETE FROM distrito");
+		Dao.Execute("DELETE FROM cordenacao");
+		Dao.Execute("INSERT INTO distrito (Distrito, Distrito_Nome) VALUES (3, 'Centro'), (4, 'Leste')");
+		Dao.Execute("INSERT INTO cordenacao (Coordenacao, Coordenacao_Nome, Distrito) VALUES (1, 'Outra', 4)");
+		var Page = Site.Page<DistritoPage>();
+		Page.Start();
+		var Grid = Page.Grids.OfType<DistritoPage_Grid1GridDataProvider>().Single();
+		Assert.Empty(Page.GridRows(Grid).Rows);
+		Assert.True(Page.SaveGridRow(Grid, null, new System.Collections.Generic.Dictionary<string, object> { { "Coordenacao", "1" }, { "Coordenacao_Nome", "Norte" } }), string.Join(";", Page.PageErrors.AllKeys));
+		var Row = Assert.Single(Page.GridRows(Grid).Rows.Cast<System.Data.DataRow>());
+		Assert.Equal(3, Convert.ToInt32(Row["Distrito"]));
+		Assert.True(Page.SaveGridRow(Grid, Row, new System.Collections.Generic.Dictionary<string, object> { { "Coordenacao_Nome", "Norte Novo" } }));
+		Assert.Equal("Norte Novo", Site.Scalar("SELECT Coordenacao_Nome FROM cordenacao WHERE Distrito = 3"));
+		Assert.True(Page.DeleteGridRow(Grid, Page.GridRows(Grid).Rows[0]));
+		Assert.Equal("Outra", Site.Scalar("SELECT GROUP_CONCAT(Coordenacao_Nome) FROM cordenacao"));
+	}
+
+	[Fact]
 	public void AnEmptyRequiredFieldIsRefusedWithItsMessage()
 	{
 		Site.Dao().Execute("DELETE FROM distrito");

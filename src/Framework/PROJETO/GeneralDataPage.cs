@@ -283,6 +283,29 @@ namespace PROJETO.DataPages
 			catch (Exception Ex) { PageErrors.Add("Database", Ex.Message); return false; }
 		}
 
+		/// <summary>Inserts (Row null) or updates a grid row with the typed values by column; a new row takes the grid's
+		/// relation fields (SetRelationFields) in the columns left empty.</summary>
+		public bool SaveGridRow(GeneralListControlProvider Grid, DataRow Row, Dictionary<string, object> Values)
+		{
+			if (!(Row == null ? AllowInsert : AllowUpdate)) throw new UnauthorizedAccessException("Sem permissão de gravação: " + FormID);
+			GeneralDataProviderItem Item = Grid.DataProvider.NewItem();
+			var Related = Grid as GeneralGridProvider;
+			if (Related != null) Related.RaiseSetRelationFields(this, DataProvider.Item);
+			foreach (var Field in Item.Fields)
+			{
+				object V;
+				if (Row != null && Row.Table.Columns.Contains(Field.Value.Name)) Field.Value.SetValue(Row[Field.Value.Name]);
+				if (Values.TryGetValue(Field.Value.Name, out V) && !"".Equals(V)) Field.Value.SetValue(V);
+				else if (Row == null && Grid.AliasVariables != null && Grid.AliasVariables.TryGetValue(Field.Key + "Field", out V)) Field.Value.SetValue(V);
+			}
+			try
+			{
+				if (Row == null) Grid.DataProvider.InsertItem(Item); else Grid.DataProvider.UpdateItem(Item);
+				return true;
+			}
+			catch (Exception Ex) { PageErrors.Add("Database", Inner(Ex).Message); return false; }
+		}
+
 		/// <summary>The page's value of a field: what the user typed, else the current record's.</summary>
 		public object Value(string FieldName)
 		{
@@ -449,13 +472,15 @@ namespace PROJETO.DataPages
 				PageState = (FormStateEnum)(ViewState["PageState"] ?? FormStateEnum.View);
 			}
 			Start();
-			string Delete = Request.Form.AllKeys.FirstOrDefault(K => K != null && K.StartsWith("D_"));
-			if (Delete != null)
-			{
-				string[] Position = Delete.Split('_');
-				GeneralListControlProvider Grid = Grids.ElementAt(int.Parse(Position[1]));
-				DeleteGridRow(Grid, GridRows(Grid).Rows[int.Parse(Position[2])]);
-			}
+			// grid buttons: D_<grid>_<row> deletes a row, GU_<grid>_<row> saves it, GI_<grid> inserts the new row (inputs G_<grid>_<row|new>_<column>)
+			string Button = Request.Form.AllKeys.FirstOrDefault(K => K != null && (K.StartsWith("D_") || K.StartsWith("GU_") || K.StartsWith("GI_")));
+			if (Button == null) return;
+			string[] Position = Button.Split('_');
+			GeneralListControlProvider Grid = Grids.ElementAt(int.Parse(Position[1]));
+			DataRow Row = Position.Length > 2 ? GridRows(Grid).Rows[int.Parse(Position[2])] : null;
+			if (Position[0] == "D") { DeleteGridRow(Grid, Row); return; }
+			string Prefix = "G_" + Position[1] + "_" + (Row == null ? "new" : Position[2]) + "_";
+			SaveGridRow(Grid, Row, Request.Form.AllKeys.Where(K => K != null && K.StartsWith(Prefix)).ToDictionary(K => K.Substring(Prefix.Length), K => (object)Request.Form[K]));
 		}
 
 		private void ReadInputs()
@@ -502,10 +527,27 @@ namespace PROJETO.DataPages
 			var Html = new System.Text.StringBuilder("<h2>" + HttpUtility.HtmlEncode(Grid.GetType().Name) + "</h2><table border=\"1\"><tr>");
 			foreach (DataColumn Column in Rows.Columns) Html.Append("<th>" + HttpUtility.HtmlEncode(Labels.GetString(Column.ColumnName)) + "</th>");
 			Html.Append("</tr>");
+			bool Editable = Grid is GeneralGridProvider;
 			for (int i = 0; i < Rows.Rows.Count; i++)
-				Html.Append("<tr>" + string.Join("", Rows.Rows[i].ItemArray.Select(V => "<td>" + HttpUtility.HtmlEncode(Convert.ToString(V)) + "</td>"))
-					+ (AllowDelete && Grid is GeneralGridProvider ? "<td><input type=\"submit\" name=\"D_" + Number + "_" + i + "\" value=\"" + Labels.GetString("Excluir") + "\"/></td>" : "") + "</tr>");
+				Html.Append("<tr>" + GridCells(Rows, Number + "_" + i, Editable && AllowUpdate, Rows.Rows[i])
+					+ (Editable && AllowUpdate ? GridButton("GU_" + Number + "_" + i, "Salvar") : "")
+					+ (Editable && AllowDelete ? GridButton("D_" + Number + "_" + i, "Excluir") : "") + "</tr>");
+			if (Editable && AllowInsert) Html.Append("<tr>" + GridCells(Rows, Number + "_new", true, null) + GridButton("GI_" + Number, "Novo") + "</tr>");
 			Form1.Controls.Add(new LiteralControl(Html + "</table>"));
+		}
+
+		private static string GridCells(DataTable Rows, string Name, bool Inputs, DataRow Row)
+		{
+			return string.Join("", Rows.Columns.Cast<DataColumn>().Select(C =>
+			{
+				string Text = HttpUtility.HtmlEncode(Row == null ? "" : Convert.ToString(Row[C]));
+				return "<td>" + (Inputs ? "<input name=\"G_" + Name + "_" + HttpUtility.HtmlAttributeEncode(C.ColumnName) + "\" value=\"" + Text + "\"/>" : Text) + "</td>";
+			}));
+		}
+
+		private static string GridButton(string Name, string Text)
+		{
+			return "<td><input type=\"submit\" name=\"" + Name + "\" value=\"" + Labels.GetString(Text) + "\"/></td>";
 		}
 	}
 }
