@@ -9,7 +9,7 @@ bash start.sh >/dev/null
 field() { grep -o "id=\"$1\" value=\"[^\"]*\"" "$page" | sed 's/.*value="//;s/"$//' || true; }
 get() { curl -sf -c "$jar" -b "$jar" "$base/$1" > "$page"; }
 post() { local url=$1; shift; curl -sf -c "$jar" -b "$jar" -o "$page" -L --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" "$@" "$base/$url"; }
-button() { grep -o "name=\"[^\"]*\" value=\"$1\"" "$page" | sed 's/name="//;s/".*//'; }
+button() { grep -o "name=\"B_[^\"]*\" value=\"$1\"" "$page" | head -1 | sed 's/name="//;s/".*//'; }
 get LoginPage.aspx
 post LoginPage.aspx --data-urlencode Login=admin --data-urlencode Password=admin --data-urlencode Enter=Entrar
 grep -q 'FuncaoPage.aspx' "$page" || { echo "e2e: menu not shown after login"; exit 1; }
