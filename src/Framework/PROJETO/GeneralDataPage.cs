@@ -53,6 +53,9 @@ namespace PROJETO.DataPages
 		/// <summary>File fields: the field and the session key under which its page process reads the chosen file ("foto" = "foto34963").</summary>
 		protected virtual Dictionary<string, string> FileFields { get { return new Dictionary<string, string>(); } }
 
+		/// <summary>The file fields that hold an image, shown by ImageHelper.PrepareImage (the chosen one, the stored one or the placeholder).</summary>
+		protected virtual string[] ImageFields { get { return new string[0]; } }
+
 		public Dictionary<string, object> FieldValues = new Dictionary<string, object>();
 		public NameValueCollection PageErrors = new NameValueCollection();
 		public int PageNumber;
@@ -60,6 +63,7 @@ namespace PROJETO.DataPages
 		private HtmlForm Form1;
 		private readonly Dictionary<string, WebControl> Inputs = new Dictionary<string, WebControl>();
 		private readonly Dictionary<string, Literal> FileTexts = new Dictionary<string, Literal>();
+		private readonly Dictionary<string, Image> Images = new Dictionary<string, Image>();
 		private Literal Messages;
 
 		public bool AllowView { get { return HasRight("$ALLOW_VIEW$"); } }
@@ -440,6 +444,7 @@ namespace PROJETO.DataPages
 				else Input = new TextBox { ID = "F_" + Field.Key, TextMode = Field.Value is MemoField ? TextBoxMode.MultiLine : TextBoxMode.SingleLine };
 				Inputs[Field.Key] = Input;
 				Form1.Controls.Add(new LiteralControl("<tr><td>" + HttpUtility.HtmlEncode(Labels.GetString(Field.Key)) + "</td><td>"));
+				if (Input is FileUpload && ImageFields.Contains(Field.Key)) Form1.Controls.Add(Images[Field.Key] = new Image { Width = 150 });
 				if (Input is FileUpload) Form1.Controls.Add(FileTexts[Field.Key] = new Literal { Mode = LiteralMode.Encode });
 				Form1.Controls.Add(Input);
 				Form1.Controls.Add(new LiteralControl("</td></tr>"));
@@ -504,7 +509,11 @@ namespace PROJETO.DataPages
 				object V = Value(Input.Key);
 				string Text = V == null ? "" : V is DateTime ? ((DateTime)V).ToString("dd/MM/yyyy HH:mm") : Convert.ToString(V);
 				if (Input.Value is TextBox) ((TextBox)Input.Value).Text = Text;
-				else if (Input.Value is FileUpload) FileTexts[Input.Key].Text = Text + " ";
+				else if (Input.Value is FileUpload)
+				{
+					FileTexts[Input.Key].Text = Text + " ";
+					if (Images.ContainsKey(Input.Key)) ImageHelper.PrepareImage(FileFields[Input.Key], Text, Images[Input.Key]);
+				}
 				else if (Input.Value is CheckBox) ((CheckBox)Input.Value).Checked = V is bool && (bool)V;
 				else
 				{

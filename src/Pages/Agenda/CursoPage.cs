@@ -13,6 +13,7 @@ namespace PROJETO.Pages
 		public override string FormID { get { return "35191"; } }
 		protected override GeneralProvider CreatePageProvider() { return new PrvCursoPageProvider(this); }
 		protected override Dictionary<string, string> FileFields { get { return new Dictionary<string, string> { { "imagemCurso", "imagemCurso35191" } }; } }
+		protected override string[] ImageFields { get { return new[] { "imagemCurso" }; } }
 		protected override Dictionary<string, string> ComboFields { get { return new Dictionary<string, string> { { "ComboBox1", "Requisito" } }; } }
 		protected override Dictionary<string, string> ControlFields { get { return new Dictionary<string, string> { { "txtCodigo", "codigoCurso" } }; } }
 		protected override Dictionary<string, Action> Processes { get { return new Dictionary<string, Action> { { "Enviar imagem", () => RunPageProcess("logocurso_processo") } }; } }

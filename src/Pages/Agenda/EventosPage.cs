@@ -13,6 +13,7 @@ namespace PROJETO.Pages
 		public override string FormID { get { return "35063"; } }
 		protected override GeneralProvider CreatePageProvider() { return new PrvEventosPageProvider(this); }
 		protected override Dictionary<string, string> FileFields { get { return new Dictionary<string, string> { { "LogoEvento", "LogoEvento35063" } }; } }
+		protected override string[] ImageFields { get { return new[] { "LogoEvento" }; } }
 		protected override Dictionary<string, string> ComboFields { get { return new Dictionary<string, string> { { "ComboBox1", "Distrito" } }; } }
 		protected override Dictionary<string, Action> Processes { get { return new Dictionary<string, Action> { { "Enviar logo", () => RunPageProcess("logo_processo") } }; } }
 	}

@@ -25,6 +25,7 @@ namespace PROJETO.Pages
 		}
 		protected override Dictionary<string, string> AuxParameters { get { return new Dictionary<string, string> { { "AUX_funcao.id", "idFuncao" } }; } }
 		protected override Dictionary<string, string> FileFields { get { return new Dictionary<string, string> { { "foto", "foto34963" } }; } }
+		protected override string[] ImageFields { get { return new[] { "foto" }; } }
 		protected override Dictionary<string, Action> Processes
 		{
 			get
