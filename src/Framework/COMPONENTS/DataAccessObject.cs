@@ -16,15 +16,10 @@ namespace COMPONENTS.Data
 		private string LastInsertTable;
 		private long LastInsertId;
 
-		public string DataBaseName { get; private set; }
-
 		public DataAccessObject(string DataBaseName)
 		{
-			this.DataBaseName = DataBaseName;
 			ConnectionString = COMPONENTS.Configuration.Settings.GetConnectionString(DataBaseName).Connection;
 		}
-
-		public bool InTransaction { get { return Transaction != null; } }
 
 		/// <summary>Quotes an identifier ("põe aspas"); an already quoted one is kept.</summary>
 		public string PoeColAspas(string Name)
