@@ -158,14 +158,11 @@ CREATE TABLE `TB_CORRENTISTA` (
   `CC_ID` BIGINT, PRIMARY KEY (`COR_ID`)
 ) ENGINE=InnoDB;
 
-CREATE TABLE `TB_GRUPO_CATEGORIA` (
-  `GC_ID` BIGINT NOT NULL, `GC_NOME` VARCHAR(255), PRIMARY KEY (`GC_ID`)
-) ENGINE=InnoDB;
+-- Categories and their groups are the state body's: one set, bradaTor's rows, read and written here through these views
+-- (db/setup.sh loads bradaTor first).
+CREATE VIEW `TB_GRUPO_CATEGORIA` AS SELECT `GC_ID`, `GC_NOME` FROM `bradaTor`.`TB_GRUPO_CATEGORIA`;
 
-CREATE TABLE `TB_CATEGORIA` (
-  `CAT_ID` BIGINT NOT NULL, `CAT_NOME` VARCHAR(255), `GC_ID` BIGINT NOT NULL, `plano_conta` VARCHAR(255),
-  PRIMARY KEY (`CAT_ID`, `GC_ID`)
-) ENGINE=InnoDB;
+CREATE VIEW `TB_CATEGORIA` AS SELECT `CAT_ID`, `CAT_NOME`, `GC_ID`, `plano_conta` FROM `bradaTor`.`TB_CATEGORIA`;
 
 CREATE TABLE `TB_PLANO_CONTA` (
   `codigo` VARCHAR(255) NOT NULL, `Descricao` VARCHAR(255), `Reduz` VARCHAR(255), `analitica` TINYINT(1),

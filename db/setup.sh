@@ -5,7 +5,7 @@
 set -uo pipefail
 
 DIR="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
-DATABASES=(galvorix bradaTor)
+DATABASES=(bradaTor galvorix)  # bradaTor first: galvorix views its categories
 FRESH=0
 case "${1:-}" in
   "") ;;

@@ -1,5 +1,7 @@
 #!/usr/bin/env bash
-# End-to-end check over HTTP: starts the site (start.sh), logs in as admin, creates a função on FuncaoPage, stops the site.
+# End-to-end check over HTTP: starts the site (start.sh), logs in as admin, creates a função on FuncaoPage, creates a cell on
+# CelulaPage through its cascading combos (a combo posts the form when chosen) leaving its optional host empty, reads the
+# dashboard's census on HomePage and sends a report request through the report viewer, then stops the site.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 base=http://127.0.0.1:${PORT:-8080}
@@ -9,6 +11,9 @@ bash start.sh >/dev/null
 field() { grep -o "id=\"$1\" value=\"[^\"]*\"" "$page" | sed 's/.*value="//;s/"$//' || true; }
 get() { curl -sf -c "$jar" -b "$jar" "$base/$1" > "$page"; }
 post() { local url=$1; shift; curl -sf -c "$jar" -b "$jar" -o "$page" -L --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" "$@" "$base/$url"; }
+text() { grep -o "value=\"[^\"]*\" name=\"$1\"" "$page" | sed 's/value="//;s/".*//' || true; }
+options() { tr -d '\n' < "$page" | grep -o "<select name=\"$1\"[^>]*>.*" | sed 's|</select>.*||' | grep -o 'option value="[^"]*"' | sed 's/.*="//;s/"//' | tr '\n' ' '; }
+sql() { mysql -N -uprojeto -pprojeto -h127.0.0.1 galvorix -e "$1"; }
 button() { grep -o "name=\"B_[^\"]*\" value=\"$1\"" "$page" | head -1 | sed 's/name="//;s/".*//'; }
 get LoginPage.aspx
 post LoginPage.aspx --data-urlencode Login=admin --data-urlencode Password=admin --data-urlencode Enter=Entrar
@@ -19,4 +24,22 @@ name="E2E $$"
 post FuncaoPage.aspx --data-urlencode "F_Funcao=$name" --data-urlencode "$(button Salvar)=Salvar"
 grep -q "value=\"$name\"" "$page" || { echo "e2e: saved função not shown"; exit 1; }
 [ "$(mysql -N -uprojeto -pprojeto -h127.0.0.1 galvorix -e "SELECT COUNT(*) FROM funcao WHERE Funcao = '$name'")" = 1 ] || { echo "e2e: função not in the database"; exit 1; }
-echo "e2e: login, menu and FuncaoPage insert over HTTP ok"
+
+sql "DELETE FROM celulas; DELETE FROM supervisao; DELETE FROM cordenacao; DELETE FROM distrito; INSERT INTO distrito (Distrito, Distrito_Nome) VALUES (1, 'Centro'), (2, 'Norte');
+  INSERT INTO cordenacao (Coordenacao, Coordenacao_Nome, Distrito) VALUES (1, 'C1', 1), (2, 'C2', 2); INSERT INTO supervisao (Supervisao, Supervisao_Nome, Coordenacao, Distrito) VALUES (3, 'S3', 2, 2)"
+get CelulaPage.aspx
+post CelulaPage.aspx --data-urlencode "$(button Novo)=Novo"
+cell=(--data-urlencode F_Celula=77 --data-urlencode "F_Nome=Cel E2E" --data-urlencode ComboBox2=)
+post CelulaPage.aspx "${cell[@]}" --data-urlencode ComboBox3=2 --data-urlencode ComboBox4= --data-urlencode ComboBox5=
+[ "$(options ComboBox4)" = " 2 " ] && [ "$(text F_Nome)" = "Cel E2E" ] || { echo "e2e: the district's coordinations not refilled: $(options ComboBox4)"; exit 1; }
+post CelulaPage.aspx "${cell[@]}" --data-urlencode ComboBox3=2 --data-urlencode ComboBox4=2 --data-urlencode ComboBox5=
+[ "$(options ComboBox5)" = " 3 " ] || { echo "e2e: the coordination's supervisions not refilled: $(options ComboBox5)"; exit 1; }
+post CelulaPage.aspx "${cell[@]}" --data-urlencode ComboBox3=2 --data-urlencode ComboBox4=2 --data-urlencode ComboBox5=3 --data-urlencode "$(button Salvar)=Salvar"
+[ "$(sql "SELECT CONCAT_WS('/', Distrito, Coordenacao, Supervisao, COALESCE(NULLIF(Anfitriao, ''), '-')) FROM celulas WHERE Celula = 77")" = 2/2/3/- ] || { echo "e2e: cell not saved under its supervision with no host"; exit 1; }
+[ "$(text F_CriandoPor)" = admin ] || { echo "e2e: the saved cell is not shown as stored"; exit 1; }
+get HomePage.aspx
+grep -q "AUX_VV_CENSO_BRIRIVIK.*TotalMembros" "$page" || { echo "e2e: HomePage does not show the census"; exit 1; }
+get paginarelatoriosPage.aspx
+post paginarelatoriosPage.aspx --data-urlencode "$(grep -o 'name="B_[0-9]*" value="Relat' "$page" | head -1 | sed 's/name="//;s/".*//')=x"
+tr -d '\r\n\t' < "$page" | grep -c '<div id="ReportViewer1">200 {&quot;uri&quot;:&quot;[^&]*/Reports/' >/dev/null || { echo "e2e: the report viewer shows no answer of the report service"; exit 1; }
+echo "e2e: login, menu, FuncaoPage insert, CelulaPage cascading combos, HomePage census and report viewer over HTTP ok"

@@ -1,5 +1,6 @@
 // Stand-in for Telerik.Web.UI.RadComboBox, written for PROJETO because Telerik cannot be had; it does only what the project calls:
-// it holds the items the framework fills, renders them as a plain HTML <select>, and reads the posted value back on postback.
+// it holds the items the framework fills, renders them as a plain HTML <select> led by an empty choice (an empty combo posts ""),
+// posts the form when the choice changes (AutoPostBack), and reads the posted value back on postback.
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Web;
@@ -26,6 +27,12 @@ namespace Telerik.Web.UI
         {
             get { return (string)ViewState["SelectedValue"] ?? string.Empty; }
             set { ViewState["SelectedValue"] = value ?? string.Empty; }
+        }
+
+        public bool AutoPostBack
+        {
+            get { return ViewState["AutoPostBack"] is bool && (bool)ViewState["AutoPostBack"]; }
+            set { ViewState["AutoPostBack"] = value; }
         }
 
         // The selected item's text when an item has SelectedValue, otherwise the text last set.
@@ -60,12 +67,17 @@ namespace Telerik.Web.UI
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
             }
+            if (AutoPostBack)
+            {
+                writer.AddAttribute(HtmlTextWriterAttribute.Onchange, "this.form.submit()");
+            }
             base.AddAttributesToRender(writer);
         }
 
         protected override void RenderContents(HtmlTextWriter writer)
         {
             RadComboBoxItem selected = FindSelectedItem();
+            writer.Write("<option value=\"\"></option>");
             foreach (RadComboBoxItem item in _items)
             {
                 writer.WriteBeginTag("option");

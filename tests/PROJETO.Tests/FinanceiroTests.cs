@@ -31,16 +31,13 @@ public class FinanceiroTests
 	static long Ano { get { return Count("SELECT anoReferencia FROM TB_MES_REFERENCIA"); } }
 	static string Errors(GeneralDataPage Page) { return string.Join("; ", Page.PageErrors.AllKeys.Select(K => K + ": " + Page.PageErrors[K])); }
 
-	/// <summary>Categories 5 "Dízimo" (group 2) in bradaTor (the pages' combos) and galvorix (P-F3), one account, one cost centre.</summary>
+	/// <summary>Categories 5 "Dízimo" (group 2) of the state body (bradaTor, which galvorix views), three accounts, two cost centres.</summary>
 	static void Registers()
 	{
-		foreach (var Dao in new[] { G, B })
-		{
-			Dao.Execute("DELETE FROM TB_CATEGORIA");
-			Dao.Execute("DELETE FROM TB_GRUPO_CATEGORIA");
-			Dao.Execute("INSERT INTO TB_GRUPO_CATEGORIA VALUES (2, 'Receitas'), (4, 'Nacional'), (5, 'Estadual')");
-			Dao.Execute("INSERT INTO TB_CATEGORIA VALUES (5, 'Dízimo', 2, '3.1.1'), (3, 'Oferta Missionária Nacional', 4, NULL), (4, 'Oferta Missionária Estadual', 5, NULL)");
-		}
+		B.Execute("DELETE FROM TB_CATEGORIA");
+		B.Execute("DELETE FROM TB_GRUPO_CATEGORIA");
+		B.Execute("INSERT INTO TB_GRUPO_CATEGORIA VALUES (2, 'Receitas'), (4, 'Nacional'), (5, 'Estadual')");
+		B.Execute("INSERT INTO TB_CATEGORIA VALUES (5, 'Dízimo', 2, '3.1.1'), (3, 'Oferta Missionária Nacional', 4, NULL), (4, 'Oferta Missionária Estadual', 5, NULL)");
 		G.Execute("DELETE FROM TB_LANCAMENTO");
 		G.Execute("DELETE FROM TB_TRANSFERENCIA");
 		G.Execute("DELETE FROM TB_CONTA");
@@ -103,21 +100,27 @@ public class FinanceiroTests
 	}
 
 	[Fact]
-	public void LancarEntradaInsertsThePaidReceiptOfTheCategoryAndTheGridShowsIt()
+	public void LancarEntradaInsertsThePaidReceiptOfACategoryMadeOnTheCategoryPages()
 	{
 		Registers();
+		Save<GrupoCategoriaPage>(new Dictionary<string, object> { { "GC_ID", "6" }, { "GC_NOME", "Ofertas" } });
+		Save<CategoriaPage>(new Dictionary<string, object> { { "CAT_ID", "7" }, { "CAT_NOME", "Oferta de gratidão" }, { "GC_ID", "6" } });
 		var Page = Site.Page<LancamentoReceitaPage>();
 		Page.Start();
 		Page.New();
-		foreach (var Field in new Dictionary<string, object> { { "LANC_DESCRICAO", "Dízimo de março" }, { "LANC_DATA", "10/03/2026" }, { "DataRecebido", "10/03/2026" },
-			{ "LANC_VALOR", "200" }, { "GC_ID", "2" }, { "CAT_ID", "5" }, { "CC_ID", "1" }, { "CT_ID", "1" }, { "forma_pagamento", "pix" } })
+		foreach (var Field in new Dictionary<string, object> { { "LANC_DESCRICAO", "Oferta de março" }, { "LANC_DATA", "10/03/2026" }, { "DataRecebido", "10/03/2026" },
+			{ "LANC_VALOR", "200" }, { "GC_ID", "6" }, { "CC_ID", "1" }, { "CT_ID", "1" }, { "forma_pagamento", "pix" } })
 			Page.FieldValues[Field.Key] = Field.Value;
+		var Combo = new RadComboBox();
+		Assert.True(Page.FillCombo("ComboBox1", Combo, ""));
+		Assert.Equal("7", Assert.Single(Combo.Items).Value);
+		Page.FieldValues["CAT_ID"] = "7";
 		Assert.True(Page.RunProcess("Lançar entrada"), Errors(Page));
 		var Row = G.RunSql("SELECT * FROM TB_LANCAMENTO").Tables[0].Rows.Cast<DataRow>().Single();
 		Assert.Equal("Receita", Row["LANC_TIPO"]);
 		Assert.Equal(true, Row["LANC_PAGO"]);
 		Assert.Equal(200m, Row["LANC_VALOR"]);
-		Assert.Equal("Dízimo", Row["CAT_NOME"]);
+		Assert.Equal("Oferta de gratidão", Row["CAT_NOME"]);
 		Assert.Equal(4L, Row["GC_ID"]);
 		Assert.Equal("pix", Row["forma_pagamento"]);
 		Assert.Equal(Mes, Row["mesReferencia"]);
@@ -373,8 +376,9 @@ public class FinanceiroTests
 		Config.Start();
 		G.Execute("UPDATE TB_PARAMETRO SET PAR_CAT_TRANSF = 5");
 		Config.FieldValues["PERC_REPASSE_AM"] = "7,5";
+		Config.FieldValues["CC_SAIDA_CONTRIBUICAOMM"] = "3";
 		Assert.True(Config.Save(), Errors(Config));
-		Assert.Equal("1/7.5000", Site.Scalar("SELECT CONCAT(PAR_CAT_TRANSF, '/', PERC_REPASSE_AM) FROM TB_PARAMETRO"));
+		Assert.Equal("1/7.5000/3", Site.Scalar("SELECT CONCAT(PAR_CAT_TRANSF, '/', PERC_REPASSE_AM, '/', CC_SAIDA_CONTRIBUICAOMM) FROM TB_PARAMETRO"));
 	}
 
 	static void Save<T>(Dictionary<string, object> Values) where T : GeneralDataPage, new()

@@ -94,6 +94,8 @@ public class SecretariaTests
 		Page.New();
 		foreach (var V in new Dictionary<string, object> { { "RolMembro", "10" }, { "Funcao", "Supervisor" }, { "Distrito", "1" }, { "Coordenacao", "1" }, { "Supervisao", "1" }, { "Celula", "1" }, { "Nucleo", "7" }, { "idTurma", "0" } })
 			Page.FieldValues[V.Key] = V.Value;
+		Page.FieldValues["id"] = "";
+		Assert.NotEmpty(Rows(Page, "PageCadastrarLideranca_Grid1GridDataProvider").Rows);
 		Run(Page, "Cadastrar líder");
 		Assert.Equal("Ana|ana@a.br|FEMININO|IG1|admin", Where("lideranca", "Funcao = 'Supervisor' AND RolMembro = 10 AND Nucleo = 7", "CONCAT_WS('|', Nome, Email, Sexo, Igreja, CriadoPor)"));
 	}
@@ -142,6 +144,10 @@ public class SecretariaTests
 		Page.FieldValues["Distrito"] = "2";
 		Page.FieldValues["Coordenacao"] = "2";
 		Run(Page, "Enviar supervisão");
+		Type(Page, "Distrito", "2", "Coordenacao", "2");
+		Save(Page);
+		Assert.Equal("2/2", Where("supervisao", "Supervisao = 1", "CONCAT_WS('/', Distrito, Coordenacao)"));
+		Assert.Equal("2", Convert.ToString(Page.Value("Distrito")));
 		Assert.Equal("2/2/1/1", Where("membros", "RolMembro = 10", "CONCAT_WS('/', Distrito, Coordenacao, Supervisao, Celula)"));
 		Assert.Equal("2/2/1/1", Where("lideranca", "id = 5", "CONCAT_WS('/', Distrito, Coordenacao, Supervisao, Celula)"));
 		Assert.Equal("2/2/1/1", Where("celulas", "Nome = 'Cel1'", "CONCAT_WS('/', Distrito, Coordenacao, Supervisao, Celula)"));
@@ -213,7 +219,7 @@ public class SecretariaTests
 		var Dao = Site.Dao();
 		Dao.Execute("INSERT INTO membros (RolMembro, Nome, Situacao) VALUES (11, 'Bia', 'INATIVO')");
 		Dao.Execute("INSERT INTO lideranca (id, Funcao, Nome, RolMembro, Celula, Distrito, Coordenacao, Supervisao) VALUES (6, 'Lider', 'Bia', 11, 1, 1, 1, 1)");
-		Dao.Execute("INSERT INTO Nucleos (idNucleo, nomeNucleo, Status) VALUES (8, 'Sul', 0)");
+		Dao.Execute("INSERT INTO Nucleos (idNucleo, nomeNucleo, Status) SELECT seq, CONCAT('N', seq), 1 FROM seq_100_to_199");
 		var Coordenacoes = Open<ListaCoordenacaoPage>();
 		Type(Coordenacoes, "Distrito", "2", "Coordenacao", "2");
 		Assert.Equal("Norte", Assert.Single(Rows(Coordenacoes, "ListaCoordenacaoGrid1GridDataProvider").Rows.Cast<DataRow>())["Distrito_Nome"]);
@@ -226,7 +232,7 @@ public class SecretariaTests
 		Assert.Equal(2, Rows(Open<ListaMembrosPage>(), "listaMembro_Grid1GridDataProvider").Rows.Count);
 		Assert.Equal(2, Rows(Open<DataPageListadeMembros>(), "ListadeMembrosGridGridDataProvider").Rows.Count);
 		Assert.Equal(2, Rows(Open<AlterarMembroCelulaPage>(), "ListadeMembrosCelulaGridGridDataProvider").Rows.Count);
-		Assert.Equal(2, Rows(Open<ListaNucleoPage>(), "ListaNucleosGridGridDataProvider").Rows.Count);
+		Assert.Equal(101, Rows(Open<ListaNucleoPage>(), "ListaNucleosGridGridDataProvider").Rows.Count);
 		Assert.Equal("Centro", Rows(Open<PageCadastrarLideranca>(), "PageCadastrarLideranca_Grid1GridDataProvider").Rows[0]["Distrito_Nome"]);
 	}
 

@@ -85,10 +85,11 @@ public class ServicosTests
 		Page.Start();
 		Page.New();
 		Page.FieldValues["Nome"] = "Maria Lima";
+		Assert.True(Page.Save(), string.Join(";", Page.PageErrors.AllKeys.Select(K => Page.PageErrors[K])));
 		Page.ChooseFile("foto", "retrato.JPG", Photo);
 		Assert.StartsWith("~/App_Data/Uploads/", (string)Page.FieldValues["foto"]);
 		Assert.Equal(Convert.ToBase64String(Photo), HttpContext.Current.Session["foto34963"]);
-		Assert.True(Page.Save(), string.Join(";", Page.PageErrors.AllKeys.Select(K => Page.PageErrors[K])));
+		Assert.True(Page.RunProcess("Foto"), string.Join(";", Page.PageErrors.AllKeys.Select(K => Page.PageErrors[K])));
 
 		string Key = "secretaria/" + Site.Scalar("SELECT RolMembro FROM membros") + "IG7.jpg";
 		Assert.Equal("https://projeto-local.s3.amazonaws.com/" + Key, Site.Scalar("SELECT foto FROM membros"));
@@ -146,7 +147,6 @@ public class ServicosTests
 		Page.Start();
 		byte[] Report = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 relatorio de marco");
 		Page.ChooseFile("anexoRelatorio", "relatorio.pdf", Report);
-		Page.FieldValues["anexoOfx"] = "";
 		Assert.True(Page.Save(), string.Join(";", Page.PageErrors.AllKeys.Select(K => Page.PageErrors[K])));
 		Assert.Equal("https://projeto-local.s3.amazonaws.com/financeiro/20243Financeiro.pdf", Site.Scalar("SELECT anexoRelatorio FROM TB_MESES_FECHAMENTO_IGREJA", "bradaTor"));
 		Assert.Equal(Report, new WebClient().DownloadData("http://127.0.0.1:4568/projeto-local/financeiro/20243Financeiro.pdf"));
@@ -166,6 +166,8 @@ public class ServicosTests
 		{
 			GeneralDataPage Page = Button.Item1();
 			Page.Start();
+			Page.FieldValues["LANC_VALOR"] = "99";
+			Page.FieldValues["CAT_NOME"] = "";
 			Assert.True(Page.RunProcess(Button.Item2), Button.Item2 + ": " + string.Join(";", Page.PageErrors.AllKeys.Select(K => Page.PageErrors[K])));
 		}
 		foreach (string Name in Names)

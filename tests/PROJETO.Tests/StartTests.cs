@@ -51,6 +51,8 @@ public class StartTests
 		{
 			Page.New();
 			Page.FieldValues["Funcao"] = Name;
+			Page.FieldValues["id"] = "";
+			Assert.True(Page.Save(), string.Join(";", Page.PageErrors.AllKeys));
 			Assert.True(Page.Save(), string.Join(";", Page.PageErrors.AllKeys));
 		}
 		Assert.Equal("Pastor", Page.Value("Funcao"));

@@ -44,7 +44,7 @@ namespace PROJETO.DataPages
 		protected virtual string[] FormFields { get { return new string[0]; } }
 
 		/// <summary>Controls that the provider reads by their own name, and the field they show ("TxtAno" = "anoReferencia" gives
-		/// "TxtAnoField"); cascading combos get their values too (ClientFields).</summary>
+		/// "TxtAnoField"); cascading combos get their values too (ClientFields), so a change of such an input posts the form.</summary>
 		protected virtual Dictionary<string, string> ControlFields { get { return new Dictionary<string, string>(); } }
 
 		/// <summary>Process buttons: text and what it runs (a page process through RunPageProcess, or a pre-defined process).</summary>
@@ -55,6 +55,9 @@ namespace PROJETO.DataPages
 
 		/// <summary>The file fields that hold an image, shown by ImageHelper.PrepareImage (the chosen one, the stored one or the placeholder).</summary>
 		protected virtual string[] ImageFields { get { return new string[0]; } }
+
+		/// <summary>Auxiliary providers of the page provider whose row the page shows (a dashboard's "AUX_VV_SEMANA_ATUALProvider").</summary>
+		protected virtual string[] AuxiliarRows { get { return new string[0]; } }
 
 		public Dictionary<string, object> FieldValues = new Dictionary<string, object>();
 		public NameValueCollection PageErrors = new NameValueCollection();
@@ -128,20 +131,32 @@ namespace PROJETO.DataPages
 			bool Insert = PageState == FormStateEnum.Insert;
 			if (!(Insert ? AllowInsert : AllowUpdate)) throw new UnauthorizedAccessException("Sem permissão de gravação: " + FormID);
 			if (!Insert) PageState = FormStateEnum.Edit;
+			GeneralDataProviderItem Stored = DataProvider.Item;
 			GeneralDataProviderItem Item = LoadItemFromControl(true);
 			if (Item.Errors.Count > 0) { PageErrors.Add(Item.Errors); return false; }
+			string[] Keys = null;
 			if (!RunInTransaction(() =>
 			{
 				DataProvider.Item = Item;
-				if (Insert) DataProvider.InsertItem(Item); else DataProvider.UpdateItem(Item);
+				if (Insert) DataProvider.InsertItem(Item); else Keys = UpdateItem(Item, Stored);
 				if (Insert) PageProvider.GetTableIdentity();
 				RunProcessesAndEntries(Insert ? EntryCommand.Insert : EntryCommand.Update);
 			})) return false;
 			PageState = FormStateEnum.View;
-			if (Insert) DataProvider.SelectItem(true, DataProvider.PageNumber, FormPositioningEnum.Current);
-			else Select(PageNumber, FormPositioningEnum.Current);
-			PageNumber = DataProvider.PageNumber;
+			if (!Insert) DataProvider.FindRecord(DataProvider.IndexName, false, Keys.Select(K => Item.Fields.ContainsKey(K) ? Item[K].GetValue() : null).ToArray());
+			Select(DataProvider.PageNumber > 0 ? DataProvider.PageNumber : PageNumber, FormPositioningEnum.Current);
 			return true;
+		}
+
+		/// <summary>The UPDATE of the edited record: the key parameters (of its index, else of its unique key) hold its stored
+		/// ("old") key values, which find it, so that a key column changed on the page is saved too. Gives the key fields.</summary>
+		private string[] UpdateItem(GeneralDataProviderItem Item, GeneralDataProviderItem Stored)
+		{
+			if (DataProvider.Parameters.Count == 0) DataProvider.CreateParameter(DataProvider.GetUniqueKeyFields() ?? new string[0]);
+			foreach (var P in DataProvider.Parameters) P.Value.Parameter.SetValue(Stored != null && Stored.Fields.ContainsKey(P.Key) ? Stored[P.Key].GetValue() : null);
+			try { DataProvider.UpdateItem(Item); }
+			finally { DataProvider.Parameters.Clear(); DataProvider.CreateParameters(); }
+			return DataProvider.Parameters.Count > 0 ? DataProvider.Parameters.Keys.ToArray() : DataProvider.GetUniqueKeyFields() ?? new string[0];
 		}
 
 		public bool Delete()
@@ -158,12 +173,14 @@ namespace PROJETO.DataPages
 			return true;
 		}
 
-		/// <summary>A page process of the provider ("foto_processo"): its ExecuteSingleProcess on the current record.</summary>
+		/// <summary>A page process of the provider ("foto_processo"): its ExecuteSingleProcess on the current record as the user
+		/// left it (the file chosen in a file field included).</summary>
 		public bool RunPageProcess(string ProcessName)
 		{
+			GeneralDataProviderItem Item = LoadItemFromControl(false);
 			return RunInTransaction(() =>
 			{
-				InitializeAlias(DataProvider.Item);
+				DataProvider.Item = Item;
 				PageProvider.GetType().GetMethod("ExecuteSingleProcess", new[] { typeof(string) }).Invoke(PageProvider, new object[] { ProcessName });
 			});
 		}
@@ -271,10 +288,10 @@ namespace PROJETO.DataPages
 				object V;
 				if (!(Grid.AliasVariables != null && Grid.AliasVariables.TryGetValue(P.Key + "Field", out V)))
 					V = P.Value.Relation ? Value(P.Key) : null;
-				P.Value.Parameter.SetValue(V);
+				P.Value.Parameter.SetValue(V is string && ((string)V).Trim() == "" ? null : V);
 			}
 			int Total;
-			return Provider.SelectItems(0, 100, out Total);
+			return Provider.SelectItems(0, int.MaxValue, out Total);
 		}
 
 		public bool DeleteGridRow(GeneralListControlProvider Grid, DataRow Row)
@@ -347,6 +364,7 @@ namespace PROJETO.DataPages
 				if (FieldValues.TryGetValue(Field.Key, out V))
 					try { Field.Value.SetValue(V); }
 					catch (FormatException) { Item.Errors.Add(Field.Key, Field.Key + ": valor inválido"); }
+				if (FileFields.ContainsKey(Field.Key) && Field.Value.GetValue() == null) Field.Value.SetValue("");
 			}
 			InitializeAlias(Item);
 			if (EnableValidation)
@@ -438,10 +456,10 @@ namespace PROJETO.DataPages
 			foreach (var Field in Shape.Fields.Concat(FormFields.Select(F => new KeyValuePair<string, FieldBase>(F, new TextField(F, null)))))
 			{
 				WebControl Input;
-				if (ComboOf.ContainsKey(Field.Key)) Input = new RadComboBox { ID = ComboOf[Field.Key] };
+				if (ComboOf.ContainsKey(Field.Key)) Input = new RadComboBox { ID = ComboOf[Field.Key], AutoPostBack = true };
 				else if (Field.Value is BooleanField) Input = new CheckBox { ID = "F_" + Field.Key };
 				else if (FileFields.ContainsKey(Field.Key)) { Input = new FileUpload { ID = "F_" + Field.Key }; Form1.Enctype = "multipart/form-data"; }
-				else Input = new TextBox { ID = "F_" + Field.Key, TextMode = Field.Value is MemoField ? TextBoxMode.MultiLine : TextBoxMode.SingleLine };
+				else Input = new TextBox { ID = "F_" + Field.Key, TextMode = Field.Value is MemoField ? TextBoxMode.MultiLine : TextBoxMode.SingleLine, AutoPostBack = ControlFields.ContainsValue(Field.Key) };
 				Inputs[Field.Key] = Input;
 				Form1.Controls.Add(new LiteralControl("<tr><td>" + HttpUtility.HtmlEncode(Labels.GetString(Field.Key)) + "</td><td>"));
 				if (Input is FileUpload && ImageFields.Contains(Field.Key)) Form1.Controls.Add(Images[Field.Key] = new Image { Width = 150 });
@@ -464,7 +482,7 @@ namespace PROJETO.DataPages
 		private void AddButton(string Text, Action Click)
 		{
 			var Button = new Button { ID = "B_" + Form1.Controls.Count, Text = Labels.GetString(Text), CausesValidation = false };
-			Button.Click += (s, e) => { ReadInputs(); Click(); };
+			Button.Click += (s, e) => Click();
 			Form1.Controls.Add(Button);
 		}
 
@@ -477,6 +495,7 @@ namespace PROJETO.DataPages
 				PageState = (FormStateEnum)(ViewState["PageState"] ?? FormStateEnum.View);
 			}
 			Start();
+			if (IsPostBack) ReadInputs();
 			// grid buttons: D_<grid>_<row> deletes a row, GU_<grid>_<row> saves it, GI_<grid> inserts the new row (inputs G_<grid>_<row|new>_<column>)
 			string Button = Request.Form.AllKeys.FirstOrDefault(K => K != null && (K.StartsWith("D_") || K.StartsWith("GU_") || K.StartsWith("GI_")));
 			if (Button == null) return;
@@ -522,9 +541,20 @@ namespace PROJETO.DataPages
 					Combo.SelectedValue = Text;
 				}
 			}
+			foreach (string Name in AuxiliarRows) RenderAuxiliarRow((GeneralDataProvider)Member(PageProvider, Name));
 			int Number = 0;
 			foreach (GeneralListControlProvider Grid in Grids) RenderGrid(Grid, Number++);
 			ShowErrors();
+		}
+
+		/// <summary>The row that an auxiliary provider loaded, a column a line.</summary>
+		private void RenderAuxiliarRow(GeneralDataProvider Provider)
+		{
+			var Html = new System.Text.StringBuilder("<h2>" + HttpUtility.HtmlEncode(Provider.Name) + "</h2><table border=\"1\">");
+			if (Provider.PageNumber > 0)
+				foreach (FieldBase Field in Provider.Item.Fields.Values)
+					Html.Append("<tr><th>" + HttpUtility.HtmlEncode(Labels.GetString(Field.Name)) + "</th><td>" + HttpUtility.HtmlEncode(Convert.ToString(Field.GetValue())) + "</td></tr>");
+			Form1.Controls.Add(new LiteralControl(Html + "</table>"));
 		}
 
 		/// <summary>A grid as a table of its rows, each with a delete button when the page allows deleting.</summary>

@@ -365,12 +365,13 @@ namespace PROJETO.DataProviders
 			}
 		}
 
-		/// <summary>UPDATE of the Item's non-key fields where the key is the parameters' values (else the Item's).</summary>
+		/// <summary>UPDATE of the Item's fields where the key is the parameters' values (the old key, else the Item's); a key
+		/// column whose Item value differs from the old one is set too.</summary>
 		public int UpdateItem(GeneralDataProviderItem Item)
 		{
 			var Keys = Parameters.Where(P => P.Value.Update).ToDictionary(P => P.Value.Name, P => P.Value.Parameter.Value ?? (Item.Fields.ContainsKey(P.Key) ? Item[P.Key].GetValue() : null));
 			if (Keys.Count == 0) Keys = KeyValues(Item, P => false);
-			var Sets = Item.Fields.Where(F => !Keys.ContainsKey(F.Value.Name)).Select(F => Dao.PoeColAspas(F.Value.Name) + " = " + Value(Item, F.Key)).ToList();
+			var Sets = Item.Fields.Where(F => !Keys.ContainsKey(F.Value.Name) || (F.Value.GetValue() != null && Convert.ToString(F.Value.GetValue()) != Convert.ToString(Keys[F.Value.Name]))).Select(F => Dao.PoeColAspas(F.Value.Name) + " = " + Value(Item, F.Key)).ToList();
 			if (Sets.Count == 0) return 0;
 			return Dao.Execute("UPDATE " + Dao.PoeColAspas(TableName) + " SET " + string.Join(", ", Sets) + " WHERE " + KeyCondition(Keys, Item));
 		}

@@ -10,5 +10,6 @@ namespace PROJETO.Pages
 		public override string DatabaseName { get { return "galvorix"; } }
 		public override string FormID { get { return "35740"; } }
 		protected override GeneralProvider CreatePageProvider() { return new PrvHomePagePageProvider(this); }
+		protected override string[] AuxiliarRows { get { return new[] { "AUX_VV_SEMANA_ATUALProvider", "AUX_VV_CENSO_BRIRIVIKProvider" }; } }
 	}
 }

@@ -10,5 +10,6 @@ namespace PROJETO.Pages
 		public override string DatabaseName { get { return "galvorix"; } }
 		public override string FormID { get { return "34942"; } }
 		protected override GeneralProvider CreatePageProvider() { return new APPSecretaria_PainelPageProvider(this); }
+		protected override string[] AuxiliarRows { get { return new[] { "AUX_VV_SEMANA_ATUALProvider" }; } }
 	}
 }

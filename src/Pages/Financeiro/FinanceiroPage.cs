@@ -67,6 +67,7 @@ namespace PROJETO.Pages
 		/// service: GV_REPORT_CONFIGURATION (the ReportConfiguration of the report's "$NAME$.trdx" under ~/Reports with
 		/// its data sources, as JSON, read by GVReportingResolver) and the page's filters. Kept in the session for the viewer.</summary>
 		public Dictionary<string, object> ReportRequest { get; private set; }
+		private string ReportName;
 
 		protected void RequestReport(string ReportFormID, Dictionary<string, object> Filters)
 		{
@@ -76,6 +77,16 @@ namespace PROJETO.Pages
 			Configuration.RegisterDataSource(Name + ".trdx", "bradaTor", "bradaTor");
 			ReportRequest = new Dictionary<string, object>(Filters) { { "GV_REPORT_CONFIGURATION", Newtonsoft.Json.JsonConvert.SerializeObject(Configuration) } };
 			System.Web.HttpContext.Current.Session[ReportRequestKey] = ReportRequest;
+			ReportName = Name;
+		}
+
+		/// <summary>After a report button, the report viewer sends the request to the report service (api/reports) and shows its answer.</summary>
+		protected override void OnPreRender(EventArgs e)
+		{
+			base.OnPreRender(e);
+			if (ReportRequest != null)
+				Form.Controls.Add(new Telerik.ReportViewer.Html5.WebForms.ReportViewer { ID = "ReportViewer1", ServiceUrl = "~/api/reports/",
+					ReportSource = new Telerik.ReportViewer.Html5.WebForms.ReportSource { Identifier = ReportName, Parameters = ReportRequest } });
 		}
 
 		/// <summary>A report button per report FormID: "$TITLE$" requests that report with the page's filters.</summary>

@@ -15,16 +15,16 @@ namespace PROJETO.Pages
 		public static void Send(GeneralDataPage Page, Sender Sender, string IdField, string Subject)
 		{
 			if (Page.DataProvider.Item == null || Page.DataProvider.PageNumber == 0) throw new InvalidOperationException("Grave o lançamento antes de enviar o comprovante.");
-			string Id = Convert.ToString(Page.Value(IdField));
+			string Id = Convert.ToString(Page.Stored(IdField));
 			if (Id == "") throw new InvalidOperationException(IdField == "COR_ID" ? "O lançamento não tem correntista." : "O lançamento não tem membro.");
 			CultureInfo Brasil = CultureInfo.GetCultureInfo("pt-BR");
-			object Data = Page.Value("LANC_DATA");
-			if (!Sender(Convert.ToString(Page.Value("CAT_NOME")),
+			object Data = Page.Stored("LANC_DATA");
+			if (!Sender(Convert.ToString(Page.Stored("CAT_NOME")),
 				Data is DateTime ? ((DateTime)Data).ToString("dd/MM/yyyy", Brasil) : Convert.ToString(Data),
 				Id,
-				Convert.ToDecimal(Page.Value("LANC_VALOR") ?? 0m).ToString("N2", Brasil),
-				Convert.ToString(Page.Value("forma_pagamento")),
-				Subject + " nº " + Page.Value("LANC_ID")))
+				Convert.ToDecimal(Page.Stored("LANC_VALOR") ?? 0m).ToString("N2", Brasil),
+				Convert.ToString(Page.Stored("forma_pagamento")),
+				Subject + " nº " + Page.Stored("LANC_ID")))
 				throw new InvalidOperationException("O e-mail não foi enviado: o modelo do e-mail não foi encontrado.");
 		}
 	}
