@@ -153,10 +153,11 @@ namespace PROJETO.DataPages
 		private string[] UpdateItem(GeneralDataProviderItem Item, GeneralDataProviderItem Stored)
 		{
 			if (DataProvider.Parameters.Count == 0) DataProvider.CreateParameter(DataProvider.GetUniqueKeyFields() ?? new string[0]);
+			string[] Keys = DataProvider.Parameters.Keys.ToArray();
 			foreach (var P in DataProvider.Parameters) P.Value.Parameter.SetValue(Stored != null && Stored.Fields.ContainsKey(P.Key) ? Stored[P.Key].GetValue() : null);
 			try { DataProvider.UpdateItem(Item); }
 			finally { DataProvider.Parameters.Clear(); DataProvider.CreateParameters(); }
-			return DataProvider.Parameters.Count > 0 ? DataProvider.Parameters.Keys.ToArray() : DataProvider.GetUniqueKeyFields() ?? new string[0];
+			return Keys;
 		}
 
 		public bool Delete()
@@ -288,7 +289,7 @@ namespace PROJETO.DataPages
 				object V;
 				if (!(Grid.AliasVariables != null && Grid.AliasVariables.TryGetValue(P.Key + "Field", out V)))
 					V = P.Value.Relation ? Value(P.Key) : null;
-				P.Value.Parameter.SetValue(V is string && ((string)V).Trim() == "" ? null : V);
+				P.Value.Parameter.SetValue(ServerValidation.CheckNotEmpty(V) ? V : null);
 			}
 			int Total;
 			return Provider.SelectItems(0, int.MaxValue, out Total);
