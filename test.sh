@@ -12,6 +12,7 @@ if [ ${#missing[@]} -gt 0 ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y "${missing[@]}"
 fi
 bash db/setup.sh --fresh
+trap 'bash db/setup.sh --fresh >/dev/null' EXIT  # the tests' rows go: the site's databases hold the seed rows again
 bash scripts/s3.sh
 bash scripts/smtp.sh
 export AWS_ENDPOINT_URL_S3="http://127.0.0.1:${S3_PORT:-4568}"

@@ -1,12 +1,15 @@
 #!/usr/bin/env bash
-# End-to-end check over HTTP: starts the site (start.sh), logs in as admin, creates a função on FuncaoPage, creates a cell on
-# CelulaPage through its cascading combos (a combo posts the form when chosen) leaving its optional host empty, reads the
-# dashboard's census on HomePage and sends a report request through the report viewer, then stops the site.
+# End-to-end check over HTTP: recreates the databases and starts the site (start.sh), logs in as admin, finds the seeded
+# receipt groups, creates a função on FuncaoPage, creates a cell on CelulaPage through its cascading combos (a combo posts the
+# form when chosen) leaving its optional host empty and saves it again after another user's cell came before it, deletes a
+# grid row on DistritoPage after another row came before it, reads the dashboard's census on HomePage and sends a report
+# request through the report viewer, then stops the site.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 base=http://127.0.0.1:${PORT:-8080}
 jar=$(mktemp); page=$(mktemp)
 trap 'bash start.sh stop >/dev/null 2>&1 || true; rm -f "$jar" "$page"' EXIT
+bash db/setup.sh --fresh >/dev/null
 bash start.sh >/dev/null
 field() { grep -o "id=\"$1\" value=\"[^\"]*\"" "$page" | sed 's/.*value="//;s/"$//' || true; }
 get() { curl -sf -c "$jar" -b "$jar" "$base/$1" > "$page"; }
@@ -18,6 +21,8 @@ button() { grep -o "name=\"B_[^\"]*\" value=\"$1\"" "$page" | head -1 | sed 's/n
 get LoginPage.aspx
 post LoginPage.aspx --data-urlencode Login=admin --data-urlencode Password=admin --data-urlencode Enter=Entrar
 grep -q 'FuncaoPage.aspx' "$page" || { echo "e2e: menu not shown after login"; exit 1; }
+get LancamentoReceitaPage.aspx
+[ "$(options GC_ID)" = " 2 3 " ] || { echo "e2e: the receipt page offers no seeded groups 2 and 3: $(options GC_ID)"; exit 1; }
 get FuncaoPage.aspx
 post FuncaoPage.aspx --data-urlencode "$(button Novo)=Novo"
 name="E2E $$"
@@ -37,9 +42,18 @@ post CelulaPage.aspx "${cell[@]}" --data-urlencode ComboBox3=2 --data-urlencode 
 post CelulaPage.aspx "${cell[@]}" --data-urlencode ComboBox3=2 --data-urlencode ComboBox4=2 --data-urlencode ComboBox5=3 --data-urlencode "$(button Salvar)=Salvar"
 [ "$(sql "SELECT CONCAT_WS('/', Distrito, Coordenacao, Supervisao, COALESCE(NULLIF(Anfitriao, ''), '-')) FROM celulas WHERE Celula = 77")" = 2/2/3/- ] || { echo "e2e: cell not saved under its supervision with no host"; exit 1; }
 [ "$(text F_CriandoPor)" = admin ] || { echo "e2e: the saved cell is not shown as stored"; exit 1; }
+sql "UPDATE celulas SET CriadoEm = '2026-01-02 19:33:51' WHERE Celula = 77"
+get CelulaPage.aspx
+sql "INSERT INTO celulas (Celula, Nome, Distrito, Coordenacao, Supervisao) VALUES (76, 'Outra', 2, 2, 3)"
+post CelulaPage.aspx --data-urlencode F_Celula=77 --data-urlencode "F_Nome=Cel E2E 2" --data-urlencode ComboBox2= --data-urlencode ComboBox3=2 --data-urlencode ComboBox4=2 --data-urlencode ComboBox5=3 --data-urlencode "$(button Salvar)=Salvar"
+[ "$(sql "SELECT GROUP_CONCAT(CONCAT_WS('/', Celula, Nome, CriadoEm) ORDER BY Celula) FROM celulas")" = "76/Outra,77/Cel E2E 2/2026-01-02 19:33:51" ] || { echo "e2e: Salvar did not keep to the cell shown and its time: $(sql "SELECT Celula, Nome, CriadoEm FROM celulas")"; exit 1; }
+get DistritoPage.aspx
+sql "INSERT INTO cordenacao (Coordenacao, Coordenacao_Nome, Distrito) VALUES (0, 'C0', 1)"
+post DistritoPage.aspx --data-urlencode D_0_0=Excluir
+[ "$(sql "SELECT GROUP_CONCAT(Coordenacao_Nome) FROM cordenacao WHERE Distrito = 1")" = C0 ] || { echo "e2e: the grid button did not delete the row shown"; exit 1; }
 get HomePage.aspx
 grep -q "AUX_VV_CENSO_BRIRIVIK.*TotalMembros" "$page" || { echo "e2e: HomePage does not show the census"; exit 1; }
-get paginarelatoriosPage.aspx
-post paginarelatoriosPage.aspx --data-urlencode "$(grep -o 'name="B_[0-9]*" value="Relat' "$page" | head -1 | sed 's/name="//;s/".*//')=x"
-tr -d '\r\n\t' < "$page" | grep -c '<div id="ReportViewer1">200 {&quot;uri&quot;:&quot;[^&]*/Reports/' >/dev/null || { echo "e2e: the report viewer shows no answer of the report service"; exit 1; }
-echo "e2e: login, menu, FuncaoPage insert, CelulaPage cascading combos, HomePage census and report viewer over HTTP ok"
+get CCAbrirRelatorioPage.aspx
+post CCAbrirRelatorioPage.aspx --data-urlencode ComboBox1=7 --data-urlencode "$(grep -o 'name="B_[0-9]*" value="Relat' "$page" | head -1 | sed 's/name="//;s/".*//')=x"
+tr -d '\r\n\t' < "$page" | grep -c '<div id="ReportViewer1">200 {&quot;uri&quot;:&quot;[^&]*/Reports/.*<li>mesReferencia = 7</li>' >/dev/null || { echo "e2e: the report viewer shows no answer of the report service or no chosen month"; exit 1; }
+echo "e2e: login, menu, receipt groups, FuncaoPage insert, CelulaPage cascading combos and record kept, DistritoPage grid row, HomePage census and report viewer over HTTP ok"

@@ -1,7 +1,8 @@
 // Stand-in for Telerik.ReportViewer.Html5.WebForms.ReportViewer and its ReportSource, written for PROJETO because Telerik cannot be had.
 // It renders no report. When the page is rendered it sends the report request, as the viewer does from the browser: a POST of its
 // report source's parameter values (JSON) to the report service's resolve call (ServiceUrl + "resolve/{Identifier}") with the
-// user's cookies; it shows what the service answers, the resolved report source or the service's error.
+// user's cookies; it shows what the service answers, the resolved report source or the service's error, and the parameter values
+// it sent, as the viewer passes them to the report (but GV_REPORT_CONFIGURATION, the report's hidden parameter).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,6 +37,16 @@ namespace Telerik.ReportViewer.Html5.WebForms
         protected override void RenderContents(HtmlTextWriter writer)
         {
             writer.Write(HttpUtility.HtmlEncode(Resolve()));
+            writer.Write("<ul>");
+            foreach (KeyValuePair<string, object> parameter in ReportSource.Parameters)
+            {
+                if (parameter.Key != "GV_REPORT_CONFIGURATION")
+                {
+                    writer.Write("<li>" + HttpUtility.HtmlEncode(parameter.Key + " = " + Convert.ToString(parameter.Value)) + "</li>");
+                }
+            }
+
+            writer.Write("</ul>");
         }
 
         // The service's answer: "200 {...}" or the status and body of its error.

@@ -284,6 +284,9 @@ public class FinanceiroTests
 		var Entries = Grid(Page, "PainelPage_Grid1GridDataProvider");
 		Assert.Equal(3, Page.GridRows(Entries).Rows.Count);
 		Page.FieldValues["CT_ID"] = "2";
+		Assert.True(Page.RunProcess("Filtrar"));
+		Assert.Equal(2, Page.GridRows(Entries).Rows.Count);
+		Assert.Equal("2", Page.Value("CT_ID"));
 		Page.FieldValues["PAGO"] = "SIM";
 		Assert.True(Page.RunProcess("Filtrar"));
 		Assert.Equal(120m, Assert.Single(Page.GridRows(Entries).Rows.Cast<DataRow>())["LANC_VALOR"]);

@@ -144,8 +144,6 @@ public class SecretariaTests
 		Page.FieldValues["Distrito"] = "2";
 		Page.FieldValues["Coordenacao"] = "2";
 		Run(Page, "Enviar supervisão");
-		Type(Page, "Distrito", "2", "Coordenacao", "2");
-		Save(Page);
 		Assert.Equal("2/2", Where("supervisao", "Supervisao = 1", "CONCAT_WS('/', Distrito, Coordenacao)"));
 		Assert.Equal("2", Convert.ToString(Page.Value("Distrito")));
 		Assert.Equal("2/2/1/1", Where("membros", "RolMembro = 10", "CONCAT_WS('/', Distrito, Coordenacao, Supervisao, Celula)"));

@@ -62,6 +62,8 @@ namespace PROJETO.DataPages
 		public Dictionary<string, object> FieldValues = new Dictionary<string, object>();
 		public NameValueCollection PageErrors = new NameValueCollection();
 		public int PageNumber;
+		/// <summary>The key values of the record the page showed (its index's, else its unique key's), which find it again on a postback.</summary>
+		public object[] RecordKeys;
 
 		private HtmlForm Form1;
 		private readonly Dictionary<string, WebControl> Inputs = new Dictionary<string, WebControl>();
@@ -92,13 +94,17 @@ namespace PROJETO.DataPages
 
 		// ---- actions ----
 
-		/// <summary>Creates the page provider, loads its auxiliary tables and shows the record at PageNumber (the first one when none).</summary>
+		/// <summary>Creates the page provider, loads its auxiliary tables and shows the record of RecordKeys, else the record at
+		/// PageNumber (the first one when none).</summary>
 		public void Start()
 		{
 			if (!AllowView) throw new UnauthorizedAccessException("Sem permissão de visualização: " + FormID);
 			if (PageProvider == null) PageProvider = CreatePageProvider();
 			if (PageState == FormStateEnum.Insert) { PageProvider.FillAuxiliarTables(); return; }
-			Select(PageNumber > 0 ? PageNumber : 1, FormPositioningEnum.Current);
+			if (RecordKeys == null) { Select(PageNumber > 0 ? PageNumber : 1, FormPositioningEnum.Current); return; }
+			FieldValues.Clear();
+			DataProvider.FindRecord(DataProvider.IndexName, true, RecordKeys);
+			PageNumber = DataProvider.PageNumber;
 		}
 
 		public void Navigate(FormPositioningEnum Positioning)
@@ -107,9 +113,10 @@ namespace PROJETO.DataPages
 			Select(PageNumber, Positioning);
 		}
 
+		/// <summary>Shows the record at a position; the form's own fields (FormFields) keep what the user chose.</summary>
 		private void Select(int Number, FormPositioningEnum Positioning)
 		{
-			FieldValues.Clear();
+			foreach (string Key in FieldValues.Keys.Except(FormFields).ToList()) FieldValues.Remove(Key);
 			DataProvider.SelectItem(true, Number, Positioning);
 			PageNumber = DataProvider.PageNumber;
 			if (PageNumber == 0) OnSelectedItem(DataProvider, DataProvider.Item, false);
@@ -134,11 +141,11 @@ namespace PROJETO.DataPages
 			GeneralDataProviderItem Stored = DataProvider.Item;
 			GeneralDataProviderItem Item = LoadItemFromControl(true);
 			if (Item.Errors.Count > 0) { PageErrors.Add(Item.Errors); return false; }
-			string[] Keys = null;
+			string[] Keys = KeyFields();
 			if (!RunInTransaction(() =>
 			{
 				DataProvider.Item = Item;
-				if (Insert) DataProvider.InsertItem(Item); else Keys = UpdateItem(Item, Stored);
+				if (Insert) DataProvider.InsertItem(Item); else UpdateItem(Item, Stored);
 				if (Insert) PageProvider.GetTableIdentity();
 				RunProcessesAndEntries(Insert ? EntryCommand.Insert : EntryCommand.Update);
 			})) return false;
@@ -148,16 +155,20 @@ namespace PROJETO.DataPages
 			return true;
 		}
 
-		/// <summary>The UPDATE of the edited record: the key parameters (of its index, else of its unique key) hold its stored
-		/// ("old") key values, which find it, so that a key column changed on the page is saved too. Gives the key fields.</summary>
-		private string[] UpdateItem(GeneralDataProviderItem Item, GeneralDataProviderItem Stored)
+		/// <summary>The key fields of the page's record: the parameters of its index, else its unique key.</summary>
+		private string[] KeyFields()
 		{
-			if (DataProvider.Parameters.Count == 0) DataProvider.CreateParameter(DataProvider.GetUniqueKeyFields() ?? new string[0]);
-			string[] Keys = DataProvider.Parameters.Keys.ToArray();
+			return DataProvider.Parameters.Count > 0 ? DataProvider.Parameters.Keys.ToArray() : DataProvider.GetUniqueKeyFields() ?? new string[0];
+		}
+
+		/// <summary>The UPDATE of the edited record: the key parameters (of its index, else of its unique key) hold its stored
+		/// ("old") key values, which find it, so that a key column changed on the page is saved too.</summary>
+		private void UpdateItem(GeneralDataProviderItem Item, GeneralDataProviderItem Stored)
+		{
+			if (DataProvider.Parameters.Count == 0) DataProvider.CreateParameter(KeyFields());
 			foreach (var P in DataProvider.Parameters) P.Value.Parameter.SetValue(Stored != null && Stored.Fields.ContainsKey(P.Key) ? Stored[P.Key].GetValue() : null);
 			try { DataProvider.UpdateItem(Item); }
 			finally { DataProvider.Parameters.Clear(); DataProvider.CreateParameters(); }
-			return Keys;
 		}
 
 		public bool Delete()
@@ -493,6 +504,7 @@ namespace PROJETO.DataPages
 			if (IsPostBack)
 			{
 				PageNumber = Convert.ToInt32(ViewState["PageNumber"] ?? 0);
+				RecordKeys = (object[])ViewState["RecordKeys"];
 				PageState = (FormStateEnum)(ViewState["PageState"] ?? FormStateEnum.View);
 			}
 			Start();
@@ -502,7 +514,14 @@ namespace PROJETO.DataPages
 			if (Button == null) return;
 			string[] Position = Button.Split('_');
 			GeneralListControlProvider Grid = Grids.ElementAt(int.Parse(Position[1]));
-			DataRow Row = Position.Length > 2 ? GridRows(Grid).Rows[int.Parse(Position[2])] : null;
+			DataRow Row = null;
+			if (Position.Length > 2)
+			{
+				DataTable Rows = GridRows(Grid);
+				int Found = Array.IndexOf(RowKeys(Grid, Rows), ((string[])ViewState["Grid" + Position[1]])[int.Parse(Position[2])]);
+				if (Found < 0) { PageErrors.Add("Grid", "A linha não existe mais."); return; }
+				Row = Rows.Rows[Found];
+			}
 			if (Position[0] == "D") { DeleteGridRow(Grid, Row); return; }
 			string Prefix = "G_" + Position[1] + "_" + (Row == null ? "new" : Position[2]) + "_";
 			SaveGridRow(Grid, Row, Request.Form.AllKeys.Where(K => K != null && K.StartsWith(Prefix)).ToDictionary(K => K.Substring(Prefix.Length), K => (object)Request.Form[K]));
@@ -513,7 +532,7 @@ namespace PROJETO.DataPages
 			foreach (var Input in Inputs)
 			{
 				if (Input.Value is FileUpload) { if (((FileUpload)Input.Value).HasFile) ChooseFile(Input.Key, ((FileUpload)Input.Value).FileName, ((FileUpload)Input.Value).FileBytes); }
-				else if (Input.Value is TextBox) FieldValues[Input.Key] = ((TextBox)Input.Value).Text;
+				else if (Input.Value is TextBox) { if (!(Value(Input.Key) is DateTime && Text(Value(Input.Key)) == ((TextBox)Input.Value).Text)) FieldValues[Input.Key] = ((TextBox)Input.Value).Text; }
 				else if (Input.Value is CheckBox) FieldValues[Input.Key] = ((CheckBox)Input.Value).Checked;
 				else FieldValues[Input.Key] = ((RadComboBox)Input.Value).SelectedValue;
 			}
@@ -524,10 +543,13 @@ namespace PROJETO.DataPages
 			base.OnPreRender(e);
 			ViewState["PageNumber"] = PageNumber;
 			ViewState["PageState"] = PageState;
+			string[] Keys = KeyFields();
+			ViewState["RecordKeys"] = PageState != FormStateEnum.Insert && DataProvider.PageNumber > 0 && Keys.Length > 0 && Keys.All(DataProvider.Item.Fields.ContainsKey)
+				? Keys.Select(K => DataProvider.Item[K].GetValue()).ToArray() : null;
 			foreach (var Input in Inputs)
 			{
 				object V = Value(Input.Key);
-				string Text = V == null ? "" : V is DateTime ? ((DateTime)V).ToString("dd/MM/yyyy HH:mm") : Convert.ToString(V);
+				string Text = GeneralDataPage.Text(V);
 				if (Input.Value is TextBox) ((TextBox)Input.Value).Text = Text;
 				else if (Input.Value is FileUpload)
 				{
@@ -548,6 +570,12 @@ namespace PROJETO.DataPages
 			ShowErrors();
 		}
 
+		/// <summary>A value as its input shows it (a date-time to the minute; a date-time left so keeps its stored value).</summary>
+		private static string Text(object V)
+		{
+			return V == null ? "" : V is DateTime ? ((DateTime)V).ToString("dd/MM/yyyy HH:mm") : Convert.ToString(V);
+		}
+
 		/// <summary>The row that an auxiliary provider loaded, a column a line.</summary>
 		private void RenderAuxiliarRow(GeneralDataProvider Provider)
 		{
@@ -564,6 +592,7 @@ namespace PROJETO.DataPages
 			DataTable Rows;
 			try { Rows = GridRows(Grid); }
 			catch (Exception Ex) { PageErrors.Add("Grid", Ex.Message); return; }
+			ViewState["Grid" + Number] = RowKeys(Grid, Rows);
 			var Html = new System.Text.StringBuilder("<h2>" + HttpUtility.HtmlEncode(Grid.GetType().Name) + "</h2><table border=\"1\"><tr>");
 			foreach (DataColumn Column in Rows.Columns) Html.Append("<th>" + HttpUtility.HtmlEncode(Labels.GetString(Column.ColumnName)) + "</th>");
 			Html.Append("</tr>");
@@ -574,6 +603,16 @@ namespace PROJETO.DataPages
 					+ (Editable && AllowDelete ? GridButton("D_" + Number + "_" + i, "Excluir") : "") + "</tr>");
 			if (Editable && AllowInsert) Html.Append("<tr>" + GridCells(Rows, Number + "_new", true, null) + GridButton("GI_" + Number, "Novo") + "</tr>");
 			Form1.Controls.Add(new LiteralControl(Html + "</table>"));
+		}
+
+		/// <summary>Each row's key (its provider's unique key columns, else all its columns), which finds the row a grid button
+		/// names again on the next postback.</summary>
+		private static string[] RowKeys(GeneralListControlProvider Grid, DataTable Rows)
+		{
+			var Fields = Grid.DataProvider.NewItem().Fields;
+			var Columns = (Grid.DataProvider.GetUniqueKeyFields() ?? new string[0]).Select(K => Fields.ContainsKey(K) ? Fields[K].Name : K).Where(Rows.Columns.Contains).ToList();
+			if (Columns.Count == 0) Columns = Rows.Columns.Cast<DataColumn>().Select(C => C.ColumnName).ToList();
+			return Rows.Rows.Cast<DataRow>().Select(R => string.Join("\t", Columns.Select(C => Convert.ToString(R[C])))).ToArray();
 		}
 
 		private static string GridCells(DataTable Rows, string Name, bool Inputs, DataRow Row)

@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35054 SelecionarCoordenacao: a supervision (supervisao) and the district (ComboBox2) and coordination (ComboBox1)
-	/// it is sent to; "Enviar supervisão" moves its members (P-S10), leaders (P-S11) and cells (P-S12) there.</summary>
+	/// it is sent to; "Enviar supervisão" moves its members (P-S10), leaders (P-S11) and cells (P-S12) there, then saves the supervision.</summary>
 	public class SelecionarCoordenacao : GeneralDataPage
 	{
 		public override string TableName { get { return "supervisao"; } }
@@ -27,6 +27,7 @@ namespace PROJETO.Pages
 				{ "ParamDisNew", Value("Distrito") }, { "ParamCooNew", Value("Coordenacao") }, { "ParamSupNew", Sup } };
 			RunPreDefinedProcess(new Processo_Atualizar_Lideranca_Sup_CooProcessProvider(this), Move);
 			RunPreDefinedProcess(new Processo_TB_Celula_Sup_x_CooProcessProvider(this), Move);
+			Save();
 		}
 	}
 }
