@@ -532,7 +532,11 @@ namespace PROJETO.DataPages
 			foreach (var Input in Inputs)
 			{
 				if (Input.Value is FileUpload) { if (((FileUpload)Input.Value).HasFile) ChooseFile(Input.Key, ((FileUpload)Input.Value).FileName, ((FileUpload)Input.Value).FileBytes); }
-				else if (Input.Value is TextBox) { if (!(Value(Input.Key) is DateTime && Text(Value(Input.Key)) == ((TextBox)Input.Value).Text)) FieldValues[Input.Key] = ((TextBox)Input.Value).Text; }
+				else if (Input.Value is TextBox)
+				{
+					object Stored = Value(Input.Key);
+					if (!(Stored is DateTime && Text(Stored) == ((TextBox)Input.Value).Text)) FieldValues[Input.Key] = ((TextBox)Input.Value).Text;
+				}
 				else if (Input.Value is CheckBox) FieldValues[Input.Key] = ((CheckBox)Input.Value).Checked;
 				else FieldValues[Input.Key] = ((RadComboBox)Input.Value).SelectedValue;
 			}
