@@ -231,6 +231,7 @@ public class FinanceiroTests
 		Lista.FieldValues["TF_ID"] = "8";
 		Assert.True(Lista.RunProcess("Excluir transferência"), Errors(Lista));
 		Assert.Equal(7L, Convert.ToInt64(Site.Scalar("SELECT GROUP_CONCAT(TF_ID) FROM TB_TRANSFERENCIA")));
+		Assert.Equal(7L, Assert.Single(Lista.GridRows(Grid(Lista, "ListaTransf_Grid1GridDataProvider")).Rows.Cast<DataRow>())["TF_ID"]);
 	}
 
 	// ---- pages ----
@@ -481,6 +482,9 @@ public class FinanceiroTests
 		Assert.True(Page.RunProcess("Relatório - Centro Custo Lançamento"), Errors(Page));
 		Assert.Same(Page.ReportRequest, HttpContext.Current.Session[FinanceiroPage.ReportRequestKey]);
 		Assert.Equal("3", Page.ReportRequest["mesReferencia"]);
+		Page.FieldValues["Mes"] = "";
+		Assert.True(Page.RunProcess("Relatório - Centro Custo Lançamento"), Errors(Page));
+		Assert.Equal(Mes, Convert.ToInt64(Page.ReportRequest["mesReferencia"]));
 		var Configuration = Newtonsoft.Json.JsonConvert.DeserializeObject<ReportConfiguration>((string)Page.ReportRequest["GV_REPORT_CONFIGURATION"]);
 		Assert.Equal("RelCCLancamento.trdx", Configuration.Trdx);
 		Assert.Equal("galvorix", Configuration.DataSources["galvorix"].DatabaseName);

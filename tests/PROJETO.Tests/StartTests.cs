@@ -66,6 +66,15 @@ public class StartTests
 		Assert.True(Page.Delete());
 		Assert.Equal(1L, Convert.ToInt64(Site.Scalar("SELECT COUNT(*) FROM funcao")));
 		Assert.Equal("Diaconisa", Page.Value("Funcao"));
+		var Other = Site.Page<FuncaoPage>();
+		Other.RecordKeys = new[] { Page.Value("id") };
+		Site.Dao().Execute("DELETE FROM funcao");
+		Other.Start();
+		Other.FieldValues["Funcao"] = "Outra";
+		Assert.False(Other.Save());
+		Assert.False(Other.Delete());
+		Assert.Equal(new[] { "O registro não existe mais.", "O registro não existe mais." }, Other.PageErrors.GetValues("Record"));
+		Assert.Equal(0L, Convert.ToInt64(Site.Scalar("SELECT COUNT(*) FROM funcao")));
 	}
 
 	[Fact]

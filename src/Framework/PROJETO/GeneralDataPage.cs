@@ -137,6 +137,7 @@ namespace PROJETO.DataPages
 		{
 			bool Insert = PageState == FormStateEnum.Insert;
 			if (!(Insert ? AllowInsert : AllowUpdate)) throw new UnauthorizedAccessException("Sem permissão de gravação: " + FormID);
+			if (!Insert && Gone()) return false;
 			if (!Insert) PageState = FormStateEnum.Edit;
 			GeneralDataProviderItem Stored = DataProvider.Item;
 			GeneralDataProviderItem Item = LoadItemFromControl(true);
@@ -175,13 +176,21 @@ namespace PROJETO.DataPages
 		{
 			if (!AllowDelete) throw new UnauthorizedAccessException("Sem permissão de exclusão: " + FormID);
 			GeneralDataProviderItem Item = DataProvider.Item;
-			if (Item == null || DataProvider.PageNumber == 0) return false;
+			if (Gone() || Item == null || DataProvider.PageNumber == 0) return false;
 			if (!RunInTransaction(() =>
 			{
 				RunProcessesAndEntries(EntryCommand.Delete);
 				DataProvider.DeleteItem(Item);
 			})) return false;
 			Select(Math.Max(PageNumber - 1, 1), FormPositioningEnum.Current);
+			return true;
+		}
+
+		/// <summary>The record the page showed (RecordKeys) is no longer found: another user deleted it meanwhile.</summary>
+		private bool Gone()
+		{
+			if (RecordKeys == null || DataProvider.PageNumber > 0) return false;
+			PageErrors.Add("Record", "O registro não existe mais.");
 			return true;
 		}
 
@@ -548,8 +557,8 @@ namespace PROJETO.DataPages
 			ViewState["PageNumber"] = PageNumber;
 			ViewState["PageState"] = PageState;
 			string[] Keys = KeyFields();
-			ViewState["RecordKeys"] = PageState != FormStateEnum.Insert && DataProvider.PageNumber > 0 && Keys.Length > 0 && Keys.All(DataProvider.Item.Fields.ContainsKey)
-				? Keys.Select(K => DataProvider.Item[K].GetValue()).ToArray() : null;
+			ViewState["RecordKeys"] = PageState == FormStateEnum.Insert ? null : DataProvider.PageNumber == 0 ? RecordKeys // a record gone stays gone
+				: Keys.Length > 0 && Keys.All(DataProvider.Item.Fields.ContainsKey) ? Keys.Select(K => DataProvider.Item[K].GetValue()).ToArray() : null;
 			foreach (var Input in Inputs)
 			{
 				object V = Value(Input.Key);

@@ -80,9 +80,12 @@ namespace PROJETO.Pages
 			ReportName = Name;
 		}
 
-		/// <summary>After a report button, the report viewer sends the request to the report service (api/reports) and shows its answer.</summary>
+		/// <summary>The lists follow the filter the combos show on every request ("Filtrar"); after a report button, the report
+		/// viewer sends the request to the report service (api/reports) and shows its answer.</summary>
 		protected override void OnPreRender(EventArgs e)
 		{
+			Action Filter;
+			if (Processes.TryGetValue("Filtrar", out Filter)) Filter();
 			base.OnPreRender(e);
 			if (ReportRequest != null)
 				Form.Controls.Add(new Telerik.ReportViewer.Html5.WebForms.ReportViewer { ID = "ReportViewer1", ServiceUrl = "~/api/reports/",

@@ -10,7 +10,12 @@ namespace PROJETO.Pages
 		public override string TableName { get { return "TB_PARAMETRO"; } }
 		public override string DatabaseName { get { return "galvorix"; } }
 		public override string FormID { get { return "33271"; } }
-		protected override GeneralProvider CreatePageProvider() { return new ProvListaTransferenciaPageProvider(this); }
+		protected override GeneralProvider CreatePageProvider()
+		{
+			var Provider = new ProvListaTransferenciaPageProvider(this);
+			ListAll(Provider.ListaTransf_Grid1Provider, "TF_ID");
+			return Provider;
+		}
 		protected override string[] FormFields { get { return new[] { "TF_ID" }; } }
 		protected override Dictionary<string, Action> Processes { get { return new Dictionary<string, Action> { { "Excluir transferência", DeleteTransfer } }; } }
 	}
