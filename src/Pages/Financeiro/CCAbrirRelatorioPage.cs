@@ -15,7 +15,7 @@ namespace PROJETO.Pages
 		protected override string[] FormFields { get { return new[] { "Mes" }; } }
 		protected override Dictionary<string, string> ComboFields { get { return new Dictionary<string, string> { { "ComboBox1", "Mes" } }; } }
 		protected override Dictionary<string, Action> Processes { get { return ReportButtons(() => new Dictionary<string, object> {
-				{ "CC_ID", EnvironmentVariable.LoggedObsUser }, { "mesReferencia", string.IsNullOrWhiteSpace(Convert.ToString(Value("Mes"))) ? EnvironmentVariable.galvorix.TB_MES_REFERENCIA.mesReferencia : Value("Mes") },
+				{ "CC_ID", EnvironmentVariable.LoggedObsUser }, { "mesReferencia", ServerValidation.CheckNotEmpty(Value("Mes")) ? Value("Mes") : EnvironmentVariable.galvorix.TB_MES_REFERENCIA.mesReferencia },
 				{ "anoReferencia", EnvironmentVariable.galvorix.TB_MES_REFERENCIA.anoReferencia } },
 			"36503"); } }
 	}

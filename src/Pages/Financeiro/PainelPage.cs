@@ -29,8 +29,8 @@ namespace PROJETO.Pages
 		{
 			object Mes = Value("mesReferencia"), Ano = Value("anoReferencia");
 			return new Dictionary<string, object> {
-				{ "ParamMes", string.IsNullOrWhiteSpace(Convert.ToString(Mes)) ? EnvironmentVariable.galvorix.TB_MES_REFERENCIA.mesReferencia : Mes },
-				{ "ParamAno", string.IsNullOrWhiteSpace(Convert.ToString(Ano)) ? EnvironmentVariable.galvorix.TB_MES_REFERENCIA.anoReferencia : Ano } };
+				{ "ParamMes", ServerValidation.CheckNotEmpty(Mes) ? Mes : EnvironmentVariable.galvorix.TB_MES_REFERENCIA.mesReferencia },
+				{ "ParamAno", ServerValidation.CheckNotEmpty(Ano) ? Ano : EnvironmentVariable.galvorix.TB_MES_REFERENCIA.anoReferencia } };
 		}
 
 		/// <summary>Shows in the entries grid (CONS_LANCAMENTO_COMPLETOS) only the entries of the chosen filters.</summary>
