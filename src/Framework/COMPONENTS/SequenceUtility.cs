@@ -23,7 +23,11 @@ namespace COMPONENTS.Data
 
 		public static void ConfirmaSequencia(string DataBaseName, string TableName, string FieldName)
 		{
-			lock (Reserved) Reserved.Remove(DataBaseName + "." + TableName + "." + FieldName);
+			var Dao = PROJETO.Utility.GetDAO(DataBaseName);
+			object Max = Dao.GetScalar("SELECT MAX(" + Dao.PoeColAspas(FieldName) + ") FROM " + Dao.PoeColAspas(TableName));
+			long Top = Max is DBNull || Max == null ? 0 : Convert.ToInt64(Max);
+			string Key = DataBaseName + "." + TableName + "." + FieldName;
+			lock (Reserved) if (Reserved.ContainsKey(Key) && Reserved[Key] <= Top) Reserved.Remove(Key);
 		}
 
 		public static void VoltaSequencia(string DataBaseName, string TableName, string FieldName)
