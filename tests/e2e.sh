@@ -2,7 +2,7 @@
 # End-to-end check over HTTP: recreates the databases and starts the site (start.sh), logs in as admin, finds the seeded
 # receipt groups, creates a função on FuncaoPage and finds Salvar and Excluir refused once another user deleted it, creates
 # a cell on CelulaPage through its cascading combos (a combo posts the form when chosen) leaving its optional host empty and
-# saves it again after another user's cell came before it, deletes a grid row on DistritoPage after another row came before
+# saves it again after another user's cell came before it and after a key the database refused, deletes a grid row on DistritoPage after another row came before
 # it, keeps ContasaPagarPage's list to the cost centre shown, reads the dashboard's census on HomePage and sends a report
 # request through the report viewer, then stops the site.
 set -euo pipefail
@@ -54,6 +54,10 @@ get CelulaPage.aspx
 sql "INSERT INTO celulas (Celula, Nome, Distrito, Coordenacao, Supervisao) VALUES (76, 'Outra', 2, 2, 3)"
 post CelulaPage.aspx --data-urlencode F_Celula=77 --data-urlencode "F_Nome=Cel E2E 2" --data-urlencode ComboBox2= --data-urlencode ComboBox3=2 --data-urlencode ComboBox4=2 --data-urlencode ComboBox5=3 --data-urlencode "$(button Salvar)=Salvar"
 [ "$(sql "SELECT GROUP_CONCAT(CONCAT_WS('/', Celula, Nome, CriadoEm) ORDER BY Celula) FROM celulas")" = "76/Outra,77/Cel E2E 2/2026-01-02 19:33:51" ] || { echo "e2e: Salvar did not keep to the cell shown and its time: $(sql "SELECT Celula, Nome, CriadoEm FROM celulas")"; exit 1; }
+for n in 76 77; do
+  post CelulaPage.aspx --data-urlencode F_Celula=$n --data-urlencode "F_Nome=Cel E2E 3" --data-urlencode ComboBox2= --data-urlencode ComboBox3=2 --data-urlencode ComboBox4=2 --data-urlencode ComboBox5=3 --data-urlencode "$(button Salvar)=Salvar"
+done
+[ "$(sql "SELECT GROUP_CONCAT(CONCAT_WS('/', Celula, Nome) ORDER BY Celula) FROM celulas")" = "76/Outra,77/Cel E2E 3" ] || { echo "e2e: after a key refused by the database, Salvar did not keep to the cell shown: $(sql "SELECT Celula, Nome FROM celulas")"; exit 1; }
 get DistritoPage.aspx
 sql "INSERT INTO cordenacao (Coordenacao, Coordenacao_Nome, Distrito) VALUES (0, 'C0', 1)"
 post DistritoPage.aspx --data-urlencode D_0_0=Excluir

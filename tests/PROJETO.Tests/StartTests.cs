@@ -115,6 +115,8 @@ public class StartTests
 		Assert.Equal(3, Convert.ToInt32(Row["Distrito"]));
 		Assert.True(Page.SaveGridRow(Grid, Row, new System.Collections.Generic.Dictionary<string, object> { { "Coordenacao_Nome", "Norte Novo" } }));
 		Assert.Equal("Norte Novo", Site.Scalar("SELECT Coordenacao_Nome FROM cordenacao WHERE Distrito = 3"));
+		Assert.True(Page.SaveGridRow(Grid, Row, new System.Collections.Generic.Dictionary<string, object> { { "Coordenacao_Nome", "" } }));
+		Assert.Equal("", Site.Scalar("SELECT Coordenacao_Nome FROM cordenacao WHERE Distrito = 3"));
 		Assert.True(Page.DeleteGridRow(Grid, Page.GridRows(Grid).Rows[0]));
 		Assert.Equal("Outra", Site.Scalar("SELECT GROUP_CONCAT(Coordenacao_Nome) FROM cordenacao"));
 	}

@@ -149,7 +149,7 @@ namespace PROJETO.DataPages
 				if (Insert) DataProvider.InsertItem(Item); else UpdateItem(Item, Stored);
 				if (Insert) PageProvider.GetTableIdentity();
 				RunProcessesAndEntries(Insert ? EntryCommand.Insert : EntryCommand.Update);
-			})) return false;
+			})) { DataProvider.Item = Stored; return false; }
 			PageState = FormStateEnum.View;
 			if (!Insert) DataProvider.FindRecord(DataProvider.IndexName, false, Keys.Select(K => Item.Fields.ContainsKey(K) ? Item[K].GetValue() : null).ToArray());
 			Select(DataProvider.PageNumber > 0 ? DataProvider.PageNumber : PageNumber, FormPositioningEnum.Current);
@@ -337,7 +337,7 @@ namespace PROJETO.DataPages
 			{
 				object V;
 				if (Row != null && Row.Table.Columns.Contains(Field.Value.Name)) Field.Value.SetValue(Row[Field.Value.Name]);
-				if (Values.TryGetValue(Field.Value.Name, out V) && !"".Equals(V)) Field.Value.SetValue(V);
+				if (Values.TryGetValue(Field.Value.Name, out V) && (Row != null || !"".Equals(V))) Field.Value.SetValue(V);
 				else if (Row == null && Grid.AliasVariables != null && Grid.AliasVariables.TryGetValue(Field.Key + "Field", out V)) Field.Value.SetValue(V);
 			}
 			try
