@@ -91,6 +91,7 @@ namespace PROJETO
                     if (File.Exists(TempPath)) File.Delete(TempPath);
                 }
             }
+            Visiting.Remove(FilePath);
             return CopyPath;
         }
 
