@@ -236,12 +236,12 @@ namespace PROJETO.DataProviders
                 TextField textValue = new TextField("", Utility.FixValue<string>(AUX_TB_CATEGORIAProvider.Item["CAT_NOME"].GetValue()));
                 return MainProvider.DataProvider.Dao.ToSql(textValue.GetFormattedValue(""), COMPONENTS.Data.FieldType.TextType);
             }
-            if (FieldName == "mesReferencia")
+            if (FieldName == "mesReferencia" && ((GeneralDataPage)MainProvider).PageState != FormStateEnum.Edit)
             {
                 LongField longValue = new LongField("", Utility.FixValue<double>(EnvironmentVariable.galvorix.TB_MES_REFERENCIA.mesReferencia));
                 return MainProvider.DataProvider.Dao.ToSql(longValue.GetFormattedValue(""), COMPONENTS.Data.FieldType.LongType);
             }
-            if (FieldName == "anoReferencia")
+            if (FieldName == "anoReferencia" && ((GeneralDataPage)MainProvider).PageState != FormStateEnum.Edit)
             {
                 LongField longValue = new LongField("", Utility.FixValue<double>(EnvironmentVariable.galvorix.TB_MES_REFERENCIA.anoReferencia));
                 return MainProvider.DataProvider.Dao.ToSql(longValue.GetFormattedValue(""), COMPONENTS.Data.FieldType.LongType);

@@ -433,6 +433,10 @@ public class FinanceiroTests
 			Lancamento.FieldValues[Field.Key] = Field.Value;
 		Assert.True(Lancamento.Save(), Errors(Lancamento));
 		Assert.Equal(2L, Site.Scalar("SELECT CC_ID FROM TB_LANCAMENTO WHERE LANC_VALOR = 33"));
+		Lancamento.FieldValues["mesReferencia"] = "7";
+		Lancamento.FieldValues["anoReferencia"] = "2001";
+		Assert.True(Lancamento.Save(), Errors(Lancamento));
+		Assert.Equal("7/2001", Site.Scalar("SELECT CONCAT(mesReferencia, '/', anoReferencia) FROM TB_LANCAMENTO WHERE LANC_VALOR = 33"));
 		var Contas = new RadComboBox();
 		Lancamento.FillCombo("CBConta", Contas, "");
 		Assert.Equal("Caixa Congregação", Assert.Single(Contas.Items).Text);
