@@ -148,8 +148,8 @@ public class ServicosTests
 		byte[] Report = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 relatorio de marco");
 		Page.ChooseFile("anexoRelatorio", "relatorio.pdf", Report);
 		Assert.True(Page.Save(), string.Join(";", Page.PageErrors.AllKeys.Select(K => Page.PageErrors[K])));
-		Assert.Equal("https://projeto-local.s3.amazonaws.com/financeiro/20243Financeiro.pdf", Site.Scalar("SELECT anexoRelatorio FROM TB_MESES_FECHAMENTO_IGREJA", "bradaTor"));
-		Assert.Equal(Report, new WebClient().DownloadData("http://127.0.0.1:4568/projeto-local/financeiro/20243Financeiro.pdf"));
+		Assert.Equal("https://projeto-local.s3.amazonaws.com/financeiro/000120243Financeiro.pdf", Site.Scalar("SELECT anexoRelatorio FROM TB_MESES_FECHAMENTO_IGREJA", "bradaTor"));
+		Assert.Equal(Report, new WebClient().DownloadData("http://127.0.0.1:4568/projeto-local/financeiro/000120243Financeiro.pdf"));
 	}
 
 	[Fact]

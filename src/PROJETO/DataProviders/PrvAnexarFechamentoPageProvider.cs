@@ -207,13 +207,13 @@ else
 private string UploadFile()
 {
 String filePath = MainProvider.DataProvider.Item["anexoRelatorio"].GetFormattedValue();
-String key = MainProvider.DataProvider.Item["anoReferencia"].GetFormattedValue() + MainProvider.DataProvider.Item["mesReferencia"].GetFormattedValue() + "Financeiro"  + new System.IO.FileInfo(System.Web.HttpContext.Current.Server.MapPath(filePath)).Extension;
+String key = MainProvider.DataProvider.Item["codigoIgreja"].GetFormattedValue() + MainProvider.DataProvider.Item["anoReferencia"].GetFormattedValue() + MainProvider.DataProvider.Item["mesReferencia"].GetFormattedValue() + "Financeiro"  + new System.IO.FileInfo(System.Web.HttpContext.Current.Server.MapPath(filePath)).Extension;
 return S3Helper.UploadFile("anexoRelatorio36461", filePath , key , "financeiro");
 }
 private string UploadFile1()
 {
 String filePath = MainProvider.DataProvider.Item["anexoOfx"].GetFormattedValue();
-String key = MainProvider.DataProvider.Item["anoReferencia"].GetFormattedValue() + MainProvider.DataProvider.Item["mesReferencia"].GetFormattedValue() + "Contabil"  + new System.IO.FileInfo(System.Web.HttpContext.Current.Server.MapPath(filePath)).Extension;
+String key = MainProvider.DataProvider.Item["codigoIgreja"].GetFormattedValue() + MainProvider.DataProvider.Item["anoReferencia"].GetFormattedValue() + MainProvider.DataProvider.Item["mesReferencia"].GetFormattedValue() + "Contabil"  + new System.IO.FileInfo(System.Web.HttpContext.Current.Server.MapPath(filePath)).Extension;
 return S3Helper.UploadFile("anexoOfx36461", filePath , key , "financeiro");
 }
 }
