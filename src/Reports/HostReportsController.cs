@@ -49,6 +49,9 @@ public class ReportsController : ReportsControllerBase
 
         public ReportSource Resolve(string reportId, OperationOrigin operationOrigin, IDictionary<string, object> currentParameterValues)
         {
+            if (!HttpContext.Current.User.Identity.IsAuthenticated) throw new UnauthorizedAccessException();
+            lock (reportSources)
+            {
             if (!reportSources.ContainsKey(reportId) && HttpContext.Current.User.Identity.IsAuthenticated)
             {
                 Dictionary<string, Dictionary<string, string>> connectionsByTrdx = new Dictionary<string, Dictionary<string, string>>();
@@ -71,6 +74,7 @@ public class ReportsController : ReportsControllerBase
                 reportSources.Add(reportId, aux);
             }
             return reportSources[reportId];
+            }
         }
     }
 }

@@ -53,7 +53,8 @@ public class ServicosTests
 		Site.Login();
 		HttpContext.Current.Application["Databases"] = COMPONENTS.Databases.Load();  // as Global.Application_Start
 		HttpContext.Current.User = new GenericPrincipal(new FormsIdentity(new FormsAuthenticationTicket("admin", false, 30)), new string[0]);
-		object Answer = new ReportsController().Resolve("Recibo-" + Guid.NewGuid(), Parameters);
+		string Id = "Recibo-" + Guid.NewGuid();
+		object Answer = new ReportsController().Resolve(Id, Parameters);
 		object Content = Answer.GetType().GetProperty("Content").GetValue(Answer);
 		string Uri = (string)Content.GetType().GetProperty("uri").GetValue(Content);
 		Assert.StartsWith(Path.Combine(Site.Root, "web", "App_Data", "ReportsCache"), Uri);
@@ -64,7 +65,8 @@ public class ServicosTests
 		Site.Request("api/reports/resolve");
 		HttpContext.Current.Application["Databases"] = COMPONENTS.Databases.Load();
 		HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(""), new string[0]);
-		Assert.Throws<KeyNotFoundException>(() => new ReportsController().Resolve("Recibo-" + Guid.NewGuid(), Parameters));
+		Assert.IsType<System.Web.Http.Results.UnauthorizedResult>(new ReportsController().Resolve("Recibo-" + Guid.NewGuid(), Parameters));
+		Assert.IsType<System.Web.Http.Results.UnauthorizedResult>(new ReportsController().Resolve(Id, Parameters));
 	}
 
 	[Fact]
