@@ -54,8 +54,8 @@ INSERT INTO `TB_MES_EXTENSO` (`Mes`, `Extenso`) VALUES
   (7, 'Julho'), (8, 'Agosto'), (9, 'Setembro'), (10, 'Outubro'), (11, 'Novembro'), (12, 'Dezembro');
 
 -- The category groups and categories that the code names by id: groups 2 and 3 are the receipt page's groups
--- (LancamentoReceitaPage), category 7 of group 2 the settings' mission categories; "Lançar entrada" (P-F3) and the
--- national share of the ministerial contribution (P-F6, category 1) go to group 4, its state share to group 5;
+-- (LancamentoReceitaPage), category 7 of group 2 the settings' mission categories; "Lançar entrada" and the
+-- national share of the ministerial contribution (category 1) go to group 4, its state share to group 5;
 -- category 1 of group 8 is the settings' default (transfer) category.
 INSERT INTO `TB_GRUPO_CATEGORIA` (`GC_ID`, `GC_NOME`) VALUES
   (2, 'Receitas'), (3, 'Outras receitas'), (4, 'BRIRIVIK NACIONAL'), (5, 'BRIRIVIK AM'), (8, 'Transferências');

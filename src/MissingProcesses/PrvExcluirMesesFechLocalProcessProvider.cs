@@ -74,7 +74,7 @@ namespace PROJETO.DataProviders
             }
         }
 
-        /// <summary>The church code the caller restricts the delete to: ParamCodIgreja (name of the F32 delete processes), else ParamIgreja (name of AtualizarPagarSede on this table).</summary>
+        /// <summary>The church code the caller restricts the delete to: ParamCodIgreja (name of the closing pages' delete processes), else ParamIgreja (name of AtualizarPagarSede on this table).</summary>
         private static string GetCodigoIgreja(Dictionary<string, object> AliasVariables)
         {
             foreach (string vKey in new string[] { "ParamCodIgreja", "ParamIgreja" })

@@ -8,7 +8,7 @@ using PROJETO.Pages;
 using Telerik.Web.UI;
 using Xunit;
 
-/// <summary>Issue 7: the secretariat's dashboards, agenda, events, courses, church and account pages, through their page classes and providers.</summary>
+/// <summary>The secretariat's dashboards, agenda, events, courses, church and account pages, through their page classes and providers.</summary>
 public class AgendaTests
 {
 	// The connection strings are read before Mono's Page switches the configuration to the web one.
@@ -25,7 +25,7 @@ public class AgendaTests
 
 	private static long Count(string Sql) { return Convert.ToInt64(Site.Scalar(Sql)); }
 
-	// ---- S1, S2, S25: dashboards and the events schedulers ----
+	// ---- dashboards and the events schedulers ----
 
 	[Fact]
 	public void ListaAgendaSchedulerListsThePeriodAndInsertsUpdatesAndDeletesAnEvent()
@@ -99,7 +99,7 @@ public class AgendaTests
 		Assert.Equal(0L, Count("SELECT COUNT(*) FROM eventos"));
 	}
 
-	// ---- S22, S23, S24: messages, notices, agenda ----
+	// ---- messages, notices, agenda ----
 
 	[Fact]
 	public void MessagesNoticesAndAgendaPagesSaveTheirRecords()
@@ -143,7 +143,7 @@ public class AgendaTests
 		Assert.Equal("Congresso|Distrito|4", Site.Scalar("SELECT CONCAT(Evento, '|', Publico, '|', Distrito) FROM eventos"));
 	}
 
-	// ---- S26, S28, S31, S32, S34, S37, S40: list pages (ListaTurmaPage's grid is related to the current class by idTurma) ----
+	// ---- list pages (ListaTurmaPage's grid is related to the current class by idTurma) ----
 
 	[Fact]
 	public void ListPagesShowAllTheirRecordsInTheirGrids()
@@ -165,7 +165,7 @@ public class AgendaTests
 		return Page.GridRows(Page.Grids.Single()).Rows.Count;
 	}
 
-	// ---- S27, S29, S30, S33: events and registrations ----
+	// ---- events and registrations ----
 
 	private static DataAccessObject EventsAndMembers()
 	{
@@ -190,7 +190,7 @@ public class AgendaTests
 		Page.FieldValues["Distrito"] = "3";
 		Assert.True(Page.Save(), Errors(Page));
 		Assert.Equal("Retiro|IG01|3", Site.Scalar("SELECT CONCAT(Evento, '|', codIgreja, '|', Distrito) FROM eventosGeral WHERE nomeEvento = 'Retiro'"));
-		// A stored (already uploaded) logo is left as it is; a new one (~/...) goes to S3 (issue 10), which this machine does not reach.
+		// A stored (already uploaded) logo is left as it is; a new one (~/...) goes to S3, which this machine does not reach.
 		Dao.Execute("UPDATE eventosGeral SET LogoEvento = 'https://s3/logo.png' WHERE nomeEvento = 'Retiro'");
 		Page.Navigate(FormPositioningEnum.Current);
 		Assert.True(Page.RunProcess("Enviar logo"));
@@ -244,7 +244,7 @@ public class AgendaTests
 		Assert.Equal("preInscrito", Site.Scalar("SELECT Status FROM inscritosEventosGeral WHERE RolMembro = 21"));
 	}
 
-	// ---- S35, S36, S38 and P-S17, S39, S41, S42: courses and classes ----
+	// ---- courses and classes ----
 
 	private static DataAccessObject CoursesAndClasses()
 	{
@@ -364,7 +364,7 @@ public class AgendaTests
 		Assert.Equal("Discipulado|Rui Reis|0", Site.Scalar("SELECT CONCAT_WS('|', Curso, Nome, idTurma) FROM cursosConcluidos"));
 	}
 
-	// ---- S43, S44, S45, S46: church, admin home, redirection, password ----
+	// ---- church, admin home, redirection, password ----
 
 	[Fact]
 	public void IgrejaPageSavesWithAuditAndItsButtonsCreateAndRenameDistrictOne()
@@ -384,7 +384,7 @@ public class AgendaTests
 		Assert.True(Page.Save(), Errors(Page));
 		Assert.Equal("Igreja Nova|admin", Site.Scalar("SELECT CONCAT_WS('|', nome, AtualizadoPor) FROM igreja"));
 		bool Renamed = Page.RunProcess("Atualizar distrito");
-		// P-S2's orchestrator comes with the districts area (issue 6); until it is merged the button reports it.
+		// The button renames district 1 through the AtualizarDistrito orchestrator, else reports it missing.
 		if (typeof(GeneralProvider).Assembly.GetType("PROJETO.DataProviders.Processo_Atualizar_DistritoProcessProvider") != null)
 			Assert.Equal("Igreja Nova", Site.Scalar("SELECT Distrito_Nome FROM distrito WHERE Distrito = 1"));
 		else

@@ -5,8 +5,8 @@ using PROJETO.DataProviders;
 using PROJETO.Pages;
 using Xunit;
 
-/// <summary>Issue "Monthly closing": the reference month (F27 to F29, P-F7, P-F9) and the closing at the state body,
-/// bradaTor (F32 to F34, P-F12 to P-F20), through the pages and their processes, checked in galvorix and bradaTor.</summary>
+/// <summary>The monthly closing: the reference month and the closing at the state body,
+/// bradaTor, through the pages and their processes, checked in galvorix and bradaTor.</summary>
 public class FechamentoTests
 {
 	/// <summary>Both connections are read before a page is built (a built Page makes Mono read the web configuration).</summary>

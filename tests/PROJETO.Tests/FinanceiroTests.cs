@@ -13,7 +13,7 @@ using PROJETO.Pages;
 using Telerik.Web.UI;
 using Xunit;
 
-/// <summary>Issue "Financeiro": the finance pages and the processes they start, through the page classes and their providers.</summary>
+/// <summary>The finance pages and the processes they start, through the page classes and their providers.</summary>
 public class FinanceiroTests
 {
 	/// <summary>The databases are configured before a page is built (Mono's Page reads the web configuration), and the

@@ -10,7 +10,7 @@ using PROJETO.DataProviders;
 using PROJETO.Pages;
 using Xunit;
 
-/// <summary>Issue "Secretaria: districts, coordinations, supervisions, cells, leadership, functions, members, nuclei": the pages
+/// <summary>The secretariat's districts, coordinations, supervisions, cells, leadership, functions, members and nuclei: the pages
 /// and the pre-defined processes they start, checked in the database.</summary>
 public class SecretariaTests
 {

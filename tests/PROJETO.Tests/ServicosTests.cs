@@ -13,7 +13,7 @@ using PROJETO.DataPages;
 using PROJETO.Pages;
 using Xunit;
 
-/// <summary>Issue "Reports, uploads, e-mails": the report service, the member photo upload to the local S3 server and the
+/// <summary>Reports, uploads, e-mails: the report service, the member photo upload to the local S3 server and the
 /// e-mail receipts to the local SMTP sink, started from the site's pages as start.sh and test.sh run them.</summary>
 public class ServicosTests
 {

@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 using PROJETO.Pages;
 using Xunit;
 
-/// <summary>Issue "The start": login, rights, and the first pages through GeneralDataPage and their page providers.</summary>
+/// <summary>The start: login, rights, and the first pages through GeneralDataPage and their page providers.</summary>
 public class StartTests
 {
 	[Fact]

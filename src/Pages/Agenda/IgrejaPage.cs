@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>34948 IgrejaPage: the church record (igreja) with audit fields; its buttons create district 1 from the church
-	/// (P-S1 InserirDistrito) and rename district 1 to the church's name (P-S2 AtualizarDistrito).</summary>
+	/// (InserirDistrito) and rename district 1 to the church's name (AtualizarDistrito).</summary>
 	public class IgrejaPage : GeneralDataPage
 	{
 		public override string TableName { get { return "igreja"; } }
@@ -23,7 +23,7 @@ namespace PROJETO.Pages
 			}
 		}
 
-		/// <summary>The P-S2 orchestrator, which the districts area (issue 6) adds to src/MissingProcesses.</summary>
+		/// <summary>The AtualizarDistrito orchestrator (src/MissingProcesses).</summary>
 		private GeneralProvider AtualizarDistrito()
 		{
 			Type Orchestrator = typeof(GeneralProvider).Assembly.GetType("PROJETO.DataProviders.Processo_Atualizar_DistritoProcessProvider");

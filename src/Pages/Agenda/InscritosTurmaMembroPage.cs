@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35072 InscritosTurmaMembroPage: a member's registration in a class (inscritosCursos, participante "Membro"), the member's and class's data copied on save;
-	/// its button runs P-S17 ItemInscricaoCurso, which registers the member only when the class's prerequisite course is among his completed courses.</summary>
+	/// its button runs ItemInscricaoCurso, which registers the member only when the class's prerequisite course is among his completed courses.</summary>
 	public class InscritosTurmaMembroPage : GeneralDataPage
 	{
 		public override string TableName { get { return "inscritosCursos"; } }

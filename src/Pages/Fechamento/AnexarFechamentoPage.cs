@@ -5,7 +5,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>36461 AnexarFechamentoPage: a church's closing month at the state body (bradaTor TB_MESES_FECHAMENTO_IGREJA) with its
-	/// report and OFX attachments; saving marks it delivered and takes the local amount to pay (uploads: S3Helper, issue 10).</summary>
+	/// report and OFX attachments; saving marks it delivered and takes the local amount to pay (uploads: S3Helper).</summary>
 	public class AnexarFechamentoPage : GeneralDataPage
 	{
 		public override string TableName { get { return "TB_MESES_FECHAMENTO_IGREJA"; } }

@@ -7,8 +7,8 @@ namespace PROJETO.Pages
 {
 	/// <summary>36407 DataPageRelBRADATOR: the churches' closing months at the state body (bradaTor TB_MESES_FECHAMENTO_IGREJA) and
 	/// the monthly closing processes, all with the shown record's month, year and church: open the month at the state body
-	/// (P-F12), the local month and its report (P-F13, P-F15) and their deletion (P-F14, P-F16), send the report to the
-	/// state body (P-F17) and delete it there (P-F18, P-F19), and update the amount to pay (P-F20).</summary>
+	///, the local month and its report and their deletion, send the report to the
+	/// state body and delete it there, and update the amount to pay.</summary>
 	public class DataPageRelBRADATOR : GeneralDataPage
 	{
 		public override string TableName { get { return "TB_MESES_FECHAMENTO_IGREJA"; } }
@@ -17,7 +17,7 @@ namespace PROJETO.Pages
 		protected override GeneralProvider CreatePageProvider() { return new TB_MESES_FECHAMENTO_IGREJAPageProvider(this); }
 		protected override Dictionary<string, string> ComboFields { get { return new Dictionary<string, string> { { "ComboBox1", "anoReferencia" } }; } }
 
-		/// <summary>The parameters the workers read: the record's month and year and its church (ParamCodIgreja; ParamIgreja for P-F20).</summary>
+		/// <summary>The parameters the workers read: the record's month and year and its church (ParamCodIgreja; ParamIgreja for the amount to pay).</summary>
 		private Dictionary<string, object> Params()
 		{
 			return new Dictionary<string, object> { { "ParamMes", Value("mesReferencia") }, { "ParamAno", Value("anoReferencia") },

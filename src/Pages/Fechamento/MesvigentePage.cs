@@ -5,7 +5,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35209 MesvigentePage: the reference month (TB_MES_REFERENCIA), the months in use grid, and "Abrir mês vigente"
-	/// (P-F7 CadastrarMesAtual: disables the months in use, then makes each reference month the active month in use).</summary>
+	/// (CadastrarMesAtual: disables the months in use, then makes each reference month the active month in use).</summary>
 	public class MesvigentePage : GeneralDataPage
 	{
 		public override string TableName { get { return "TB_MES_REFERENCIA"; } }

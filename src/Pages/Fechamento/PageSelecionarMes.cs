@@ -5,7 +5,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35770 PageSelecionarMes: choose the month and year of the reference month and "Alterar mês de referência"
-	/// (P-F9 AlterarMesReferencia: TB_MES_REFERENCIA takes ParamMes/ParamAno, the month EnvironmentVariable reads).</summary>
+	/// (AlterarMesReferencia: TB_MES_REFERENCIA takes ParamMes/ParamAno, the month EnvironmentVariable reads).</summary>
 	public class PageSelecionarMes : GeneralDataPage
 	{
 		public override string TableName { get { return "TB_MES_REFERENCIA"; } }

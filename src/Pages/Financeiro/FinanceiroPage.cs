@@ -18,13 +18,13 @@ namespace PROJETO.Pages
 				throw new InvalidOperationException(string.Join(" ", Item.Errors.AllKeys.SelectMany(K => Item.Errors.GetValues(K))));
 		}
 
-		/// <summary>P-F4 Deletear_Lancamento: deletes the entry LANC_ID of the page.</summary>
+		/// <summary>Deletear_Lancamento: deletes the entry LANC_ID of the page.</summary>
 		protected void DeleteEntry()
 		{
 			RunPreDefinedProcess(new Processo_Excluir_LancamentoProcessProvider(this), new Dictionary<string, object> { { "ParamLancID", Value("LANC_ID") } });
 		}
 
-		/// <summary>P-F5 Excluir_Transferencia: deletes the transfer TF_ID of the page.</summary>
+		/// <summary>Excluir_Transferencia: deletes the transfer TF_ID of the page.</summary>
 		protected void DeleteTransfer()
 		{
 			RunPreDefinedProcess(new Processo_Excluir_TransferenciaProcessProvider(this), new Dictionary<string, object> { { "ParamTF_ID", Value("TF_ID") } });

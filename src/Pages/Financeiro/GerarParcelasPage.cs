@@ -4,7 +4,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>33287 GerarParcelasPage: a form (hosted on TB_PARAMETRO) that generates N monthly instalments of an entry
-	/// (P-F1 GerarParcela, reference month 0; P-F2 GerarParcelaLancamento, current reference month).</summary>
+	/// (GerarParcela, reference month 0; GerarParcelaLancamento, current reference month).</summary>
 	public class GerarParcelasPage : FinanceiroPage
 	{
 		public override string TableName { get { return "TB_PARAMETRO"; } }

@@ -5,7 +5,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35225 LancamentoReceitaPage: receipts (TB_LANCAMENTO, type Receita, paid) with the entries grid; starts
-	/// P-F3 Lancar_Entrada (a receipt of the chosen category) and P-F4 delete.</summary>
+	/// Lancar_Entrada (a receipt of the chosen category) and Deletear_Lancamento.</summary>
 	public class LancamentoReceitaPage : FinanceiroPage
 	{
 		public override string TableName { get { return "TB_LANCAMENTO"; } }
@@ -20,7 +20,7 @@ namespace PROJETO.Pages
 			{ "Enviar comprovante ao membro", () => Recibo.Send(this, EmailComprovanteContribuicaoSendEmail.Send, "id_membro", "Comprovante de contribuição") },
 			{ "Enviar comprovante ao correntista", () => Recibo.Send(this, EmailComprovanteCorrentistaSendEmail.Send, "COR_ID", "Comprovante de contribuição") } }; } }
 
-		/// <summary>P-F3: checks the form and inserts the receipt through Processo_Lancar_Receita.</summary>
+		/// <summary>Lancar_Entrada: checks the form and inserts the receipt through Processo_Lancar_Receita.</summary>
 		private void LaunchReceipt()
 		{
 			CheckForm();

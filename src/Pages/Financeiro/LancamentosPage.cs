@@ -5,7 +5,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35219 LancamentosPage: receipts and expenses (TB_LANCAMENTO) with category, account, cost centre, payer,
-	/// the entry's attachments (anexo1/2/3_processo, uploaded by issue "Reports, uploads, e-mails") and P-F4 delete.</summary>
+	/// the entry's attachments (anexo1/2/3_processo, uploaded by S3Helper) and Deletear_Lancamento.</summary>
 	public class LancamentosPage : FinanceiroPage
 	{
 		public override string TableName { get { return "TB_LANCAMENTO"; } }

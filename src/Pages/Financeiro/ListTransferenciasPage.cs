@@ -4,7 +4,7 @@ using PROJETO.DataProviders;
 
 namespace PROJETO.Pages
 {
-	/// <summary>33271 ListTransferenciasPage: all transfers (grid CONS_TRANFERENCIA); P-F5 deletes the transfer whose TF_ID is given.</summary>
+	/// <summary>33271 ListTransferenciasPage: all transfers (grid CONS_TRANFERENCIA); Excluir_Transferencia deletes the transfer whose TF_ID is given.</summary>
 	public class ListTransferenciasPage : FinanceiroPage
 	{
 		public override string TableName { get { return "TB_PARAMETRO"; } }

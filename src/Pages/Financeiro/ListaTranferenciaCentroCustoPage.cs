@@ -4,7 +4,7 @@ using PROJETO.DataProviders;
 
 namespace PROJETO.Pages
 {
-	/// <summary>36495 ListaTranferenciaCentroCustoPage: the transfers from or to the logged user's cost centre; P-F5 deletes the shown one.</summary>
+	/// <summary>36495 ListaTranferenciaCentroCustoPage: the transfers from or to the logged user's cost centre; Excluir_Transferencia deletes the shown one.</summary>
 	public class ListaTranferenciaCentroCustoPage : FinanceiroPage
 	{
 		public override string TableName { get { return "TB_TRANSFERENCIA"; } }

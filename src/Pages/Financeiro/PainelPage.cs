@@ -8,7 +8,7 @@ namespace PROJETO.Pages
 {
 	/// <summary>33243 PainelPage: the finance panel (hosted on TB_PARAMETRO): the month's totals (VV_SOMALANCAMENTO), the open
 	/// month (VV_MESABERTO), payables (CONS_CONTASAPAGAR), the balances, entries and per-account grids, with the entries grid
-	/// filtered by its combos; it also starts the month's P-F6 ContribuicaoMinisterial and January's P-F8 AtualizarSaldoAno.</summary>
+	/// filtered by its combos; it also starts the month's ContribuicaoMinisterial and January's AtualizarSaldoAno.</summary>
 	public class PainelPage : FinanceiroPage
 	{
 		public override string TableName { get { return "TB_PARAMETRO"; } }

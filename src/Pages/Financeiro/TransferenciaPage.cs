@@ -4,7 +4,7 @@ using PROJETO.DataProviders;
 
 namespace PROJETO.Pages
 {
-	/// <summary>33279 TransferenciaPage: a transfer (TB_TRANSFERENCIA) from an account and cost centre to another; P-F5 deletes it.</summary>
+	/// <summary>33279 TransferenciaPage: a transfer (TB_TRANSFERENCIA) from an account and cost centre to another; Excluir_Transferencia deletes it.</summary>
 	public class TransferenciaPage : FinanceiroPage
 	{
 		public override string TableName { get { return "TB_TRANSFERENCIA"; } }

@@ -5,8 +5,8 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35695 ofertamissionariaPage: a missionary offering (value, date, account, cost centre, member or payer,
-	/// payment form): P-F10 enters its state and national shares (TB_PARAMETRO percentages), P-F11 pays it out to the
-	/// destinations of TB_PARAM_OFERTA_MISSAO; the grid shows the entry (VV_LANCAMENTO_MEMBROS); P-F4 deletes an entry.</summary>
+	/// payment form): Lancar_Oferta_Missionaria enters its state and national shares (TB_PARAMETRO percentages), Destino_Oferta_Missionaria pays it out to the
+	/// destinations of TB_PARAM_OFERTA_MISSAO; the grid shows the entry (VV_LANCAMENTO_MEMBROS); Deletear_Lancamento deletes an entry.</summary>
 	public class ofertamissionariaPage : FinanceiroPage
 	{
 		public override string TableName { get { return "TB_LANCAMENTO"; } }
@@ -18,7 +18,7 @@ namespace PROJETO.Pages
 		protected override Dictionary<string, Action> Processes { get { return new Dictionary<string, Action> {
 			{ "Lançar oferta missionária", Launch }, { "Destinar oferta missionária", Destine }, { "Excluir lançamento", DeleteEntry } }; } }
 
-		/// <summary>P-F10 Lancar_Oferta_Missionaria with the offering on the form.</summary>
+		/// <summary>Lancar_Oferta_Missionaria with the offering on the form.</summary>
 		private void Launch()
 		{
 			CheckForm();
@@ -28,7 +28,7 @@ namespace PROJETO.Pages
 				{ "ParamRolMembro", Value("id_membro") }, { "Paramforma", Value("forma_pagamento") } });
 		}
 
-		/// <summary>P-F11 Destino_Oferta_Missionaria with the offering on the form.</summary>
+		/// <summary>Destino_Oferta_Missionaria with the offering on the form.</summary>
 		private void Destine()
 		{
 			CheckForm();

@@ -5,7 +5,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35688 paginarelatoriosPage "Página de Relatórios": the finance reports; each button sends the request of
-	/// its report (the report service is issue "Reports, uploads, e-mails"), for the current reference month.</summary>
+	/// its report (through the report service), for the current reference month.</summary>
 	public class paginarelatoriosPage : FinanceiroPage
 	{
 		public override string TableName { get { return "igreja"; } }

@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35074 AlterarMembroCelulaPage: a member (membros, picked in ComboBox1) and the district, coordination, supervision and
-	/// cell typed on the page; "Alterar célula" moves the member there (P-S9).</summary>
+	/// cell typed on the page; "Alterar célula" moves the member there.</summary>
 	public class AlterarMembroCelulaPage : GeneralDataPage
 	{
 		public override string TableName { get { return "membros"; } }

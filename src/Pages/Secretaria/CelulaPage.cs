@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>34959 CelulaPage: a cell (celulas) of a district → coordination → supervision (ComboBox3/4/5) with its host (ComboBox2),
-	/// its leadership, active and inactive members grids; deletes it (P-S8) or moves its members (P-S15) and leaders (P-S16)
+	/// its leadership, active and inactive members grids; deletes it or moves its members and leaders
 	/// to the district/coordination/supervision chosen on the page.</summary>
 	public class CelulaPage : GeneralDataPage
 	{

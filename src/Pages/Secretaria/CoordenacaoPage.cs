@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>34952 CoordenacaoPage: a coordination (cordenacao) of a district, its supervisions and leadership grids;
-	/// deletes it (P-S6) or moves its supervisions to the district/coordination chosen on the page (P-S13).</summary>
+	/// deletes it or moves its supervisions to the district/coordination chosen on the page.</summary>
 	public class CoordenacaoPage : GeneralDataPage
 	{
 		public override string TableName { get { return "cordenacao"; } }

@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>34954 ListaLiderancaPage: the leaders (lideranca) with the names of their district, coordination, supervision and cell;
-	/// "Excluir liderança" removes the current leader (P-S5).</summary>
+	/// "Excluir liderança" removes the current leader.</summary>
 	public class ListaLiderancaPage : GeneralDataPage
 	{
 		public override string TableName { get { return "lideranca"; } }

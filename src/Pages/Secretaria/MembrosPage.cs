@@ -7,7 +7,7 @@ namespace PROJETO.Pages
 {
 	/// <summary>34963 MembrosPage: a member (membros) with its função, núcleo and cost centre combos and the static sexo, estado civil,
 	/// situação and tipo combos and the photo file field (session key "foto34963"); the server sets Funcao, nomeNucleo, Igreja and the audit fields. "Foto" runs the page process
-	/// foto_processo (upload of a "~/" photo); "Atualizar e-mail do líder" copies the member's e-mail to its leader rows (P-S4).</summary>
+	/// foto_processo (upload of a "~/" photo); "Atualizar e-mail do líder" copies the member's e-mail to its leader rows.</summary>
 	public class MembrosPage : GeneralDataPage
 	{
 		public override string TableName { get { return "membros"; } }

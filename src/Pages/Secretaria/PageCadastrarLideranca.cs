@@ -5,7 +5,7 @@ using PROJETO.DataProviders;
 
 namespace PROJETO.Pages
 {
-	/// <summary>35058 PageCadastrarLideranca: registers a member as leader (P-S3) with the member, função and place typed on the page;
+	/// <summary>35058 PageCadastrarLideranca: registers a member as leader with the member, função and place typed on the page;
 	/// its grid lists VV_LIDERANCA.</summary>
 	public class PageCadastrarLideranca : GeneralDataPage
 	{

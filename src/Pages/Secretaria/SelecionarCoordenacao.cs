@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>35054 SelecionarCoordenacao: a supervision (supervisao) and the district (ComboBox2) and coordination (ComboBox1)
-	/// it is sent to; "Enviar supervisão" moves its members (P-S10), leaders (P-S11) and cells (P-S12) there, then saves the supervision.</summary>
+	/// it is sent to; "Enviar supervisão" moves its members, leaders and cells there, then saves the supervision.</summary>
 	public class SelecionarCoordenacao : GeneralDataPage
 	{
 		public override string TableName { get { return "supervisao"; } }

@@ -6,7 +6,7 @@ using PROJETO.DataProviders;
 namespace PROJETO.Pages
 {
 	/// <summary>34958 SupervisaoPage: a supervision (supervisao) of a district (ComboBox3) and coordination (ComboBox4), its cells and
-	/// leadership grids; deletes it (P-S7) or moves the supervisions of its coordination to the chosen ones (P-S14).</summary>
+	/// leadership grids; deletes it or moves the supervisions of its coordination to the chosen ones.</summary>
 	public class SupervisaoPage : GeneralDataPage
 	{
 		public override string TableName { get { return "supervisao"; } }
