@@ -23,7 +23,7 @@ namespace PROJETO.Pages
 			}
 		}
 
-		/// <summary>The AtualizarDistrito orchestrator (src/MissingProcesses).</summary>
+		/// <summary>The AtualizarDistrito orchestrator.</summary>
 		private GeneralProvider AtualizarDistrito()
 		{
 			Type Orchestrator = typeof(GeneralProvider).Assembly.GetType("PROJETO.DataProviders.Processo_Atualizar_DistritoProcessProvider");
