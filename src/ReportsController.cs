@@ -52,7 +52,7 @@ public class ReportsController : ReportsControllerBase
             if (!HttpContext.Current.User.Identity.IsAuthenticated) throw new UnauthorizedAccessException();
             lock (reportSources)
             {
-            if (!reportSources.ContainsKey(reportId) && HttpContext.Current.User.Identity.IsAuthenticated)
+            if (!reportSources.ContainsKey(reportId))
             {
                 Dictionary<string, Dictionary<string, string>> connectionsByTrdx = new Dictionary<string, Dictionary<string, string>>();
 
