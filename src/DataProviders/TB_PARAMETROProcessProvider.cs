@@ -282,7 +282,7 @@ namespace PROJETO.DataProviders {
 		}
 
 		public override String ProviderFilterExpression() {
-			return this.GetFilterExpression(galvorix_CONS_TIPOItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return this.GetFilterExpression(galvorix_CONS_TIPOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 		
 		public override String[] GetUniqueKeyFields() {

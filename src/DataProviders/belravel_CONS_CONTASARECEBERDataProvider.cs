@@ -88,7 +88,7 @@ namespace PROJETO.DataProviders {
 
 		//'Retorna as expressões de filtro que faz a seleção do registro atual (Usar no final da expressão).
 		public override String ProviderFilterExpression() {
-			return GetFilterExpression(belravel_CONS_CONTASARECEBERItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(belravel_CONS_CONTASARECEBERItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		} //ProviderFilterExpression
 
 		//'Retorna a string contendo os nomes dos campos usados para selecionar o registro atual. Usado por ProviderFilterExpression e CreateCmdParameter

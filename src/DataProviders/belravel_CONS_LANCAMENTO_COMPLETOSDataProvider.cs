@@ -35,7 +35,7 @@ namespace PROJETO.DataProviders
 		public override string ProviderFilterExpression()
 		{
 			return GetFilterExpression(
-				belravel_CONS_LANCAMENTO_COMPLETOSItem.CreateItemFields(false, GetUniqueKeyFields()));
+				belravel_CONS_LANCAMENTO_COMPLETOSItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()

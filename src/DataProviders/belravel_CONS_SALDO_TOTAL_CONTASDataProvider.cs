@@ -52,7 +52,7 @@ namespace PROJETO.DataProviders {
             : base(BasePage, TableName, DataBaseName, IndexName, Name) {
         }
         public override string ProviderFilterExpression() {
-            return (GetFilterExpression(belravel_CONS_SALDO_TOTAL_CONTASItem.CreateItemFields(false, GetUniqueKeyFields())));
+            return (GetFilterExpression(belravel_CONS_SALDO_TOTAL_CONTASItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0])));
         }
         public override string[] GetUniqueKeyFields() {
             return null;

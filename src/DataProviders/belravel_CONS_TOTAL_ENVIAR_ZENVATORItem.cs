@@ -69,7 +69,7 @@ namespace PROJETO.DataProviders {
 		}
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(belravel_CONS_TOTAL_ENVIAR_ZENVATORItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(belravel_CONS_TOTAL_ENVIAR_ZENVATORItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 		public override string[] GetUniqueKeyFields()
 		{

@@ -26,7 +26,7 @@ namespace PROJETO.DataProviders
 
         public override String ProviderFilterExpression()
         {
-            return GetFilterExpression(belravel_VV_ACUMULADO_MES_TOTALItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(belravel_VV_ACUMULADO_MES_TOTALItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         // Get the unique columns, i.e. the PK fields

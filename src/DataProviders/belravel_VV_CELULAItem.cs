@@ -83,7 +83,7 @@ public belravel_VV_CELULADataProvider(IGeneralDataProvider BasePage, string Tabl
 
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(belravel_VV_CELULAItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(belravel_VV_CELULAItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()

@@ -124,7 +124,7 @@ namespace PROJETO.DataProviders
     
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(belravel_VV_LIDERANCAItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(belravel_VV_LIDERANCAItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
         
         public override string[] GetUniqueKeyFields()

@@ -31,7 +31,7 @@ namespace PROJETO.DataProviders
         /// <summary>Returns all the filter of all fields as a string</summary>
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(belravel_VV_MESES_USADOSItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(belravel_VV_MESES_USADOSItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
         /// <summary>Returns an array of strings with all the Unique Key Fields</summary>
         public override string[] GetUniqueKeyFields()

@@ -25,7 +25,7 @@ namespace PROJETO.DataProviders
 
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(belravel_VV_PONTUACAOItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(belravel_VV_PONTUACAOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		} 
 
 		public override String[] GetUniqueKeyFields()

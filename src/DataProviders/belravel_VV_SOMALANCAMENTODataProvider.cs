@@ -17,7 +17,7 @@ namespace PROJETO.DataProviders
 
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(belravel_VV_SOMALANCAMENTOItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(belravel_VV_SOMALANCAMENTOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         public override string[] GetUniqueKeyFields()

@@ -35,7 +35,7 @@ namespace PROJETO.DataProviders
 		public override string ProviderFilterExpression()
 		{
 			return GetFilterExpression(
-				belravel_VV_SOMA_PERC_OFERTAMISSAOItem.CreateItemFields(false, GetUniqueKeyFields()));
+				belravel_VV_SOMA_PERC_OFERTAMISSAOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()

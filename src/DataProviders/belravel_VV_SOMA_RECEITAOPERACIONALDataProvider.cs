@@ -84,7 +84,7 @@ namespace PROJETO.DataProviders
 
     public override string ProviderFilterExpression()
     {
-      return GetFilterExpression(belravel_VV_SOMA_RECEITAOPERACIONALItem.CreateItemFields(false, GetUniqueKeyFields()));
+      return GetFilterExpression(belravel_VV_SOMA_RECEITAOPERACIONALItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
     }
 
     public override string[] GetUniqueKeyFields()

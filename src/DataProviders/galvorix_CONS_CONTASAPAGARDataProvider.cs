@@ -100,7 +100,7 @@ namespace PROJETO.DataProviders {
         #endregion
 
         public override string ProviderFilterExpression() {
-            return GetFilterExpression(galvorix_CONS_CONTASAPAGARItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_CONS_CONTASAPAGARItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         public override string[] GetUniqueKeyFields() {

@@ -17,7 +17,7 @@ namespace PROJETO.DataProviders
 
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(galvorix_CONS_ENVIAR_ZENVATORItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_CONS_ENVIAR_ZENVATORItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         public override string[] GetUniqueKeyFields()

@@ -34,7 +34,7 @@ namespace PROJETO.DataProviders
 		///</summary>
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(galvorix_CONS_SALDOItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_CONS_SALDOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()

@@ -68,7 +68,7 @@ namespace PROJETO.DataProviders
 		
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(galvorix_CONS_SALDO_GRUPOItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_CONS_SALDO_GRUPOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 		
 		public override string[] GetUniqueKeyFields()

@@ -100,7 +100,7 @@ namespace PROJETO.DataProviders
 		/// <summary>Create where to be used in Provider Queries.</summary>
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(galvorix_CONS_SALDO_TOTAL_CONTASItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_CONS_SALDO_TOTAL_CONTASItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 		
 		/// <summary>Get Table key fieldnames.</summary>

@@ -73,7 +73,7 @@ namespace PROJETO.DataProviders
 
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(galvorix_CONS_SOMA_TOTAL_LANCAMENTOItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_CONS_SOMA_TOTAL_LANCAMENTOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()

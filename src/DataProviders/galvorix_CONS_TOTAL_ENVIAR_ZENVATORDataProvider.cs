@@ -22,7 +22,7 @@ namespace PROJETO.DataProviders
 		}
 		public override String ProviderFilterExpression()
 		{
-			return GetFilterExpression(galvorix_CONS_TOTAL_ENVIAR_ZENVATORItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_CONS_TOTAL_ENVIAR_ZENVATORItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()

@@ -107,7 +107,7 @@ namespace PROJETO.DataProviders
 
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(galvorix_CONS_TRANFERENCIAItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_CONS_TRANFERENCIAItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         public override string[] GetUniqueKeyFields()

@@ -87,7 +87,7 @@ namespace PROJETO.DataProviders
         }
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(galvorix_VV_ACUMULADO_MES_TOTALItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_VV_ACUMULADO_MES_TOTALItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
         public override string[] GetUniqueKeyFields()
         {

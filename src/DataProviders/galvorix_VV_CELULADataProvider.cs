@@ -22,7 +22,7 @@ namespace PROJETO.DataProviders
 		}
 		public override String ProviderFilterExpression()
 		{
-			return GetFilterExpression(galvorix_VV_CELULAItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_VV_CELULAItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()

@@ -75,7 +75,7 @@ namespace PROJETO.DataProviders {
 
 		//'Retorna as expressões de filtro que faz a seleção do registro atual (Usar no final da expressão).
 		public override String ProviderFilterExpression() {
-			return GetFilterExpression(galvorix_VV_CENSOIDADEItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_VV_CENSOIDADEItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		} //ProviderFilterExpression
 
 		//'Retorna a string contendo os nomes dos campos usados para selecionar o registro atual. Usado por ProviderFilterExpression e CreateCmdParameter

@@ -114,7 +114,7 @@ public class galvorix_VV_CENSO_BRIRIVIKDataProvider : GeneralDataProvider
 	}
     public override String ProviderFilterExpression()
     {
-        return GetFilterExpression(galvorix_VV_CENSO_BRIRIVIKItem.CreateItemFields(false, GetUniqueKeyFields()));
+        return GetFilterExpression(galvorix_VV_CENSO_BRIRIVIKItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
     }
 	
     public override string[] GetUniqueKeyFields()

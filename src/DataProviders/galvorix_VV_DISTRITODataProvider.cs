@@ -26,7 +26,7 @@ namespace PROJETO.DataProviders
 
         public override String ProviderFilterExpression()
         {
-            return GetFilterExpression(galvorix_VV_DISTRITOItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_VV_DISTRITOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         // Get the unique columns, i.e. the PK fields

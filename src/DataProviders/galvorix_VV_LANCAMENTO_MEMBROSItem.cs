@@ -144,7 +144,7 @@ namespace PROJETO.DataProviders
 
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(galvorix_VV_LANCAMENTO_MEMBROSItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(galvorix_VV_LANCAMENTO_MEMBROSItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         public override string[] GetUniqueKeyFields()

@@ -32,7 +32,7 @@ namespace PROJETO.DataProviders
 
 public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(galvorix_VV_LIDERANCAItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_VV_LIDERANCAItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 		
 		public override string[] GetUniqueKeyFields()

@@ -43,7 +43,7 @@ namespace PROJETO.DataProviders
 
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(galvorix_VV_MESES_USADOSItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_VV_MESES_USADOSItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()

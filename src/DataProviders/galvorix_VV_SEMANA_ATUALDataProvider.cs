@@ -27,7 +27,7 @@ public class galvorix_VV_SEMANA_ATUALDataProvider : GeneralDataProvider {
 
 
 	public override string ProviderFilterExpression() {
-		return GetFilterExpression(galvorix_VV_SEMANA_ATUALItem.CreateItemFields(false, GetUniqueKeyFields()));
+		return GetFilterExpression(galvorix_VV_SEMANA_ATUALItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 	}
 	public override string[] GetUniqueKeyFields() {
 		return null;

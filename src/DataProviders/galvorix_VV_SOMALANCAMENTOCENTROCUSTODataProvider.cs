@@ -26,7 +26,7 @@ namespace PROJETO.DataProviders
         #region ProviderFilterExpression
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(PROJETO.DataProviders.galvorix_VV_SOMALANCAMENTOCENTROCUSTOItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(PROJETO.DataProviders.galvorix_VV_SOMALANCAMENTOCENTROCUSTOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
         #endregion
         public override string[] GetUniqueKeyFields()

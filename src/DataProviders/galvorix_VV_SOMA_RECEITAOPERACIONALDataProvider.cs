@@ -65,7 +65,7 @@ namespace PROJETO.DataProviders
 
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(galvorix_VV_SOMA_RECEITAOPERACIONALItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(galvorix_VV_SOMA_RECEITAOPERACIONALItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 		
 		public override string[] GetUniqueKeyFields()

@@ -550,7 +550,7 @@ public class belravel_VV_LANCAMENTO_MEMBROSDataProvider : GeneralDataProvider
 
 	public override string ProviderFilterExpression()
 	{
-		return GetFilterExpression(belravel_VV_LANCAMENTO_MEMBROSItem.CreateItemFields(false, GetUniqueKeyFields()));
+		return GetFilterExpression(belravel_VV_LANCAMENTO_MEMBROSItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 	}
 
 	public override string []GetUniqueKeyFields()
@@ -633,7 +633,7 @@ public class galvorix_VV_SOMA_PERC_OFERTAMISSAODataProvider : GeneralDataProvide
 
 	public override string ProviderFilterExpression()
 	{
-		return GetFilterExpression(galvorix_VV_SOMA_PERC_OFERTAMISSAOItem.CreateItemFields(false, GetUniqueKeyFields()));
+		return GetFilterExpression(galvorix_VV_SOMA_PERC_OFERTAMISSAOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 	}
 
 	public override string []GetUniqueKeyFields()

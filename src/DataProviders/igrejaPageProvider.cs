@@ -178,7 +178,7 @@ namespace PROJETO.DataProviders {
     #region Filters
 
     public override string ProviderFilterExpression() {
-      return GetFilterExpression(galvorix_VV_COORDENACAOItem.CreateItemFields(false, GetUniqueKeyFields()));
+      return GetFilterExpression(galvorix_VV_COORDENACAOItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
     }
     #endregion
 

@@ -112,6 +112,8 @@ public class FechamentoTests
 		Assert.Equal("2024", Assert.Single(Anos.Items).Value);
 
 		Run(Page, "Lançar valores do mês (local)");
+		// the keyless view's provider filters no record rather than failing
+		Assert.Equal("1 = 2", new Processo_Lancar_Valores_MesFech_LocalProcessProvider(Page).ProvProcessoAtualizarrelLocalPreDefProvider.DataProvider.ProviderFilterExpression());
 		Assert.Equal(120m, Site.Scalar("SELECT VALORARECEBER FROM TB_MESES_FECHAMENTO_IGREJA WHERE codigoIgreja = '0001' AND mesReferencia = 3 AND anoReferencia = 2024"));
 		Run(Page, "Atualizar valor a pagar à sede");
 		Assert.Equal(120m, Site.Scalar("SELECT VALORARECEBER FROM TB_MESES_FECHAMENTO_IGREJA WHERE codigoIgreja = '0001' AND mesReferencia = 3", "bradaTor"));
