@@ -1,14 +1,15 @@
 using System;
+using System.Configuration;
 using System.Security.Cryptography;
 using System.Text;
 
 namespace PROJETO
 {
-	/// <summary>Reversible encryption of session values, logins and file contents (AES-128-CBC, Base64 for text).</summary>
+	/// <summary>Reversible encryption of session values, logins and file contents (AES-128-CBC, Base64 for text), with the key and vector of the settings CryptKey and CryptVector.</summary>
 	public static class Crypt
 	{
-		private static readonly byte[] Key = Encoding.ASCII.GetBytes("PROJETOGASCRYPT1");
-		private static readonly byte[] Vector = Encoding.ASCII.GetBytes("PROJETOGASVECTOR");
+		private static readonly byte[] Key = Encoding.ASCII.GetBytes(ConfigurationManager.AppSettings["CryptKey"]);
+		private static readonly byte[] Vector = Encoding.ASCII.GetBytes(ConfigurationManager.AppSettings["CryptVector"]);
 
 		public static string Encripta(string s)
 		{
